@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using Turbomatch;
+
+namespace PYTHIA
+{
+    public partial class MapOperations
+    {
+        /// <summary>
+        /// Parameterless constructor sets no state; other partial files define the members.
+        /// </summary>
+        public MapOperations()
+        {
+        }
+    }
+}
