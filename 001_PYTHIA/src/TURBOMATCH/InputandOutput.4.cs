@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace TURBOMATCH
 {
-    public static class InputandOutput
+    public static partial class InputandOutput
     {
         //Write narrow results for use with DG2
         public static string ResultOutputDG2(StreamWriter fstr_out8, ref classComponent[] ModelBricks, classEngineModel EngineModel, classSV [ , ] SV, bool [ ] SVExist)

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 
-using PYTHIA_UTILITIES;
 
 namespace TURBOMATCH
 {

@@ -1,4 +1,3 @@
-using BasicToSIunits;
 using System;
 using System.Windows.Forms;
 namespace TURBOMATCH

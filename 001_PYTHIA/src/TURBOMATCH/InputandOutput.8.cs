@@ -2,7 +2,7 @@ using System;
 
 namespace TURBOMATCH
 {
-    public static class InputandOutput
+    public static partial class InputandOutput
     {
         /// <summary>
         /// Fills the duct entry at index BrickOrder from row BrickCounter of the station, data and

@@ -2,6 +2,14 @@ namespace TURBOMATCH
 {
     public class classComponent
     {
+        /// <summary>
+        /// Brick type codes in dictionary order; EPERFOR is 6 and EARITHY is 9.
+        /// </summary>
+        public enum EBrickType
+        {
+            EINTAKE = 1, ECOMPRE, EBURNER, ETURBIN, ENOZCON, EPERFOR, EPREMAS, EMIXEES, EARITHY, EMIXFUL, EDUCTER, ENOZDIV, EHETCOL, EHETHOT
+        }
+
 	public int TotalBrickNumber;
         public string BrickName;
         public int BrickType;
