@@ -4,7 +4,7 @@ namespace PYTHIA
     /// Factory methods for the built-in variable-geometry maps. Each method owns its literal tables
     /// and returns a freshly filled classVariableMap. The two methods share no state.
     /// </summary>
-    public class MapOperations
+    public partial class MapOperations
     {
         /// <summary>
         /// Builds the first built-in map from literal tables: 10 speed lines × 5 points × 6

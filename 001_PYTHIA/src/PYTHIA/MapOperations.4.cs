@@ -1,4 +1,3 @@
-using Turbomatch;
 using System;
 
 namespace PYTHIA
@@ -23,11 +22,10 @@ namespace PYTHIA
             classFixedMap DD = new classFixedMap(nCN, nPOINTS);
             DD.nCN = nCN;
             DD.nPOINTS = nPOINTS;
-            // BXM and DBX track the C table. BXM is its smallest entry, and BXM + DBX is its
-            // largest: 0.003 + 0.067 = 0.07, found at row 9, column 5. If the extremes of C
-            // change, these two values no longer match them unless they are changed too.
-            DD.BXM = 3E-3;
-            DD.DBX = 6.7E-2;
+            // BXM and DBX span the B (flow) column: its smallest entry and its range. The
+            // turbine design point sits at B = BXM + f * DBX for its TF position f.
+            DD.BXM = 323.88;    // Bmin
+            DD.DBX = 97.2;    // Bmax - Bmin
 
             // Matrix Definitions                                            j:Ypsos stilwn         
             double[,] B = new double[,] { { 323.88,  387.48,  401.49,  404.96,  416.22,  421.08},
@@ -41,8 +39,7 @@ namespace PYTHIA
                                           { 323.88,  350.99,  387.48,  396.87,  402.49,  402.5 },
                                           { 323.88,  350.99,  386.47,  394.87,  399.49,  399.87}};
 
-            // Every row of C rises from left to right, so the extremes that BXM and DBX are set
-            // from sit in the first and last columns.
+            // Every row of C rises from left to right.
             double[,] C = new double[,] { { 0.003,  0.0045, 0.0059, 0.007,  0.008,  0.0133},
                                           { 0.0065, 0.008,  0.009,  0.012,  0.0165, 0.022 },
                                           { 0.011,  0.017,  0.019,  0.0245, 0.031,  0.055 },
@@ -103,10 +100,10 @@ namespace PYTHIA
             classFixedMap DD = new classFixedMap(nCN, nPOINTS);
             DD.nCN = nCN;
             DD.nPOINTS = nPOINTS;
-            // As in Map1, BXM is the smallest entry of C (row 0, column 0), and BXM + DBX is its
-            // largest: 0.0017 + 0.0453 = 0.047, at row 9, column 5.
-            DD.BXM = 0.0017;    // Bmax
-            DD.DBX = 0.0453;    // Bmax - Bmin
+            // BXM and DBX span the B (flow) column: its smallest entry and its range. The
+            // turbine design point sits at B = BXM + f * DBX for its TF position f.
+            DD.BXM = 722.31;    // Bmin
+            DD.DBX = 609.88;    // Bmax - Bmin
 
             // Rows 0 to 3 are identical. Later rows differ only in their right-hand columns, apart
             // from column 2 of row 9.
@@ -177,10 +174,10 @@ namespace PYTHIA
             classFixedMap DD = new classFixedMap(nCN, nPOINTS);
             DD.nCN = nCN;
             DD.nPOINTS = nPOINTS;
-            // BXM equals the smallest entry of C, at row 0, column 0. BXM + DBX = 0.0029 + 0.0611
-            // = 0.064, which is the largest entry, at row 9, column 5.
-            DD.BXM = 0.0029;    // Bmax
-            DD.DBX = 0.0611;    // Bmax - Bmin
+            // BXM and DBX span the B (flow) column: its smallest entry and its range. The
+            // turbine design point sits at B = BXM + f * DBX for its TF position f.
+            DD.BXM = 257.18;    // Bmin
+            DD.DBX = 217.17;    // Bmax - Bmin
 
             double[,] B = new double[,] { { 257.18, 375.97, 423.05, 436.06, 454.68, 474.35 },
                                           { 257.18, 375.97, 423.05, 436.06, 454.68, 474.35 },
@@ -248,11 +245,10 @@ namespace PYTHIA
             classFixedMap DD = new classFixedMap(nCN, nPOINTS);
             DD.nCN = nCN;
             DD.nPOINTS = nPOINTS;
-            // BXM equals the smallest entry of C, at row 0, column 0. BXM + DBX = 0.0019 + 0.0358
-            // = 0.0377, which is the largest entry, but it sits at row 4, column 5, not in the
-            // last row.
-            DD.BXM = 1.9E-3;    // Bmax
-            DD.DBX = 3.58E-2;    // Bmax - Bmin
+            // BXM and DBX span the B (flow) column: its smallest entry and its range. The
+            // turbine design point sits at B = BXM + f * DBX for its TF position f.
+            DD.BXM = 228.144;    // Bmin
+            DD.DBX = 232.753;    // Bmax - Bmin
 
             double[,] B = new double[,] { { 228.144, 318.851, 363.417, 417.745, 426.087, 427.117 },
                                           { 235.122, 321.4  , 363.849, 418.595, 436.849, 437.879 },
@@ -321,10 +317,10 @@ namespace PYTHIA
             classFixedMap DD = new classFixedMap(nCN, nPOINTS);
             DD.nCN = nCN;
             DD.nPOINTS = nPOINTS;
-            // BXM + DBX = 0.0009 + 0.0343 = 0.0352, which is the largest entry of C, at row 0,
-            // column 5.
-            DD.BXM = 9E-4;    // Bmax
-            DD.DBX = 3.43E-2;    // Bmax - Bmin
+            // BXM and DBX span the B (flow) column: its smallest entry and its range. The
+            // turbine design point sits at B = BXM + f * DBX for its TF position f.
+            DD.BXM = 20.469;    // Bmin
+            DD.DBX = 248.948;    // Bmax - Bmin
 
             double[,] B = new double[,] { { 112.54,   174.951,   240.7  ,   252.861,   268.129,   269.417 },
                                           { 44.336,   138.287,   238.45 ,   245.523,   266.481,   267.692 },
@@ -392,10 +388,10 @@ namespace PYTHIA
             classFixedMap DD = new classFixedMap(nCN, nPOINTS);
             DD.nCN = nCN;
             DD.nPOINTS = nPOINTS;
-            // Here the smallest entry of C is 0.0242, at row 9, column 0, not row 0. BXM + DBX =
-            // 0.0242 + 0.1058 = 0.13, the value in column 5 of every row of C.
-            DD.BXM = 2.42E-2;     // Bmax
-            DD.DBX = 0.1058 ;     // Bmax - Bmin
+            // BXM and DBX span the B (flow) column: its smallest entry and its range. The
+            // turbine design point sits at B = BXM + f * DBX for its TF position f.
+            DD.BXM = 677.404;    // Bmin
+            DD.DBX = 107.365;    // Bmax - Bmin
 
             // The first three columns and column 5 hold the same value in every row. Only columns
             // 3 and 4 vary from row to row.
@@ -410,8 +406,7 @@ namespace PYTHIA
                                           { 677.404,  703.923,  737.137,  764.351,  770.198,  784.769 },
                                           { 677.404,  703.923,  737.137,  764.428,  771.638,  784.769 }};
 
-            // Column 5 holds 0.13 in every row, which is where BXM + DBX lands. Changing any of
-            // these entries breaks that match.
+            // Column 5 holds 0.13 in every row.
             double[,] C = new double[,] { { 0.0266,  0.0342,   0.0448,  0.0661,   0.0767,   0.13 },
                                           { 0.027 ,  0.0343,   0.0447,  0.066,    0.0765,   0.13 },
                                           { 0.0283,  0.0344,   0.0446,  0.066,    0.076 ,   0.13 },

@@ -66,21 +66,6 @@ namespace PYTHIA
 							case 5:
 								MapOut = FixedCOMPREMap5();
 								break;
-							case 6:
-								MapOut = FixedCOMPREMap6();
-								break;
-							case 7:
-								MapOut = FixedCOMPREMap7();
-								break;
-							case 8:
-								MapOut = FixedCOMPREMap8();
-								break;
-							case 9:
-								MapOut = FixedCOMPREMap9();
-								break;
-							case 10:
-								MapOut = FixedCOMPREMap10();
-								break;
 							default:
 								NCodeError = "Mapinput!"; // error in the map code number
 								break;
@@ -126,24 +111,6 @@ namespace PYTHIA
 								break;
 							case 6:
 								MapOut = FixedTURBINMap6();
-								break;
-							case 7:
-								MapOut = FixedTURBINMap7();
-								break;
-							case 8:
-								MapOut = FixedTURBINMap8();
-								break;
-							case 9:
-								MapOut = FixedTURBINMap9();
-								break;
-							case 10:
-								MapOut = FixedTURBINMap10();
-								break;
-							case 11:
-								MapOut = FixedTURBINMap11();
-								break;
-							case 12:
-								MapOut = FixedTURBINMap12();
 								break;
 							default:
 								NCodeError = "Mapinput!";
@@ -356,44 +323,12 @@ namespace PYTHIA
 					{ // COMP
 						switch (NMAP)
 						{
-							case 1:
-								MapOut = VariableCOMPREMap1();
-								break;
-
 							case 2:
 								MapOut = VariableCOMPREMap2();
 								break;
 
 							case 3:
 								MapOut = VariableCOMPREMap3();
-								break;
-
-							case 4:
-								MapOut = VariableCOMPREMap4();
-								break;
-
-							case 5:
-								MapOut = VariableCOMPREMap5();
-								break;
-
-							case 6:
-								MapOut = VariableCOMPREMap6();
-								break;
-
-							case 7:
-								MapOut = VariableCOMPREMap7();
-								break;
-
-							case 8:
-								MapOut = VariableCOMPREMap8();
-								break;
-
-							case 9:
-								MapOut = VariableCOMPREMap9();
-								break;
-
-							case 10:
-								MapOut = VariableCOMPREMap10();
 								break;
 
 							default:
@@ -407,53 +342,6 @@ namespace PYTHIA
 					{ // TURB
 						switch (NMAP)
 						{
-							case 1:
-								MapOut = VariableTURBINMap1();
-								break;
-
-							case 2:
-								MapOut = VariableTURBINMap2();
-								break;
-
-							case 3:
-								MapOut = VariableTURBINMap3();
-								break;
-
-							case 4:
-								MapOut = VariableTURBINMap4();
-								break;
-
-							case 5:
-								MapOut = VariableTURBINMap5();
-								break;
-
-							case 6:
-								MapOut = VariableTURBINMap6();
-								break;
-
-							case 7:
-								MapOut = VariableTURBINMap7();
-								break;
-
-							case 8:
-								MapOut = VariableTURBINMap8();
-								break;
-
-							case 9:
-								MapOut = VariableTURBINMap9();
-								break;
-
-							case 10:
-								MapOut = VariableTURBINMap10();
-								break;
-
-							case 11:
-								MapOut = VariableTURBINMap11();
-								break;
-
-							case 12:
-								MapOut = VariableTURBINMap12();
-								break;
 
 
 							default:

@@ -435,7 +435,7 @@ namespace PYTHIA
                     ICON = 10;
                     B = DELWN1;
                 }
-                else if (B > DELWN2 - 1.0)
+                else if (B > DELWN2)
                 {
                     ICON = 20;
                     B = DELWN2;
@@ -508,7 +508,7 @@ namespace PYTHIA
                 {
                     R = System.Math.Sqrt(B / CB);
                     ERR = (B - CB) / B;
-                    ncodeerror = MapOperations.AFQUIR(COEFF, WN, ERR, 0, 25, 0.001, R, ref WNCALC, ref ICON);
+                    ncodeerror = TURBOMATCH.MathFunctions.AFQUIR(COEFF, WN, ERR, 0, 25, 0.001, R, ref WNCALC, ref ICON);
                     switch (ICON)
                     {
                         case 1:
@@ -727,7 +727,7 @@ namespace PYTHIA
 
                     R = System.Math.Sqrt(B / CB);
                     ERR = (B - CB) / B;
-                    ncodeerror = MapOperations.AFQUIR(COEFF, PP, ERR, 0, 25, 0.001, R, ref WNCALC, ref ICON);
+                    ncodeerror = TURBOMATCH.MathFunctions.AFQUIR(COEFF, PP, ERR, 0, 25, 0.001, R, ref WNCALC, ref ICON);
                     switch (ICON)
                     {
                         case 1:
@@ -820,7 +820,7 @@ namespace PYTHIA
                     // to be nonzero.
                     R = System.Math.Sqrt(C / CEPR1);
                     ERR = (C - CEPR1) / C;
-                    ncodeerror = MapOperations.AFQUIR(COEFF, PP, ERR, 0, 25, 0.001, R, ref WNCALC, ref ICON);
+                    ncodeerror = TURBOMATCH.MathFunctions.AFQUIR(COEFF, PP, ERR, 0, 25, 0.001, R, ref WNCALC, ref ICON);
                     switch (ICON)
                     {
                         case 1:
