@@ -87,7 +87,7 @@ namespace TURBOMATCH
         /// </summary>
         public static string GetModelStateCollection()
         {
-            return "DPODTRKEHYDIGUGABCBJBSAGFPPPNP";
+            return "DPODTRKEHYDIGUGABCBJBSAGFPSPNP";
         }
 
         public static string[] GetFuelNames()
