@@ -265,9 +265,9 @@ namespace TURBOMATCH
                 BD[ICHECK].BrickOrder = BURNER[BrickOrder].Order;
 
             }
-            // Only column 0 of LISTW is read, so a burner has one variable address rather than an
-            // array.
-            BURNER[BrickOrder].VariableAddress = LISTW[BrickCounter, 0];
+            // LISTW is kept by station, so the burner's variable (its outlet vector index, such as 6
+            // for the outlet temperature) is read at its outlet station.
+            BURNER[BrickOrder].VariableAddress = LISTW[LISTS[BrickCounter, 1], 0];
             return ErrorMessage;
         }
 

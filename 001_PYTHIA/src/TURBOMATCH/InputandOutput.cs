@@ -228,17 +228,12 @@ namespace TURBOMATCH
                     case 2:
                         COMP++;
                         break;
-                    // A brick type other than 2, 3 or 4 is counted nowhere but marks the result as
-                    // an error, so any model with intakes or nozzles returns "PutOperatingPoints"
-                    // even though the rows are still written.
+                    // Brick types other than 2, 3 and 4 have no working line.
                     case 3:
                         BURN++;
                         break;
                     case 4:
                         TURB++;
-                        break;
-                    default:
-                        ErrorPlace = "PutOperatingPoints";
                         break;
                 }
 

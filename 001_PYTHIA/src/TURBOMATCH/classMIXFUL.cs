@@ -20,6 +20,9 @@ namespace TURBOMATCH
         public classStationFull Outlet;
         public int NER;
         public double ER1;
+        // Inlet areas of the design point; off-design keeps them.
+        public double AreaAdp;
+        public double AreaBdp;
 
         public classMIXFUL()
         {
