@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using Turbomatch;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace PYTHIA

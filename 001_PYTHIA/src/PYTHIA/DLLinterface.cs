@@ -1071,14 +1071,14 @@ namespace PYTHIA
         // Adaptvl PassMeasurementPythiaToTM  (  Due to conflict between PYTHIA and TUBOMATCH and CIMNETODE class definition's name space
         //                                      TM is used instead of TURBOMATHC like above method
         // ________________________________________________________________________________________________________________
-        public static TM.classMeasurement_TM[] PassMeasurementPythiaToTMDLL(classMeasurement[] Measurement, int NumOfMeasurements)
+        public static TURBOMATCH.classMeasurement_TM[] PassMeasurementPythiaToTMDLL(classMeasurement[] Measurement, int NumOfMeasurements)
         {
             // The elements are constructed first and then filled. The count must not exceed the
             // source length.
-            TM.classMeasurement_TM[] Measurement_TM = new TM.classMeasurement_TM[NumOfMeasurements];
+            TURBOMATCH.classMeasurement_TM[] Measurement_TM = new TURBOMATCH.classMeasurement_TM[NumOfMeasurements];
             for (int i = 0; i < NumOfMeasurements; i++)
             {
-                Measurement_TM[i] = new TM.classMeasurement_TM();
+                Measurement_TM[i] = new TURBOMATCH.classMeasurement_TM();
             }
 
             for (int i = 0; i < NumOfMeasurements; i++)
@@ -1147,14 +1147,14 @@ namespace PYTHIA
         /// <summary>
         /// This copies the twelve adapted scale-factor entries into a 13-slot, one-based array.
         /// </summary>
-        public static TM.ClassODAdaptSF_TM[] PassAdaptedODSFPythiaToTMDLL(ClassODAdaptSF[] AdaptedODSF)
+        public static TURBOMATCH.ClassODAdaptSF_TM[] PassAdaptedODSFPythiaToTMDLL(ClassODAdaptSF[] AdaptedODSF)
         {
             // As in the TURBOMATCH variant, slot 0 is constructed but never written, and the data
             // occupies slots 1 to 12.
-            TM.ClassODAdaptSF_TM[] AdaptedODSF_TM = new TM.ClassODAdaptSF_TM[13];
+            TURBOMATCH.ClassODAdaptSF_TM[] AdaptedODSF_TM = new TURBOMATCH.ClassODAdaptSF_TM[13];
             for (int i = 0; i < 13; i++)
             {
-                AdaptedODSF_TM[i] = new TM.ClassODAdaptSF_TM();
+                AdaptedODSF_TM[i] = new TURBOMATCH.ClassODAdaptSF_TM();
             }
 
             // Source index i lands in slot i + 1. For example, source entry 4 goes to slot 5. At
@@ -1180,13 +1180,13 @@ namespace PYTHIA
         /// This copies compressor, turbine, burner, both nozzle kinds and HETHOT maps to the TM
         /// type.
         /// </summary>
-        public static TM.classFixedMapsInModel_TM PassFixedMapsInModelPythiaToTMDLL(classFixedMapsInModel FixedMapsInModel)
+        public static TURBOMATCH.classFixedMapsInModel_TM PassFixedMapsInModelPythiaToTMDLL(classFixedMapsInModel FixedMapsInModel)
         {
             // The map arrays for the six kinds copied below are replaced with arrays sized from
             // the source counts. The nDUCTER_MAPS and nPREMAS_MAPS counts, and the DUCTER and
             // PREMAS arrays, are not assigned in this method, so they keep whatever the
             // constructor sets.
-            TM.classFixedMapsInModel_TM FixedMapsInModel_TM = new TM.classFixedMapsInModel_TM(6, 6, 3, 6, 6, 6, 10, 10);
+            TURBOMATCH.classFixedMapsInModel_TM FixedMapsInModel_TM = new TURBOMATCH.classFixedMapsInModel_TM(6, 6, 3, 6, 6, 6, 10, 10);
 
             FixedMapsInModel_TM.nCOMPRE_MAPS = FixedMapsInModel.nCOMPRE_MAPS;
             FixedMapsInModel_TM.nTURBIN_MAPS = FixedMapsInModel.nTURBIN_MAPS;
@@ -1197,12 +1197,12 @@ namespace PYTHIA
 
             // The shapes are the same as in the TURBOMATCH variant: 4 maps per compressor and 2
             // per burner, turbine and nozzle, with HETHOT one-dimensional.
-            FixedMapsInModel_TM.COMPRE_MAPS = new TM.classFixedGeometryMap[FixedMapsInModel.nCOMPRE_MAPS, 4];
-            FixedMapsInModel_TM.BURNER_MAPS = new TM.classFixedGeometryMap[FixedMapsInModel.nBURNER_MAPS, 2];
-            FixedMapsInModel_TM.TURBIN_MAPS = new TM.classFixedGeometryMap[FixedMapsInModel.nTURBIN_MAPS, 2];
-            FixedMapsInModel_TM.HETHOT_MAPS = new TM.classFixedGeometryMap[FixedMapsInModel.nHETHOT_MAPS];
-            FixedMapsInModel_TM.NOZCON_MAPS = new TM.classFixedGeometryMap[FixedMapsInModel.nNOZCON_MAPS, 2];
-            FixedMapsInModel_TM.NOZDIV_MAPS = new TM.classFixedGeometryMap[FixedMapsInModel.nNOZDIV_MAPS, 2];
+            FixedMapsInModel_TM.COMPRE_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nCOMPRE_MAPS, 4];
+            FixedMapsInModel_TM.BURNER_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nBURNER_MAPS, 2];
+            FixedMapsInModel_TM.TURBIN_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nTURBIN_MAPS, 2];
+            FixedMapsInModel_TM.HETHOT_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nHETHOT_MAPS];
+            FixedMapsInModel_TM.NOZCON_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nNOZCON_MAPS, 2];
+            FixedMapsInModel_TM.NOZDIV_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nNOZDIV_MAPS, 2];
 
 
             // The slots are created before the fields are copied, so no entry is null when
@@ -1211,7 +1211,7 @@ namespace PYTHIA
             {
                 for (int j = 0; j < 4; j++)
                 {
-                    FixedMapsInModel_TM.COMPRE_MAPS[i, j] = new TM.classFixedGeometryMap(20, 20);
+                    FixedMapsInModel_TM.COMPRE_MAPS[i, j] = new TURBOMATCH.classFixedGeometryMap(20, 20);
                 }
             }
 
@@ -1253,7 +1253,7 @@ namespace PYTHIA
             {
                 for (int j = 0; j < 2; j++)
                 {
-                    FixedMapsInModel_TM.TURBIN_MAPS[i, j] = new TM.classFixedGeometryMap(20, 20);
+                    FixedMapsInModel_TM.TURBIN_MAPS[i, j] = new TURBOMATCH.classFixedGeometryMap(20, 20);
                 }
             }
 
@@ -1293,7 +1293,7 @@ namespace PYTHIA
             {
                 for (int j = 0; j < 2; j++)
                 {
-                    FixedMapsInModel_TM.BURNER_MAPS[i, j] = new TM.classFixedGeometryMap(20, 20);
+                    FixedMapsInModel_TM.BURNER_MAPS[i, j] = new TURBOMATCH.classFixedGeometryMap(20, 20);
                 }
             }
 
@@ -1334,7 +1334,7 @@ namespace PYTHIA
             {
                 for (int j = 0; j < 2; j++)
                 {
-                    FixedMapsInModel_TM.NOZCON_MAPS[i, j] = new TM.classFixedGeometryMap(20, 20);
+                    FixedMapsInModel_TM.NOZCON_MAPS[i, j] = new TURBOMATCH.classFixedGeometryMap(20, 20);
                 }
             }
 
@@ -1378,7 +1378,7 @@ namespace PYTHIA
             {
                 for (int j = 0; j < 2; j++)
                 {
-                    FixedMapsInModel_TM.NOZDIV_MAPS[i, j] = new TM.classFixedGeometryMap(20, 20);
+                    FixedMapsInModel_TM.NOZDIV_MAPS[i, j] = new TURBOMATCH.classFixedGeometryMap(20, 20);
                 }
             }
 
@@ -1417,7 +1417,7 @@ namespace PYTHIA
             // the result is returned.
             for (int i = 0; i < FixedMapsInModel.nHETHOT_MAPS; i++)
             {
-                FixedMapsInModel_TM.HETHOT_MAPS[i] = new TM.classFixedGeometryMap(20, 20);
+                FixedMapsInModel_TM.HETHOT_MAPS[i] = new TURBOMATCH.classFixedGeometryMap(20, 20);
             }
 
             for (int i = 0; i < FixedMapsInModel.nHETHOT_MAPS; i++)
@@ -1452,7 +1452,7 @@ namespace PYTHIA
         /// <summary>
         /// This is the same copy as PassFuelPropertyPythiaToTM, but for the TM type.
         /// </summary>
-        public static TM.classFuelProperty_TM PassFuelPropertyPythiaToTMDLL(classFuelProperty FuelProperty)
+        public static TURBOMATCH.classFuelProperty_TM PassFuelPropertyPythiaToTMDLL(classFuelProperty FuelProperty)
         {
             int FARsize = FuelProperty.FARsize;
             int WARsize = FuelProperty.WARsize;
@@ -1461,7 +1461,7 @@ namespace PYTHIA
 
             // The copy loops below rely on this constructor allocating the axis arrays and the
             // four [FAR, WAR, P, T] tables with at least the given sizes.
-            TM.classFuelProperty_TM FuelProperty_TM = new TM.classFuelProperty_TM(FARsize, WARsize, Psize, Tsize);
+            TURBOMATCH.classFuelProperty_TM FuelProperty_TM = new TURBOMATCH.classFuelProperty_TM(FARsize, WARsize, Psize, Tsize);
             FuelProperty_TM.FARsize = FuelProperty.FARsize;
             FuelProperty_TM.WARsize = FuelProperty.WARsize;
             FuelProperty_TM.Psize = FuelProperty.Psize;         // Pressure list length
@@ -1518,7 +1518,7 @@ namespace PYTHIA
         // Adaptvl PassMeasurementTMToPythia  (  Due to conflict between PYTHIA and TUBOMATHC and CIMNETODE class definition's name space
         //                                      TM is used instead of TURBOMATHC like above method
         // ________________________________________________________________________________________________________________
-        public static classMeasurement[] PassMeasurementTMDLLToPythia(TM.classMeasurement_TM[] Measurement_TM, int NumOfMeasurements)
+        public static classMeasurement[] PassMeasurementTMDLLToPythia(TURBOMATCH.classMeasurement_TM[] Measurement_TM, int NumOfMeasurements)
         {
             // This is the reverse copy from the TM measurement type. The count must not exceed the
             // length of the input array.
@@ -1595,7 +1595,7 @@ namespace PYTHIA
         /// <summary>
         /// This is the reverse of the TM map copy. All eight map kinds are read back.
         /// </summary>
-        public static classFixedMapsInModel PassFixedMapsInModelTMDLLToPythia(TM.classFixedMapsInModel_TM FixedMapsInModel_TM)
+        public static classFixedMapsInModel PassFixedMapsInModelTMDLLToPythia(TURBOMATCH.classFixedMapsInModel_TM FixedMapsInModel_TM)
         {
             // Each map array is replaced below, using the counts read from the source, so the
             // constructor sizes do not limit the result.
@@ -1934,7 +1934,7 @@ namespace PYTHIA
         /// <summary>
         /// This is the same reverse copy as PassFuelPropertyTMToPythia, but from the TM type.
         /// </summary>
-        public static classFuelProperty PassFuelPropertyTMDLLToPythia(TM.classFuelProperty_TM FuelProperty_TM)
+        public static classFuelProperty PassFuelPropertyTMDLLToPythia(TURBOMATCH.classFuelProperty_TM FuelProperty_TM)
         {
             // Every table and axis array built by this constructor is reassigned below with sizes
             // taken from the source counts.

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 using PYTHIA;
-using TM;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
@@ -10,8 +9,6 @@ namespace PYTHIA
 {
     public static class EngineModel
     {
-        static TM.Program TURBOMATCH_DLL = new TM.Program();
-
         public static void RunEngineModel(string FortranFilePathNameStr, int SWITCH, int ES, int NumEngineData, InputData[] EngData_diag, int NumOffDesgn, ODData[] ODSet, int NumOfMeasurements, ref classMeasurement[] Measurement, int ODAdaptFlag, ClassODAdaptSF[] AdaptedODSF, ref classFixedMapsInModel FixedMapsInModel, ref classFuelProperty FuelProperty, ref int ConvFlag)
         {
             string s = GetPathName(FortranFilePathNameStr);
@@ -44,15 +41,15 @@ namespace PYTHIA
                     FuelProperty = DLLinterface.PassFuelPropertyTMToPythia(FuelProperty_TM);
                     break;
                 case 2:
-                    TM.classMeasurement_TM[] Measurement_TM_dll = new TM.classMeasurement_TM[20];
-                    TM.classFixedMapsInModel_TM FixedMapsInModel_TM_dll = new TM.classFixedMapsInModel_TM(6, 6, 3, 6, 6, 6, 10, 10);
-                    TM.classFuelProperty_TM FuelProperty_TM_dll = new TM.classFuelProperty_TM(10, 10, 28, 71);
-                    TM.ClassODAdaptSF_TM[] AdaptedODSF_TM_dll = new TM.ClassODAdaptSF_TM[20];
+                    TURBOMATCH.classMeasurement_TM[] Measurement_TM_dll = new TURBOMATCH.classMeasurement_TM[20];
+                    TURBOMATCH.classFixedMapsInModel_TM FixedMapsInModel_TM_dll = new TURBOMATCH.classFixedMapsInModel_TM(6, 6, 3, 6, 6, 6, 10, 10);
+                    TURBOMATCH.classFuelProperty_TM FuelProperty_TM_dll = new TURBOMATCH.classFuelProperty_TM(10, 10, 28, 71);
+                    TURBOMATCH.ClassODAdaptSF_TM[] AdaptedODSF_TM_dll = new TURBOMATCH.ClassODAdaptSF_TM[20];
                     Measurement_TM_dll = DLLinterface.PassMeasurementPythiaToTMDLL(Measurement, NumOfMeasurements);
                     AdaptedODSF_TM_dll = DLLinterface.PassAdaptedODSFPythiaToTMDLL(AdaptedODSF);
                     FixedMapsInModel_TM_dll = DLLinterface.PassFixedMapsInModelPythiaToTMDLL(FixedMapsInModel);                    
                     FuelProperty_TM_dll = DLLinterface.PassFuelPropertyPythiaToTMDLL(FuelProperty);
-                    TURBOMATCH_DLL.TURBOMATCH(s, mname, AppPathNameStr, SWITCH, ES, NumOfMeasurements, ref Measurement_TM_dll, ODAdaptFlag, AdaptedODSF_TM_dll, ref FixedMapsInModel_TM_dll, ref FuelProperty_TM_dll, UseExistingVARSfile, ref ConvFlag);
+                    TURBOMATCH.TURBOMATCH_MAIN.TURBOMATCH(s, mname, AppPathNameStr, SWITCH, ES, NumOfMeasurements, ref Measurement_TM_dll, ODAdaptFlag, AdaptedODSF_TM_dll, ref FixedMapsInModel_TM_dll, ref FuelProperty_TM_dll, UseExistingVARSfile, ref ConvFlag);
                     Measurement = DLLinterface.PassMeasurementTMDLLToPythia(Measurement_TM_dll, NumOfMeasurements);
                     FixedMapsInModel = DLLinterface.PassFixedMapsInModelTMDLLToPythia(FixedMapsInModel_TM_dll);                    
                     FuelProperty = DLLinterface.PassFuelPropertyTMDLLToPythia(FuelProperty_TM_dll);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using Turbomatch;
 using PYTHIA;
 
 namespace PYTHIA

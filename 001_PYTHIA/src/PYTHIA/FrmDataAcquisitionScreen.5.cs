@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Turbomatch;
 namespace PYTHIA
 {
     public partial class FrmDataAcquisitionScreen : Form

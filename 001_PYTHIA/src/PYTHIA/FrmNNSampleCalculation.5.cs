@@ -3,10 +3,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
-using Turbomatch;
 
-using EngineModel = Turbomatch.EngineModel;
-using DataArrayTransfer = Turbomatch.DataArrayTransfer;
+using EngineModel = PYTHIA.EngineModel;
+using DataArrayTransfer = PYTHIA.DataArrayTransfer;
 
 namespace PYTHIA
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;using System.Diagnostics;
-using Turbomatch;
 using System.Windows.Forms.DataVisualization.Charting;
 using PYTHIA;
 

@@ -8,7 +8,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using IntPair = System.Collections.Generic.KeyValuePair<int, int>;
 using System.Linq;
 
-using Turbomatch;
 
 namespace PYTHIA
 {

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
-using Turbomatch;
 
 namespace PYTHIA
 {

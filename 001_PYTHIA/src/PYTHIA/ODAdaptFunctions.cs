@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using System.Linq;
-using Turbomatch;
 
 namespace PYTHIA
 {
@@ -608,7 +607,7 @@ namespace PYTHIA
                     }
                     for (int k = 0; k < m; k++)
                     {
-                        Measure[k] = new Turbomatch.MeasureData();
+                        Measure[k] = new MeasureData();
                         Measure[k] = ODMeasureSet[j, k];
                     }
                     double[] modelResult = GetModelResults(FortranFilePathNameStr, modelInput, n, ODData, m, Measure, AdaptedODSF);
@@ -668,7 +667,7 @@ namespace PYTHIA
 
             for (int i = 0; i < 21; i++)
             {
-                EngData_diag[i] = new Turbomatch.InputData();
+                EngData_diag[i] = new InputData();
                 Measurement[i] = new classMeasurement();
             }
 

@@ -632,5 +632,182 @@ namespace PYTHIA
         }
     }
 
+    /// <summary>
+    /// One model input named by meaning: a brick data item (DataType "BD", BDSVNumber = BD
+    /// number) or a station-vector item (DataType "SV", BDSVNumber = station, Vector = 1-based item).
+    /// </summary>
+    [Serializable()]
+    public class ODData
+    {
+        public string BrickName;
+        public int Order;
+        public string DataType;
+        public int BDSVNumber;
+        public string Meaning;
+        public string MeaningCustomer;
+        public int Vector;
+        public double Value;
+        public double ValueMin;
+        public double ValueMax;
+        public string Unit;
+    }
+
+    /// <summary>
+    /// One selected measurement: a station item (SN, VN) or one of the flagged outputs, with its
+    /// target value, weight and unit.
+    /// </summary>
+    [Serializable()]
+    public class MeasureData
+    {
+        public string BrickName;
+        public int SN;
+        public int VN;
+        public int[] SpeedFlag;
+        public int ThrustFlag;
+        public int MDragFlag;
+        public int NThrustFlag;
+        public int FuelFlag;
+        public int SpThrustFlag;
+        public int SFCFlag;
+        public int ShaftPowerFlag;
+        public int ThermalEffFlag;
+        public double TargetValue;
+        public double Weight;
+        public string Unit;
+        public int PTurbinSpeedFlag;
+        public int RelHumFlag;
+        public int InjWFlag;
+
+        /// <summary>
+        /// SpeedFlag has one slot per compressor 1 to 5.
+        /// </summary>
+        public MeasureData()
+        {
+            SpeedFlag = new int[5];
+        }
+    }
+
+    /// <summary>
+    /// One station-vector input of a brick: station StNum, item ParameterType (1-based, as
+    /// Initialization.GetParameterName), value StVal; StFlag 1 marks the entry as used.
+    /// </summary>
+    [Serializable()]
+    public class svector
+    {
+        public int StFlag;
+        public int StNum;
+        public string StItem;
+        public double StVal;
+        public int ParameterType;
+    }
+
+    /// <summary>
+    /// One brick of the engine model as the model builder keeps it in the .mod file. Element 0 of
+    /// a model also holds the brick count in TotalBricks; CmpID is the brick type tag.
+    /// </summary>
+    [Serializable()]
+    public class CompData
+    {
+        public string BrickMeaning;
+        public string BrickName;
+        public int TotalBricks;
+        public int CmpID;
+        public int CmpIndx;
+        public int CmpTypeIndx;
+        public int ResLink;
+        public int Handle;
+        public int BrickNo1, BrickNo2, BrickNo3, BrickNo4, BrickNo5, BrickNo6, BrickNo7, BrickNo8, BrickNo9, BrickNo10;
+        public int BrickNo11, BrickNo12, BrickNo13, BrickNo14, BrickNo15, BrickNo16, BrickNo17, BrickNo18, BrickNo19, BrickNo20;
+        public double BrickData1, BrickData2, BrickData3, BrickData4, BrickData5, BrickData6, BrickData7, BrickData8, BrickData9, BrickData10;
+        public double BrickData11, BrickData12, BrickData13, BrickData14, BrickData15, BrickData16, BrickData17, BrickData18, BrickData19, BrickData20;
+        public int NoBData;
+        public int StationIn1, StationIn2, StationIn3;
+        public int StationOut1, StationOut2, StationOut3;
+        public int StationBleed1, StationBleed2, StationBleed3;
+        public svector StationData1, StationData2, StationData3, StationData4, StationData5, StationData6;
+        public svector StationData7, StationData8, StationData9, StationData10, StationData11, StationData12;
+        public string Variable1, Variable2, Variable3, Variable4;
+        public double EngineData;
+    }
+
+    /// <summary>
+    /// Per-model screen options. MeasurementName 2 shows customer names; BiasCorrectionDP 0 is on.
+    /// </summary>
+    [Serializable()]
+    public class ScreenSettingType
+    {
+        public int MeasurementName;
+        public int Algorithm;
+        public int DataOption;
+        public int SampleAverage;
+        public int ShowResult;
+        public int DataTransfer;
+        public int BiasCorrectionDP;
+        public int UseExistingVARS;
+    }
+
+    /// <summary>
+    /// One brick data (BN) or station item (SN, SV) swept from a start value to an end value in
+    /// steps; NoofPoints is kept in the case header.
+    /// </summary>
+    [Serializable()]
+    public class PerfDataType
+    {
+        public int NoofPoints;
+        public int BN;
+        public double BD;
+        public double BDEndValue;
+        public double BDStep;
+        public int SN;
+        public int SV;
+        public double SD;
+        public double SDEndValue;
+        public double SDStep;
+    }
+
+    /// <summary>
+    /// Degradation of one component in a simulation case: the BD numbers of its capacity,
+    /// efficiency, pressure ratio and enthalpy drop factors and the factors themselves.
+    /// </summary>
+    [Serializable()]
+    public class DegDataType
+    {
+        public int NoofPoints;
+        public int Checked;
+        public string BrickName;
+        public int BrickOrder;
+        public int BN_Cap;
+        public double BD_Cap;
+        public int BN_Eff;
+        public double BD_Eff;
+        public int BN_PR;
+        public double BD_PR;
+        public int BN_DH;
+        public double BD_DH;
+    }
+
+    /// <summary>
+    /// Calibration of one data-acquisition parameter: converted = a * raw + b, from Unit1 to Unit2.
+    /// </summary>
+    public class SampleDataStructure1
+    {
+        public string ParameterName;
+        public string ParameterNameCustomer;
+        public string Unit1;
+        public double a;
+        public double b;
+        public string Unit2;
+    }
+
+    /// <summary>
+    /// One value of one parameter in one data set; the set's name is kept in row 0.
+    /// </summary>
+    public class SampleDataStructure2
+    {
+        public string DataSetName;
+        public double RawData;
+        public double ConvertedData;
+        public double ModelPredicted;
+    }
 
 }

@@ -3,7 +3,6 @@ using System.Linq;
 using System.IO;//File
 using System.Runtime.Serialization.Formatters.Binary;//BinaryFormatter
 using System.Windows.Forms;//MessageBox,MessageBoxButtons,MessageBoxIcon
-using Turbomatch;
 
 
 
