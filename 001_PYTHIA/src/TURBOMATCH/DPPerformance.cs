@@ -1175,6 +1175,12 @@ namespace TURBOMATCH
                 double Tmax = FixedMapsInModel.TURBIN_MAPS[BrickOrder - 1, 0].AX[FixedMapsInModel.TURBIN_MAPS[BrickOrder - 1, 0].nCN - 1];
                 TFFDP = Tmin + Component.BrickData[2] * (Tmax - Tmin);
             }
+            else
+            {
+                // Larger values are the map values written back by an earlier pass or point.
+                ETAST = Component.BrickData[1];
+                TFFDP = Component.BrickData[2];
+            }
 
             if (DHCN_Update == true)
             {

@@ -352,7 +352,7 @@ namespace TURBOMATCH
             fstr_out1.WriteLine(" Area = sq m       Mass Flow  = kg/s         Velocity = m/sec");
             fstr_out1.WriteLine(" Thurst = N        Sp. Thrust = N/kg.sec");
             fstr_out1.WriteLine(" Power = W         Sp. Power  = W/kg.sec");
-            fstr_out1.WriteLine(" s.f.c.(Thrust) = kg/N.s                     s.f.c.(Power) = kg/W.s");
+            fstr_out1.WriteLine(" s.f.c.(Thrust) = mg/N.s                     s.f.c.(Power) = mg/kW.s");
             fstr_out1.WriteLine(" =====================================================================");
             fstr_out1.WriteLine("  \n");
 
@@ -476,14 +476,14 @@ namespace TURBOMATCH
             // zero is treated as an error and nothing is written to any file.
             if (EngineModel.PERFOR[0].ISHAFT < 0)
             {
-                Line1 = Line1 + ", GrsThrust(N), MomDrug(N), NThrust(N), FFlow(kg/s), SFC(kg/N.s), SpThrust(N/kg.s)";
-                Line1a = Line1a + ", GrsThrust(N), MomDrug(N), NThrust(N), FFlow(kg/s), SFC(kg/N.s), SpThrust(N/kg.s)";
+                Line1 = Line1 + ", GrsThrust(N), MomDrug(N), NThrust(N), FFlow(kg/s), SFC(mg/N.s), SpThrust(N/kg.s)";
+                Line1a = Line1a + ", GrsThrust(N), MomDrug(N), NThrust(N), FFlow(kg/s), SFC(mg/N.s), SpThrust(N/kg.s)";
 
             }
             else if (EngineModel.PERFOR[0].ISHAFT > 0)
             {
-                Line1 = Line1 + ", ShPower(W/kg.s), NThrust(N), EqPower(W), FFlow(kg/s), SFC(kg/N.s), ESFC(kg/N.s), SpShPower(W/kg.s), SpEqPower(W/kg.s), ShThEffy";
-                Line1a = Line1a + ", ShPower(W/kg.s), NThrust(N), EqPower(W), FFlow(kg/s), SFC(kg/N.s), ESFC(kg/N.s), SpShPower(W/kg.s), SpEqPower(W/kg.s), ShThEffy";
+                Line1 = Line1 + ", ShPower(W), NThrust(N), EqPower(W), FFlow(kg/s), SFC(mg/kW.s), ESFC(mg/kW.s), SpShPower(W/kg.s), SpEqPower(W/kg.s), ShThEffy";
+                Line1a = Line1a + ", ShPower(W), NThrust(N), EqPower(W), FFlow(kg/s), SFC(mg/kW.s), ESFC(mg/kW.s), SpShPower(W/kg.s), SpEqPower(W/kg.s), ShThEffy";
             }
             else
             {

@@ -1,0 +1,75 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace PYTHIA.Tests
+{
+    public class OffDesignTests
+    {
+        [Fact]
+        public void FallingTurbineEntryTemperatureGivesFallingSpeedFlowAndThrust()
+        {
+            string model = EngineRun.OffDesign(EngineRun.SampleTurbojet(), 1400, 1350, 1300, 1250);
+            EngineRun r = EngineRun.Run(model, UseExistingVARS: 1);
+            Assert.Equal(0, r.ConvFlag);
+
+            // Point 0 is the design point; point 1 is off-design at the design conditions.
+            double[] thrust = r.Values("Net Thrust"), pcn = r.Values("PCN 1"), flow = r.Station(1, 2);
+            Assert.Equal(5, thrust.Length);
+            Assert.InRange(thrust[1] / thrust[0], 0.999, 1.001);
+            Assert.InRange(pcn[1], 0.999, 1.001);
+            for (int i = 2; i < 5; i++)
+            {
+                Assert.True(thrust[i] < thrust[i - 1] && pcn[i] < pcn[i - 1] && flow[i] < flow[i - 1]);
+            }
+            // The working line: the counts, then a row per point.
+            Assert.Equal(5, File.ReadAllLines(r.Folder + r.Name + "_WorkingLine.dat").Length);
+
+            // The converged variables are saved, and the next run starts from them.
+            string[] vars = File.ReadAllLines(r.Folder + r.Name + "_VARS.dat");
+            Assert.Equal("3", vars[0]);
+            File.WriteAllLines(r.Folder + r.Name + "_VARS.dat", new[] { "3", "0.5", "0.9", "150" });
+            EngineRun again = EngineRun.Run(model, r.Folder, 2);
+            Assert.Equal(0, again.ConvFlag);
+            Assert.Equal(thrust[4], again.Values("Net Thrust")[4], 0);
+            Assert.Equal("0.5", File.ReadAllLines(r.Folder + r.Name + "_VARS.dat")[1]);
+        }
+
+        [Fact]
+        public void ATwoSpoolEngineConverges()
+        {
+            string bd = "0 0 0 1 0 0 "
+                + "0.85 1 1 3 0.86 0 1 1 1 1 1 0 0 0 0 0 0 1 0 0 "
+                + "0.85 1 1 5 0.85 1 2 2 1 1 1 0 0 0 0 0 0 1 0 0 "
+                + "0.05 0.99 -1 0 0 0 1 -1 1 0 0 -1 1 11 -1 -1 "
+                + "0 0.6 0.4 0.88 1 2 5 0 1 1 1 0 1 -1 0 1 "
+                + "0 0.6 0.4 0.89 1 1 5 0 1 1 1 0 1 -1 0 1 "
+                + "-1 1 1 1 0.98 11 -1 0 0 0";
+            string data = string.Concat(bd.Split(' ').Select((v, i) => (i + 1) + " " + v + "\r\n"));
+            string model = "////\r\nOD KE SP\r\n-1\r\n-1\r\n"
+                + "INTAKE  S1,2  D1,2,3,4,5,6  R300\r\n"
+                + "COMPRE  S2,3,0,0  D7:26  V7 V8\r\n"
+                + "COMPRE  S3,4,0,0  D27:46  V27 V28\r\n"
+                + "BURNER  S4,5  D47:62  R302\r\n"
+                + "TURBIN  S5,6  D63:78  V64\r\n"
+                + "TURBIN  S6,7  D79:94  V80\r\n"
+                + "NOZCON  S7,8,1  D95:100  R303\r\n"
+                + "PERFOR  S1,0,0  D101,102,103,104,303,300,302,0,0,0,0,0,0\r\n"
+                + "CODEND\r\nDATA////\r\n" + data + "-1\r\n1 2 50.0\r\n5 6 1500.0\r\n-1\r\n-1\r\n5 6 1400.0\r\n-1\r\n-3\r\n";
+            EngineRun r = EngineRun.Run(model);
+            Assert.Equal(0, r.ConvFlag);
+            double[] pcn1 = r.Values("PCN 1"), pcn2 = r.Values("PCN 2");
+            Assert.True(pcn1[1] < 0.97 && pcn2[1] < 0.98 && pcn2[1] > pcn1[1]);
+        }
+
+        [Fact]
+        public void APointThatCannotConvergeComesBackAsAnErrorAndTheRunGoesOn()
+        {
+            EngineRun r = EngineRun.Run(EngineRun.OffDesign(EngineRun.SampleTurbojet(), 500, 1300));
+            Assert.Equal(999, r.ConvFlag);
+            Assert.Contains("ODPerformanceCalculation/", r.Report());
+            Assert.Equal(2, r.Values("Net Thrust").Length);
+        }
+    }
+}
