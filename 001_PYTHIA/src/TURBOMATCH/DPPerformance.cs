@@ -2322,11 +2322,11 @@ namespace TURBOMATCH
                             return NCodeError;
                         }
 
+                        WF = FLY;
+
                         // A negative WFDP means the temperature is given, so the first converged
                         // fuel flow is kept.
                         if (WFDP < 0) { bDone = true; break; }
-
-                        WF = FLY;
 
                         // The target fuel flow has a ±0.5% band. Outside it, the temperature rise
                         // is scaled by WFDP/WF. For example, a 500 K rise with WF at twice WFDP

@@ -754,6 +754,7 @@ namespace TURBOMATCH
                     // failing the match.
                     I = String.Compare(sData.Substring(iTemp2, 6), NDICT[kTemp2]);  //----- to check codewords		
                     if (I == 0) { I = kTemp2 + 1; break; }
+                    I = Constants.maxCWtype + 1;
                 }
                 if (I == Constants.maxCWtype) { break; } //if no codeword left
 
