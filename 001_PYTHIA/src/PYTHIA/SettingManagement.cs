@@ -141,7 +141,7 @@ namespace PYTHIA
                         FileStream fs = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
                         for (int i = 0; i < 20; i++)
                         {
-                            for (int j = 0; j < 4; j++)
+                            for (int j = 0; j < 6; j++)
                             {
                                 bf.Serialize(fs, ODCase[i, j]);
                             }
@@ -182,7 +182,7 @@ namespace PYTHIA
                         FileStream fs = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
                         for (int i = 0; i < 20; i++)
                         {
-                            for (int j = 0; j < 4; j++)
+                            for (int j = 0; j < 6; j++)
                             {
                                 bf.Serialize(fs, ODCase[i, j]);
                             }
@@ -203,7 +203,7 @@ namespace PYTHIA
                         FileStream fs = new FileStream(filename, FileMode.OpenOrCreate, FileAccess.Write);
                         for (int i = 0; i < 20; i++)
                         {
-                            for (int j = 0; j < 4; j++)
+                            for (int j = 0; j < 6; j++)
                             {
                                 bf.Serialize(fs, ODCase[i, j]);
                             }
@@ -254,7 +254,7 @@ namespace PYTHIA
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
-                                for (int j = 0; j < 4; j++)
+                                for (int j = 0; j < 6; j++)
                                 {
                                     ODCase[i, j] = (PerfDataType)bf.Deserialize(fs);
                                 }
@@ -308,7 +308,7 @@ namespace PYTHIA
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
-                                for (int j = 0; j < 4; j++)
+                                for (int j = 0; j < 6; j++)
                                 {
                                     ODCase[i, j] = (PerfDataType)bf.Deserialize(fs);
                                 }
@@ -334,7 +334,7 @@ namespace PYTHIA
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
-                                for (int j = 0; j < 4; j++)
+                                for (int j = 0; j < 6; j++)
                                 {
                                     ODCase[i, j] = (PerfDataType)bf.Deserialize(fs);
                                 }
