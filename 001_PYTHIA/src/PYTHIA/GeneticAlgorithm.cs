@@ -670,12 +670,12 @@ namespace PYTHIA
             }
         }
 
-        public static void PutGAParameterSelection(string FortranFilePathNameStr, bool[] Selected, double[] SensorFaultThreshold)
+        public static void PutGAParameterSelection(string FortranFilePathNameStr, bool[] Selected, double[] SensorFaultThreshold, string FileSuffix = "_GAParameterSelection.epr")
         {
             string bModelName = EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
 
-            string cGAParameterSelection = aModelFileName + "_GAParameterSelection.epr";
+            string cGAParameterSelection = aModelFileName + FileSuffix;
             try
             {
                 FileStream fs = new FileStream(cGAParameterSelection, FileMode.OpenOrCreate, FileAccess.Write);
@@ -697,14 +697,14 @@ namespace PYTHIA
             }
         }
         
-        public static void GetGAParameterSelection (string FortranFilePathNameStr, ref bool[] Selected,ref double[] SensorFaultThreshold)
+        public static void GetGAParameterSelection (string FortranFilePathNameStr, ref bool[] Selected,ref double[] SensorFaultThreshold, string FileSuffix = "_GAParameterSelection.epr")
         {
             string aLine = "";
             //'open the input file path/case study
             //' Read Design Point Variables From File
             string bModelName = EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
-            string cGAParameterSelection = aModelFileName + "_GAParameterSelection.epr";
+            string cGAParameterSelection = aModelFileName + FileSuffix;
 
             if (System.IO.File.Exists(cGAParameterSelection))
             {
@@ -720,7 +720,7 @@ namespace PYTHIA
                 }
                 catch (IOException ex)
                 {
-                    MessageBox.Show(ex.Message, "Error in reading data from " + bModelName + "_GAParameterSelection.epr", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "Error in reading data from " + bModelName + FileSuffix, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 try
@@ -740,7 +740,7 @@ namespace PYTHIA
                 }
                 catch (IOException ex)
                 {
-                    MessageBox.Show(ex.Message, "Error in reading data from " + bModelName + "_GAParameterSelection.epr", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "Error in reading data from " + bModelName + FileSuffix, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 sr.Close();
@@ -756,12 +756,12 @@ namespace PYTHIA
         }
        
         
-        public static void PutGASetting1(string FortranFilePathNameStr, int NumOfMeasurement1, string[] MeasuredParaName1, string[] MeasuredParaUnit1, string[] CustomerMeasureSet1)
+        public static void PutGASetting1(string FortranFilePathNameStr, int NumOfMeasurement1, string[] MeasuredParaName1, string[] MeasuredParaUnit1, string[] CustomerMeasureSet1, string FileSuffix = "_GASetting1.dat")
         {
             string bModelName = EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
 
-            string cGASetting = aModelFileName + "_GASetting1.dat";
+            string cGASetting = aModelFileName + FileSuffix;
             try
             {
                 FileStream fs = new FileStream(cGASetting, FileMode.OpenOrCreate, FileAccess.Write);
@@ -789,18 +789,18 @@ namespace PYTHIA
             }
             catch (IOException ex)
             {
-                MessageBox.Show(ex.Message, "Error in writing _GASetting1", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "Error in writing " + FileSuffix, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }       
         }
 
-        public static void GetGASetting1(string FortranFilePathNameStr, ref int NumOfMeasurement1, ref string[] MeasuredParaName1, ref string[] MeasuredParaUnit1, ref string[] CustomerMeasureSet1)
+        public static void GetGASetting1(string FortranFilePathNameStr, ref int NumOfMeasurement1, ref string[] MeasuredParaName1, ref string[] MeasuredParaUnit1, ref string[] CustomerMeasureSet1, string FileSuffix = "_GASetting1.dat")
         {
             //'open the input file path/case study
             // Read Design Point Variables From File
             string bModelName = EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
-            string cGASetting = aModelFileName + "_GASetting1.dat";
+            string cGASetting = aModelFileName + FileSuffix;
             if (System.IO.File.Exists(cGASetting))
             {
                 StreamReader sr = new StreamReader(cGASetting);
@@ -849,11 +849,11 @@ namespace PYTHIA
             }
         }
 
-        public static void PutGASetting2(string FortranFilePathNameStr, int NumOfMeasurement1, classMeasurement[] MsmentClean, classMeasurement[] MsmentDegrd, classMeasurement[] Measurement, double[] DeviationValue1, double[] SensorFaultThreshold1)
+        public static void PutGASetting2(string FortranFilePathNameStr, int NumOfMeasurement1, classMeasurement[] MsmentClean, classMeasurement[] MsmentDegrd, classMeasurement[] Measurement, double[] DeviationValue1, double[] SensorFaultThreshold1, string FileSuffix = "_GASetting2.epr")
         {
             string bModelName = EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
-            string cGASetting = aModelFileName + "_GASetting2.epr";
+            string cGASetting = aModelFileName + FileSuffix;
 
             BinaryFormatter formatter = new BinaryFormatter();
             FileStream stream = new FileStream(cGASetting, FileMode.OpenOrCreate, FileAccess.Write);
@@ -890,13 +890,13 @@ namespace PYTHIA
             }
         }
 
-        public static void GetGASetting2(string FortranFilePathNameStr, ref int NumOfMeasurement1, ref classMeasurement[] MsmentClean, ref classMeasurement[] MsmentDegrd, ref classMeasurement[] Measurement, ref double[] DeviationValue1, ref double[] SensorFaultThreshold1)
+        public static void GetGASetting2(string FortranFilePathNameStr, ref int NumOfMeasurement1, ref classMeasurement[] MsmentClean, ref classMeasurement[] MsmentDegrd, ref classMeasurement[] Measurement, ref double[] DeviationValue1, ref double[] SensorFaultThreshold1, string FileSuffix = "_GASetting2.epr")
         {
             //'open the input file path/case study
             // Read Design Point Variables From File
             string bModelName = EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
-            string cGASetting = aModelFileName + "_GASetting2.epr";
+            string cGASetting = aModelFileName + FileSuffix;
             if (System.IO.File.Exists(cGASetting))
             {
                 try
@@ -935,11 +935,11 @@ namespace PYTHIA
             }
         }
 
-        public static void PutGASetting3(string FortranFilePathNameStr, DetectedFault[] DFCase0)
+        public static void PutGASetting3(string FortranFilePathNameStr, DetectedFault[] DFCase0, string FileSuffix = "_GASetting.epr")
         {
             string bModelName = PYTHIA.EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
-            string cGASetting = aModelFileName + "_GASetting.epr";
+            string cGASetting = aModelFileName + FileSuffix;
             try
             {
                 BinaryFormatter formatter = new BinaryFormatter();
@@ -959,7 +959,7 @@ namespace PYTHIA
 
         }
 
-        public static DetectedFault[] GetGASetting3(string FortranFilePathNameStr, ref int NumOfComponents, ref bool FileExist)
+        public static DetectedFault[] GetGASetting3(string FortranFilePathNameStr, ref int NumOfComponents, ref bool FileExist, string FileSuffix = "_GASetting.epr")
         {
             NumOfComponents = 0;
             DetectedFault[] DFCase = new DetectedFault[10];
@@ -970,7 +970,7 @@ namespace PYTHIA
 
             string bModelName = PYTHIA.EngineModel.GetModelName(FortranFilePathNameStr);
             string aModelFileName = FortranFilePathNameStr + bModelName;
-            string cGASetting = aModelFileName + "_GASetting.epr";
+            string cGASetting = aModelFileName + FileSuffix;
 
             if (System.IO.File.Exists(cGASetting))
             {
