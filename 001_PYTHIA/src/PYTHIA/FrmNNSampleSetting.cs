@@ -1225,12 +1225,11 @@ namespace PYTHIA
 
 			//ModelBricks stores the basic info for every bricks, the complexity depends
 			ModelBricks = EngineModel.GetModelBricks(FortranFilePathNameStr);
-			// Entry 0 carries the brick total, and the loop visits indices 0 through TotalComp
-			// inclusive.
+			// Entry 0 carries the brick total; the bricks are entries 0 to TotalComp - 1.
 			TotalComp = ModelBricks[0].TotalBricks;
 			// The counters add onto their current values and are not reset here, so they start
 			// from the field initialisers.
-			for (int IComp = 0; IComp <= TotalComp; IComp++)
+			for (int IComp = 0; IComp < TotalComp; IComp++)
 			{
 				if (ModelBricks[IComp].CmpID == 1)
 				{

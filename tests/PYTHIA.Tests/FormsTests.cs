@@ -1,0 +1,112 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PYTHIA.Tests
+{
+    public class FormsTests
+    {
+        [Fact]
+        public void EveryFormOpens()
+        {
+            // A model folder holding the sample turbojet as the model and as its design-point and
+            // off-design baselines, its bricks and one operating condition and measurement.
+            string P = Path.Combine(Path.GetTempPath(), "pythia-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(P);
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "001_PYTHIA"))) dir = Path.GetDirectoryName(dir);
+            string model = File.ReadAllText(Path.Combine(dir, "001_PYTHIA/models/Turbojet/Turbojet.dat"));
+            File.WriteAllText(P + "Turbojet.dat", model);
+            File.WriteAllText(P + "Turbojet_TempDPFile.dat", model);
+            File.WriteAllText(P + "Turbojet_TempODFile.dat", model.Replace("DP KE SP", "OD KE SP"));
+            EngineModel.PutTempFilePath(P, "Turbojet", P);
+
+            string[] names = { "INTAKE", "COMPRE", "BURNER", "TURBIN", "NOZCON", "PERFOR" };
+            int[] firstBN = { 1, 7, 27, 43, 59, 65 };
+            int[] tags = new int[50];
+            new[] { 0, 1, 2, 3, 4, 12 }.CopyTo(tags, 0);
+            CompData[] bricks = new CompData[50];
+            for (int i = 0; i < names.Length; i++)
+            {
+                bricks[i] = EngineModel.InitializeModelBrick();
+                bricks[i].BrickName = names[i];
+                bricks[i].CmpID = tags[i];
+                bricks[i].TotalBricks = names.Length;
+                bricks[i].NoBData = 1;
+                bricks[i].BrickNo1 = firstBN[i];
+            }
+            EngineModel.PutModelBrick(P, "Turbojet", bricks);
+
+            ODData alt = new ODData { BrickName = "INTAKE", Order = 1, DataType = "BD", BDSVNumber = 1, Meaning = "Altitude", Value = 0, Unit = "m" };
+            MeasureData p3 = new MeasureData { BrickName = "COMPRE", SN = 3, VN = 4, TargetValue = 8, Weight = 1, Unit = "atm" };
+            SettingManagement.PutODMeasurementNumbers(P, 1, 1);
+            SettingManagement.PutODSet(P, 1, new[] { alt });
+            SettingManagement.PutODSet_deg(P, 1, new[] { alt });
+            SettingManagement.PutMeasureSet(P, 1, new[] { p3 });
+            SettingManagement.PutMeasuredParaNameUnit(P, new[] { "P Total   3" }, new[] { "atm" });
+            DPAdaptfunctions.PutDPAdaptSetting(P, 1, 1, 0, new[] { alt }, new[] { p3 }, new[] { new AdaptValueSearch(0, "BD", 0) }, null, null, 0, null);
+            ODData[,] odAdaptSet = new ODData[10, 20];
+            MeasureData[,] odMeasureSet = new MeasureData[10, 20];
+            ClassODAdaptSF[] odSF = new ClassODAdaptSF[13];
+            for (int i = 0; i < 200; i++)
+            {
+                odAdaptSet[i / 20, i % 20] = alt;
+                odMeasureSet[i / 20, i % 20] = p3;
+                if (i < 13) odSF[i] = new ClassODAdaptSF();
+            }
+            string error = "";
+            ODAdaptFunctions.PutODAdaptSetting(P, 1, new int[10] { 1, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, new int[20], odAdaptSet, odMeasureSet, odSF, ref error);
+
+            // Each form with the arguments its caller passes.
+            Func<Form>[] forms =
+            {
+                () => new FrmComponentDesign("COMPRE", 1, names.Length, P, "Turbojet", false, bricks, tags),
+                () => new FrmDrawMaps("COMPRE", 1, 1, 0, 0, P, "Turbojet"),
+                () => new FrmPerfCalcSetUp(names.Length, tags, 2, P, "Turbojet", 0, 0, new ClassODAdaptSF[13]),
+                () => new FrmPerfCalcSetUp(names.Length, tags, 3, P, "Turbojet", 0, 0, new ClassODAdaptSF[13]),
+                () => new FrmPerfCalcSetUp(names.Length, tags, 4, P, "Turbojet", 0, 0, new ClassODAdaptSF[13]),
+                () => new FrmPerfCalcSetUp(names.Length, tags, 5, P, "Turbojet", 0, 0, new ClassODAdaptSF[13]),
+                () => new FrmViewResults(P, "Turbojet", 2),
+                () => new FrmCurveChart(new[] { "Alt(m), NThrust(N)", "0.0 16649.1625" }, 2, "Turbojet - Performance"),
+                () => new FrmDataAcquisitionScreen(P, 0),
+                () => new FrmReadData("File Name"),
+                () => new FrmBiasCorrectionDP(P, 0, 0),
+                () => new FrmBiasSetting(P),
+                () => new FrmDPAdaptCalculation(P),
+                () => new FrmBarChart(1, 1, new double[1, 1], new[] { "P Total   3" }, new[] { "Error" }, "DP Adaptation"),
+                () => new FrmGASetting(P),
+                () => new FrmReadBoundData("Degradation Data Bounds", 2, "Efficiency Index:", "Flow Capacity Index:"),
+                () => new FrmNNSampleSetting(P),
+                () => new FrmNNSampleCalculation(P, 0),
+            };
+            // Mono does not let an exception out of Load: it reports it here.
+            Exception loadError = null;
+            Application.ThreadException += (s, e) => loadError = e.Exception;
+            // A message box would wait for a click: close it and fail instead (Mono's boxes are forms).
+            string dialog = null;
+            Timer timer = new Timer { Interval = 2000 };
+            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { dialog = f.GetType().Name + " " + f.Text; f.Close(); return; } };
+            timer.Start();
+            foreach (Func<Form> open in forms)
+            {
+                Form form;
+                try
+                {
+                    form = open();
+                }
+                catch (NotImplementedException e) when (Type.GetType("Mono.Runtime") != null && e.StackTrace.Contains("DataVisualization"))
+                {
+                    continue;   // Mono's System.Windows.Forms.DataVisualization is a stub: Chart.BeginInit throws.
+                }
+                form.Show();
+                Application.DoEvents();
+                Assert.Null(loadError);
+                Assert.Null(dialog);
+                form.Close();
+                form.Dispose();
+            }
+            timer.Dispose();
+        }
+    }
+}
