@@ -6,6 +6,25 @@ using TURBOMATCH;
 namespace PYTHIA
 {
     /// <summary>
+    /// The program's start: the expiry check, then the main window.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            if (!SecuritySetting.CheckSecurity(Application.StartupPath, 0))
+            {
+                MessageBox.Show("This copy of PYTHIA has expired and cannot be used.", "PYTHIA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
+            }
+            Application.Run(new FrmMain(Application.StartupPath + System.IO.Path.DirectorySeparatorChar));
+        }
+    }
+
+    /// <summary>
     /// Holds one selected component for adaptive fault analysis; most values come in sets of design
     /// point, clean and degraded values.
     /// </summary>
