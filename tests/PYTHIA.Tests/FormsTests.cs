@@ -10,13 +10,15 @@ namespace PYTHIA.Tests
         [Fact]
         public void EveryFormOpens()
         {
-            // A model folder holding the sample turbojet as the model and as its design-point and
-            // off-design baselines, its bricks and one operating condition and measurement.
+            // A model folder holding the sample turbojet as the model, its results and its design-point
+            // and off-design baselines, its bricks and one operating condition and measurement.
             string P = Path.Combine(Path.GetTempPath(), "pythia-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(P);
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "001_PYTHIA"))) dir = Path.GetDirectoryName(dir);
             string model = File.ReadAllText(Path.Combine(dir, "001_PYTHIA/models/Turbojet/Turbojet.dat"));
+            // An off-design run leaves the results, the design-point scale factors and the working line.
+            EngineRun.Run(EngineRun.OffDesign(model, 1400, 1300), P, 0, "Turbojet");
             File.WriteAllText(P + "Turbojet.dat", model);
             File.WriteAllText(P + "Turbojet_TempDPFile.dat", model);
             File.WriteAllText(P + "Turbojet_TempODFile.dat", model.Replace("DP KE SP", "OD KE SP"));
@@ -79,6 +81,9 @@ namespace PYTHIA.Tests
                 () => new FrmReadBoundData("Degradation Data Bounds", 2, "Efficiency Index:", "Flow Capacity Index:"),
                 () => new FrmNNSampleSetting(P),
                 () => new FrmNNSampleCalculation(P, 0),
+                () => new GPASetting(P),
+                () => new FrmGPACalculation(P, 0),
+                () => new FrmMain(P),
             };
             // Mono does not let an exception out of Load: it reports it here.
             Exception loadError = null;
@@ -90,19 +95,10 @@ namespace PYTHIA.Tests
             timer.Start();
             foreach (Func<Form> open in forms)
             {
-                Form form;
-                try
-                {
-                    form = open();
-                }
-                catch (NotImplementedException e) when (Type.GetType("Mono.Runtime") != null && e.StackTrace.Contains("DataVisualization"))
-                {
-                    continue;   // Mono's System.Windows.Forms.DataVisualization is a stub: Chart.BeginInit throws.
-                }
+                Form form = open();
                 form.Show();
                 Application.DoEvents();
-                Assert.Null(loadError);
-                Assert.Null(dialog);
+                Assert.True(loadError == null && dialog == null, form.GetType().Name + ": " + loadError + dialog);
                 form.Close();
                 form.Dispose();
             }
