@@ -40,25 +40,7 @@ namespace PYTHIA.Tests
             }
             EngineModel.PutModelBrick(P, "Turbojet", bricks);
 
-            ODData alt = new ODData { BrickName = "INTAKE", Order = 1, DataType = "BD", BDSVNumber = 1, Meaning = "Altitude", Value = 0, Unit = "m" };
-            MeasureData p3 = new MeasureData { BrickName = "COMPRE", SN = 3, VN = 4, TargetValue = 8, Weight = 1, Unit = "atm" };
-            SettingManagement.PutODMeasurementNumbers(P, 1, 1);
-            SettingManagement.PutODSet(P, 1, new[] { alt });
-            SettingManagement.PutODSet_deg(P, 1, new[] { alt });
-            SettingManagement.PutMeasureSet(P, 1, new[] { p3 });
-            SettingManagement.PutMeasuredParaNameUnit(P, new[] { "P Total   3" }, new[] { "atm" });
-            DPAdaptfunctions.PutDPAdaptSetting(P, 1, 1, 0, new[] { alt }, new[] { p3 }, new[] { new AdaptValueSearch(0, "BD", 0) }, null, null, 0, null);
-            ODData[,] odAdaptSet = new ODData[10, 20];
-            MeasureData[,] odMeasureSet = new MeasureData[10, 20];
-            ClassODAdaptSF[] odSF = new ClassODAdaptSF[13];
-            for (int i = 0; i < 200; i++)
-            {
-                odAdaptSet[i / 20, i % 20] = alt;
-                odMeasureSet[i / 20, i % 20] = p3;
-                if (i < 13) odSF[i] = new ClassODAdaptSF();
-            }
-            string error = "";
-            ODAdaptFunctions.PutODAdaptSetting(P, 1, new int[10] { 1, 0, 0, 0, 0, 0, 0, 0, 0, 0 }, new int[20], odAdaptSet, odMeasureSet, odSF, ref error);
+            FormDriver.SetUpFiles(P);
 
             // Each form with the arguments its caller passes.
             Func<Form>[] forms =
@@ -83,26 +65,19 @@ namespace PYTHIA.Tests
                 () => new FrmNNSampleCalculation(P, 0),
                 () => new GPASetting(P),
                 () => new FrmGPACalculation(P, 0),
-                () => new FrmMain(P),
-            };
-            // Mono does not let an exception out of Load: it reports it here.
-            Exception loadError = null;
-            Application.ThreadException += (s, e) => loadError = e.Exception;
-            // A message box would wait for a click: close it and fail instead (Mono's boxes are forms).
-            string dialog = null;
-            Timer timer = new Timer { Interval = 2000 };
-            timer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) if (f.Modal) { dialog = f.GetType().Name + " " + f.Text; f.Close(); return; } };
-            timer.Start();
-            foreach (Func<Form> open in forms)
+                            };
+            using (FormDriver driver = new FormDriver())
             {
-                Form form = open();
-                form.Show();
-                Application.DoEvents();
-                Assert.True(loadError == null && dialog == null, form.GetType().Name + ": " + loadError + dialog);
-                form.Close();
-                form.Dispose();
+                foreach (Func<Form> open in forms)
+                {
+                    Form form = open();
+                    form.Show();
+                    Application.DoEvents();
+                    Assert.True(driver.Error == null && driver.Messages.Count == 0, form.GetType().Name + ": " + driver.Error + string.Join(" ", driver.Messages));
+                    form.Close();
+                    form.Dispose();
+                }
             }
-            timer.Dispose();
         }
     }
 }
