@@ -29,6 +29,14 @@ namespace PYTHIA
             this.textBoxBD3.Text = "";
             this.textBoxBDEnd3.Text = "";
             this.textBoxBDStep3.Text = "";
+            this.textBoxBN4.Text = "";
+            this.textBoxBD4.Text = "";
+            this.textBoxBDEnd4.Text = "";
+            this.textBoxBDStep4.Text = "";
+            this.textBoxBN5.Text = "";
+            this.textBoxBD5.Text = "";
+            this.textBoxBDEnd5.Text = "";
+            this.textBoxBDStep5.Text = "";
 
             this.textBoxSN1.Text = "";
             this.textBoxSV1.Text = "";
@@ -100,6 +108,20 @@ namespace PYTHIA
                     this.textBoxBD3.Text = System.Convert.ToString(this.ODCase[this.PointNo, 3].BD);
                     this.textBoxBDEnd3.Text = System.Convert.ToString(this.ODCase[this.PointNo, 3].BDEndValue);
                     this.textBoxBDStep3.Text = System.Convert.ToString(this.ODCase[this.PointNo, 3].BDStep);
+                }
+                if (this.ODCase[this.PointNo, 4].BN != 0)
+                {
+                    this.textBoxBN4.Text = System.Convert.ToString(this.ODCase[this.PointNo, 4].BN);
+                    this.textBoxBD4.Text = System.Convert.ToString(this.ODCase[this.PointNo, 4].BD);
+                    this.textBoxBDEnd4.Text = System.Convert.ToString(this.ODCase[this.PointNo, 4].BDEndValue);
+                    this.textBoxBDStep4.Text = System.Convert.ToString(this.ODCase[this.PointNo, 4].BDStep);
+                }
+                if (this.ODCase[this.PointNo, 5].BN != 0)
+                {
+                    this.textBoxBN5.Text = System.Convert.ToString(this.ODCase[this.PointNo, 5].BN);
+                    this.textBoxBD5.Text = System.Convert.ToString(this.ODCase[this.PointNo, 5].BD);
+                    this.textBoxBDEnd5.Text = System.Convert.ToString(this.ODCase[this.PointNo, 5].BDEndValue);
+                    this.textBoxBDStep5.Text = System.Convert.ToString(this.ODCase[this.PointNo, 5].BDStep);
                 }
 
                 // The SV slots follow the same rule: an SN of 0 means the slot is unused and stays

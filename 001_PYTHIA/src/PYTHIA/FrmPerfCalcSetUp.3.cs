@@ -81,15 +81,6 @@ namespace PYTHIA
                 MessageBox.Show("Same compoment is chosen twice for one case!");
                 return;
             }
-            // PointNo past NoofPoints means a new case is being saved, so the case count grows by
-            // one. This happens before the off-design and degradation checks below, so a later
-            // early return still leaves the count raised.
-            if (PointNo > NoofPoints)
-            {
-                NoofPoints = NoofPoints + 1;
-                buttonNext.Enabled = true;
-            }
-
             //Setting for off-design mode
             if (CalType == 2 || CalType == 4 || CalType == 5)
             {
@@ -447,6 +438,15 @@ namespace PYTHIA
                 }
             }
 
+            // PointNo past NoofPoints means a new case is being saved, so the case count grows by
+            // one. This happens after the off-design and degradation checks above, so a rejected
+            // case is not counted.
+            if (PointNo > NoofPoints)
+            {
+                NoofPoints = NoofPoints + 1;
+                buttonNext.Enabled = true;
+            }
+
             // NoofPoints is written into every slot of every case from 0 to NoofPoints. DEGCase
             // therefore needs at least 10 slots per case, ODCase at least 6, and the objects at
             // those positions must already exist.
@@ -503,6 +503,14 @@ namespace PYTHIA
             textBoxBD3.Text = "";
             textBoxBDEnd3.Text = "";
             textBoxBDStep3.Text = "";
+            textBoxBN4.Text = "";
+            textBoxBD4.Text = "";
+            textBoxBDEnd4.Text = "";
+            textBoxBDStep4.Text = "";
+            textBoxBN5.Text = "";
+            textBoxBD5.Text = "";
+            textBoxBDEnd5.Text = "";
+            textBoxBDStep5.Text = "";
 
             radioButtonSVD1.Checked = true;
             textBoxSN1.Text = "";
@@ -576,6 +584,20 @@ namespace PYTHIA
                     textBoxBD3.Text = Convert.ToString(ODCase[PointNo, 3].BD);
                     textBoxBDEnd3.Text = Convert.ToString(ODCase[PointNo, 3].BDEndValue);
                     textBoxBDStep3.Text = Convert.ToString(ODCase[PointNo, 3].BDStep);
+                }
+                if (ODCase[PointNo, 4].BN != 0)
+                {
+                    textBoxBN4.Text = Convert.ToString(ODCase[PointNo, 4].BN);
+                    textBoxBD4.Text = Convert.ToString(ODCase[PointNo, 4].BD);
+                    textBoxBDEnd4.Text = Convert.ToString(ODCase[PointNo, 4].BDEndValue);
+                    textBoxBDStep4.Text = Convert.ToString(ODCase[PointNo, 4].BDStep);
+                }
+                if (ODCase[PointNo, 5].BN != 0)
+                {
+                    textBoxBN5.Text = Convert.ToString(ODCase[PointNo, 5].BN);
+                    textBoxBD5.Text = Convert.ToString(ODCase[PointNo, 5].BD);
+                    textBoxBDEnd5.Text = Convert.ToString(ODCase[PointNo, 5].BDEndValue);
+                    textBoxBDStep5.Text = Convert.ToString(ODCase[PointNo, 5].BDStep);
                 }
                 // SV rows are recognised the same way, by an SN other than 0.
                 if (ODCase[PointNo, 1].SN != 0)

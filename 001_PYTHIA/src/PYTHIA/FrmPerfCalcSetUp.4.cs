@@ -45,6 +45,14 @@ namespace PYTHIA
                 textBoxBD3.Text = "";
                 textBoxBDEnd3.Text = "";
                 textBoxBDStep3.Text = "";
+                textBoxBN4.Text = "";
+                textBoxBD4.Text = "";
+                textBoxBDEnd4.Text = "";
+                textBoxBDStep4.Text = "";
+                textBoxBN5.Text = "";
+                textBoxBD5.Text = "";
+                textBoxBDEnd5.Text = "";
+                textBoxBDStep5.Text = "";
                 radioButtonSVD1.Checked = true;
                 textBoxSN1.Text = "";
                 textBoxSV1.Text = "";
@@ -109,6 +117,20 @@ namespace PYTHIA
                     textBoxBD3.Text = Convert.ToString(ODCase[PointNo, 3].BD);
                     textBoxBDEnd3.Text = Convert.ToString(ODCase[PointNo, 3].BDEndValue);
                     textBoxBDStep3.Text = Convert.ToString(ODCase[PointNo, 3].BDStep);
+                }
+                if (ODCase[PointNo, 4].BN != 0)
+                {
+                    textBoxBN4.Text = Convert.ToString(ODCase[PointNo, 4].BN);
+                    textBoxBD4.Text = Convert.ToString(ODCase[PointNo, 4].BD);
+                    textBoxBDEnd4.Text = Convert.ToString(ODCase[PointNo, 4].BDEndValue);
+                    textBoxBDStep4.Text = Convert.ToString(ODCase[PointNo, 4].BDStep);
+                }
+                if (ODCase[PointNo, 5].BN != 0)
+                {
+                    textBoxBN5.Text = Convert.ToString(ODCase[PointNo, 5].BN);
+                    textBoxBD5.Text = Convert.ToString(ODCase[PointNo, 5].BD);
+                    textBoxBDEnd5.Text = Convert.ToString(ODCase[PointNo, 5].BDEndValue);
+                    textBoxBDStep5.Text = Convert.ToString(ODCase[PointNo, 5].BDStep);
                 }
                 if (ODCase[PointNo, 1].SN != 0)
                 {
@@ -307,11 +329,11 @@ namespace PYTHIA
                                 // Convert.ToInt32, which rounds halves to even. Example: BD 10,
                                 // end 20, step 3 gives 10 / 3 = 3.33, so the count is 3.
                                 BtimeCount[i] = Convert.ToInt32(Convert.ToDouble(ODCase[x, i].BDEndValue - ODCase[x, i].BD) / Convert.ToDouble(ODCase[x, i].BDStep));
-                                // This is the remainder of the end value past the whole steps,
+                                // This is the remainder of the span past the whole steps,
                                 // measured in steps. It is used below to add one last step so the
-                                // end value is still reached. Example: (20 - 3 * 3) / 3 = 3.67,
+                                // end value is still reached. Example: (20 - 10 - 3 * 3) / 3 = 0.33,
                                 // which is above 0.0001, so the count becomes 4.
-                                Bmodulo[i] = (ODCase[x, i].BDEndValue - BtimeCount[i] * ODCase[x, i].BDStep) / System.Math.Abs(ODCase[x, i].BDStep);
+                                Bmodulo[i] = (ODCase[x, i].BDEndValue - ODCase[x, i].BD - BtimeCount[i] * ODCase[x, i].BDStep) / System.Math.Abs(ODCase[x, i].BDStep);
                             }
                             // This is only a seed value. The write loop recomputes Bincrement from
                             // BD for each step.
@@ -354,7 +376,7 @@ namespace PYTHIA
                             else
                             {
                                 StimeCount[j] = Convert.ToInt32(Convert.ToDouble(ODCase[x, j].SDEndValue - ODCase[x, j].SD) / System.Math.Abs(Convert.ToDouble(ODCase[x, j].SDStep)));
-                                Smodulo[j] = (ODCase[x, j].SDEndValue - StimeCount[j] * ODCase[x, j].SDStep) / System.Math.Abs(Sincrement[j]);
+                                Smodulo[j] = (ODCase[x, j].SDEndValue - ODCase[x, j].SD - StimeCount[j] * ODCase[x, j].SDStep) / System.Math.Abs(ODCase[x, j].SDStep);
                             }
                             Sincrement[j] = ODCase[x, j].SD + StimeCount[j] * ODCase[x, j].SDStep;
 
@@ -367,7 +389,7 @@ namespace PYTHIA
                                 SSign[j] = -1;
                                 StimeCount[j] = -StimeCount[j];
                             }
-                            if (BtimeCount[j] != 0)
+                            if (StimeCount[j] != 0)
                             {
                                 if (SSign[j] > 0 && Smodulo[j] > 0 && System.Math.Abs(Smodulo[j]) > 0.0001)
                                 {

@@ -283,6 +283,9 @@ namespace PYTHIA
                 // Decrement only after the shift, because the loops above use the old count as the
                 // last index.
                 NoofPoints--;
+                // Run and Save read the count from the header rows.
+                ODCase[0, 0].NoofPoints = NoofPoints;
+                DEGCase[0, 0].NoofPoints = NoofPoints;
                 ShowSetting();
             }
             else { MessageBox.Show("Empty Point!"); }
