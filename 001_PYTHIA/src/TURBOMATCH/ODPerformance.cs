@@ -376,12 +376,12 @@ namespace TURBOMATCH
             }
 
             // The design-point routine works out the outlet, bleeds and work from the pressure
-            // ratio and efficiency in BrickData[3] and [4]; its design-point factors are kept.
-            double PR0 = C.BrickData[3], ETA0 = C.BrickData[4], PRsf = C.DPsfPR, WACsf = C.DPsfWAC, ETAsf = C.DPsfETA, CNdp = C.CNdp, Tratio = C.DPTratio;
+            // ratio and efficiency in BrickData[3] and [4], where the reports read them; its
+            // design-point factors are kept.
+            double PRsf = C.DPsfPR, WACsf = C.DPsfWAC, ETAsf = C.DPsfETA, CNdp = C.CNdp, Tratio = C.DPTratio;
             C.BrickData[3] = C.PR;
             C.BrickData[4] = C.ETA;
             NCodeError = DPPerformance.COMPRE_DP(ModelBricks, BrickOrder, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel, VariableMapsInModel);
-            C.BrickData[3] = PR0; C.BrickData[4] = ETA0;
             C.DPsfPR = PRsf; C.DPsfWAC = WACsf; C.DPsfETA = ETAsf; C.CNdp = CNdp; C.DPTratio = Tratio;
             C.CN = CN;
             if (NCodeError != "") return "COMPRE_OD/" + NCodeError;
@@ -414,13 +414,14 @@ namespace TURBOMATCH
             C.sfETA = C.DPsfETA * C.BrickData[6] * ADEff;
             double ETA = ETAmap * C.sfETA;
 
-            double[] Saved = { C.BrickData[0], C.BrickData[1], C.BrickData[2], C.DPsfETA, C.DPsfTheta, C.DPsfDELP, C.CA, C.DLP, C.PAdp, C.ETAdp, C.THETAdp };
+            // The loss and efficiency go where the design-point routine and the reports read them.
+            double[] Saved = { C.BrickData[2], C.DPsfETA, C.DPsfTheta, C.DPsfDELP, C.CA, C.PAdp, C.ETAdp, C.THETAdp };
             C.BrickData[0] = DLP;
             C.BrickData[1] = ETA;
             if (C.VariableAddress > 0) C.BrickData[2] = -1;
             NCodeError = DPPerformance.BURNER_DP(ModelBricks, BrickOrder, ref EngineModel, ref SV, FuelProperty, KFUEL, FixedMapsInModel);
-            C.BrickData[0] = Saved[0]; C.BrickData[1] = Saved[1]; C.BrickData[2] = Saved[2];
-            C.DPsfETA = Saved[3]; C.DPsfTheta = Saved[4]; C.DPsfDELP = Saved[5]; C.CA = Saved[6]; C.DLP = Saved[7]; C.PAdp = Saved[8]; C.ETAdp = Saved[9]; C.THETAdp = Saved[10];
+            C.BrickData[2] = Saved[0];
+            C.DPsfETA = Saved[1]; C.DPsfTheta = Saved[2]; C.DPsfDELP = Saved[3]; C.CA = Saved[4]; C.PAdp = Saved[5]; C.ETAdp = Saved[6]; C.THETAdp = Saved[7];
             C.ETA = ETA;
             C.Theta = Theta;
             if (NCodeError != "") return "BURNER_OD/" + NCodeError;
@@ -531,6 +532,9 @@ namespace TURBOMATCH
             NCodeError = GasProperty.AIRTAB(2, Outlet.SV[1], ref Outlet.SV[6], PROD - DH, Outlet.SV[9], Outlet.SV[10], Outlet.SV[4], FuelProperty);
             if (NCodeError != "") return "TURBIN_OD/" + NCodeError;
 
+            // The reports read the efficiency and the speed line from BrickData.
+            C.BrickData[3] = C.ETA;
+            C.BrickData[2] = CNmap;
             C.PCN = PCN;
             C.TURWK = DH * W;
             C.DHactual = C.DH;
