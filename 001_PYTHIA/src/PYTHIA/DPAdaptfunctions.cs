@@ -509,12 +509,12 @@ namespace PYTHIA
                 {
                     if (AdaptSet[j].DataType == "BD")
                     {
-                        StrmWrtr.WriteLine(AdaptSet[j].Meaning + "  : " + (AdaptSet[j].Value + DeltaX[j]));
+                        StrmWrtr.WriteLine(AdaptSet[j].Meaning + "  : " + AdaptSet[j].Value * (1.0 + DeltaX[j] / 100.0));
                     }
                     if (AdaptSet[j].DataType == "SV")
                     {
                         StrmWrtr.WriteLine("Station " + AdaptSet[j].BDSVNumber + "  " + ParameterName[AdaptSet[j].Vector - 1] +
-                                           " : " + (AdaptSet[j].Value + DeltaX[j]));
+                                           " : " + AdaptSet[j].Value * (1.0 + DeltaX[j] / 100.0));
                     }
                 }
 

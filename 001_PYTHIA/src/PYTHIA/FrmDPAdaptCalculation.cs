@@ -115,12 +115,12 @@ namespace PYTHIA
             if (NumOtherData > 0)
             {
                 DataArrayTransfer.PassMeasureSettoMeasurement(NumMeasureData, OtherParameterSet, NumOtherData, ref Measurement);
-                DataArrayTransfer.PassODSettoEngDataRef(ConditionSet, NumCondition, ref EngData_loc);
-                // EngData arrays are 1-based. Slots 1..NumCondition hold conditions and the
-                // following NumDPAdapt slots hold adapt parameters, so NumCondition + NumDPAdapt
-                // must stay at or below 19. Slot 0 is never filled.
-                for (int i = 1; i <= NumCondition; i++) EngData_adapt[i] = EngData_loc[i];
             }
+            DataArrayTransfer.PassODSettoEngDataRef(ConditionSet, NumCondition, ref EngData_loc);
+            // EngData arrays are 1-based. Slots 1..NumCondition hold conditions and the
+            // following NumDPAdapt slots hold adapt parameters, so NumCondition + NumDPAdapt
+            // must stay at or below 19. Slot 0 is never filled.
+            for (int i = 1; i <= NumCondition; i++) EngData_adapt[i] = EngData_loc[i];
             DataArrayTransfer.PassAdaptSettoEngDataRef(NumCondition, AdaptSet, NumDPAdapt, ref EngData_loc);
             for (int i = NumCondition + 1; i <= NumCondition + NumDPAdapt; i++)
             {
@@ -136,7 +136,7 @@ namespace PYTHIA
             // pairing when adding runs.
             EngineModel.GetBaselineModel(DesignOrOffDesign, FortranFilePathNameStr);
             EngineModel.RunEngineModel(FortranFilePathNameStr, _OptionCode, DesignOrOffDesign, NumCondition + NumDPAdapt,
-                            EngData_adapt, NumCondition, AdaptSet, NumMeasureData, ref Measurement, 0,
+                            EngData_adapt, NumCondition, AdaptSet, NumMeasureData + NumOtherData, ref Measurement, 0,
                             AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref glbTransientMode);
             // The starting error needs Measurement from the run just above. TARGET comes from
             // MeasureSet alone.
