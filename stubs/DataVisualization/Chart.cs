@@ -134,8 +134,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
             g.DrawString(y1.ToString("G4"), Font, Brushes.Black, 2, plot.Top);
             g.DrawString(y0.ToString("G4"), Font, Brushes.Black, 2, plot.Bottom - Font.Height);
-            g.DrawString(x0.ToString("G4"), Font, Brushes.Black, plot.Left, plot.Bottom + 2);
-            g.DrawString(x1.ToString("G4"), Font, Brushes.Black, plot.Right - 40, plot.Bottom + 2);
+            if (shown.All(s => s.ChartType == SeriesChartType.Line))
+            {
+                g.DrawString(x0.ToString("G4"), Font, Brushes.Black, plot.Left, plot.Bottom + 2);
+                g.DrawString(x1.ToString("G4"), Font, Brushes.Black, plot.Right - 40, plot.Bottom + 2);
+            }
             g.DrawString(area.AxisX.Title, area.AxisX.TitleFont, Brushes.Black, plot.Left + plot.Width / 3, plot.Bottom + 20);
             g.DrawString(area.AxisY.Title, area.AxisY.TitleFont, Brushes.Black, 2, plot.Top + plot.Height / 2);
 
