@@ -12,11 +12,13 @@ namespace PYTHIA.Tests
     /// <summary>
     /// Drives the program's forms from tests: set-up files of a model folder, handler calls, and a
     /// guard that answers message boxes (Mono's are forms) and keeps their texts and any error
-    /// Mono reports from a handler instead of throwing it.
+    /// Mono reports from a handler instead of throwing it. Input boxes (FrmReadData) and file
+    /// dialogs take the next of Answers with OK; without one they are closed like message boxes.
     /// </summary>
     public class FormDriver : IDisposable
     {
         public readonly List<string> Messages = new List<string>();
+        public readonly Queue<string> Answers = new Queue<string>();
         public Exception Error;
         private readonly Timer timer = new Timer { Interval = 200 };
 
@@ -28,6 +30,20 @@ namespace PYTHIA.Tests
                 foreach (Form f in Application.OpenForms)
                 {
                     if (!f.Modal) continue;
+                    FieldInfo dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (Answers.Count > 0 && f is FrmReadData)
+                    {
+                        Get<TextBox>(f, "textBoxInput").Text = Answers.Dequeue();
+                        Call(f, "buttonOK_Click");
+                        return;
+                    }
+                    if (Answers.Count > 0 && dialog != null)
+                    {
+                        object file = dialog.GetValue(f);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(file)).Text = Answers.Dequeue();
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(file)).PerformClick();
+                        return;
+                    }
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Messages.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
                     f.Close();

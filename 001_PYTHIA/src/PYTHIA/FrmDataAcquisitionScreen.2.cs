@@ -174,8 +174,11 @@ namespace PYTHIA
                 CustomerMeasureSet = SettingManagement.GetCustomerMeasureSet(FortranFilePathNameStr, NumMeasureData);
 
                 // NumMeasureData is passed by ref here too, so the measured-row loops below use
-                // whatever count this call leaves behind.
-                MeasurementDPBias = SettingManagement.GetDPMeasurementBias(FortranFilePathNameStr, ref NumMeasureData, ref NCodeError);
+                // whatever count this call leaves behind. The file holds one bias per measurement;
+                // they are placed at the measurements' rows, after the off-design rows.
+                double[] DPBias = SettingManagement.GetDPMeasurementBias(FortranFilePathNameStr, ref NumMeasureData, ref NCodeError);
+                MeasurementDPBias = new double[20];
+                Array.Copy(DPBias, 0, MeasurementDPBias, NumOffDesgn, NumMeasureData);
 
                 // InputData1 is one flat list. Off-design entries fill indices 0 to NumOffDesgn-1,
                 // and measured entries follow. For example, with 3 off-design and 5 measured

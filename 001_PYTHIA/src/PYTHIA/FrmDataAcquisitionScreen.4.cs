@@ -27,37 +27,37 @@ namespace PYTHIA
             {
                 switch (i + 1)
                 {
-                    case 1: InputData[i] = Convert.ToDouble(labelInputConverted1.Text);
+                    case 1: InputData[i] = Convert.ToDouble(textBoxUnita1.Text) * Convert.ToDouble(textBoxInputRaw1.Text) + Convert.ToDouble(textBoxUnitb1.Text);
                         break;
-                    case 2: InputData[i] = Convert.ToDouble(labelInputConverted2.Text);
+                    case 2: InputData[i] = Convert.ToDouble(textBoxUnita2.Text) * Convert.ToDouble(textBoxInputRaw2.Text) + Convert.ToDouble(textBoxUnitb2.Text);
                         break;
-                    case 3: InputData[i] = Convert.ToDouble(labelInputConverted3.Text);
+                    case 3: InputData[i] = Convert.ToDouble(textBoxUnita3.Text) * Convert.ToDouble(textBoxInputRaw3.Text) + Convert.ToDouble(textBoxUnitb3.Text);
                         break;
-                    case 4: InputData[i] = Convert.ToDouble(labelInputConverted4.Text);
+                    case 4: InputData[i] = Convert.ToDouble(textBoxUnita4.Text) * Convert.ToDouble(textBoxInputRaw4.Text) + Convert.ToDouble(textBoxUnitb4.Text);
                         break;
-                    case 5: InputData[i] = Convert.ToDouble(labelInputConverted5.Text);
+                    case 5: InputData[i] = Convert.ToDouble(textBoxUnita5.Text) * Convert.ToDouble(textBoxInputRaw5.Text) + Convert.ToDouble(textBoxUnitb5.Text);
                         break;
-                    case 6: InputData[i] = Convert.ToDouble(labelInputConverted6.Text);
+                    case 6: InputData[i] = Convert.ToDouble(textBoxUnita6.Text) * Convert.ToDouble(textBoxInputRaw6.Text) + Convert.ToDouble(textBoxUnitb6.Text);
                         break;
-                    case 7: InputData[i] = Convert.ToDouble(labelInputConverted7.Text);
+                    case 7: InputData[i] = Convert.ToDouble(textBoxUnita7.Text) * Convert.ToDouble(textBoxInputRaw7.Text) + Convert.ToDouble(textBoxUnitb7.Text);
                         break;
-                    case 8: InputData[i] = Convert.ToDouble(labelInputConverted8.Text);
+                    case 8: InputData[i] = Convert.ToDouble(textBoxUnita8.Text) * Convert.ToDouble(textBoxInputRaw8.Text) + Convert.ToDouble(textBoxUnitb8.Text);
                         break;
-                    case 9: InputData[i] = Convert.ToDouble(labelInputConverted9.Text);
+                    case 9: InputData[i] = Convert.ToDouble(textBoxUnita9.Text) * Convert.ToDouble(textBoxInputRaw9.Text) + Convert.ToDouble(textBoxUnitb9.Text);
                         break;
-                    case 10: InputData[i] = Convert.ToDouble(labelInputConverted10.Text);
+                    case 10: InputData[i] = Convert.ToDouble(textBoxUnita10.Text) * Convert.ToDouble(textBoxInputRaw10.Text) + Convert.ToDouble(textBoxUnitb10.Text);
                         break;
-                    case 11: InputData[i] = Convert.ToDouble(labelInputConverted11.Text);
+                    case 11: InputData[i] = Convert.ToDouble(textBoxUnita11.Text) * Convert.ToDouble(textBoxInputRaw11.Text) + Convert.ToDouble(textBoxUnitb11.Text);
                         break;
-                    case 12: InputData[i] = Convert.ToDouble(labelInputConverted12.Text);
+                    case 12: InputData[i] = Convert.ToDouble(textBoxUnita12.Text) * Convert.ToDouble(textBoxInputRaw12.Text) + Convert.ToDouble(textBoxUnitb12.Text);
                         break;
-                    case 13: InputData[i] = Convert.ToDouble(labelInputConverted13.Text);
+                    case 13: InputData[i] = Convert.ToDouble(textBoxUnita13.Text) * Convert.ToDouble(textBoxInputRaw13.Text) + Convert.ToDouble(textBoxUnitb13.Text);
                         break;
-                    case 14: InputData[i] = Convert.ToDouble(labelInputConverted14.Text);
+                    case 14: InputData[i] = Convert.ToDouble(textBoxUnita14.Text) * Convert.ToDouble(textBoxInputRaw14.Text) + Convert.ToDouble(textBoxUnitb14.Text);
                         break;
-                    case 15: InputData[i] = Convert.ToDouble(labelInputConverted15.Text);
+                    case 15: InputData[i] = Convert.ToDouble(textBoxUnita15.Text) * Convert.ToDouble(textBoxInputRaw15.Text) + Convert.ToDouble(textBoxUnitb15.Text);
                         break;
-                    case 16: InputData[i] = Convert.ToDouble(labelInputConverted16.Text);
+                    case 16: InputData[i] = Convert.ToDouble(textBoxUnita16.Text) * Convert.ToDouble(textBoxInputRaw16.Text) + Convert.ToDouble(textBoxUnitb16.Text);
                         break;
                 }
             }
@@ -72,9 +72,9 @@ namespace PYTHIA
                     // range.
                     EngData_diag[i + 1].BN = Convert.ToInt16(ODSet[i].BDSVNumber); // for storing the index of block
                     if (ODSet[i].Meaning == "I.S.A. T Deviation")
-                        EngData_diag[i + 1].BD = Convert.ToSingle(InputData[i]);
+                        EngData_diag[i + 1].BD = Convert.ToSingle(InputData[i] - 288.15);
                     else if (ODSet[i].Meaning == "I.S.A. P Deviation")
-                        EngData_diag[i + 1].BD = Convert.ToSingle(InputData[i]);
+                        EngData_diag[i + 1].BD = Convert.ToSingle(InputData[i] - 1.0);
                     else
                         EngData_diag[i + 1].BD = Convert.ToSingle(InputData[i]);
                 }
@@ -128,12 +128,10 @@ namespace PYTHIA
                 UnitBValue = Convert.ToDouble(textBoxUnitb1.Text);
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
-                // Row n uses MeasurementDPBias[n - 1], so that array needs at least 16 entries
-                // whenever bias correction is on.
+                // Row n takes off MeasurementDPBias[n - 1], the design-point measured minus model
+                // value, so that array needs at least 16 entries whenever bias correction is on.
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[0];
-                // The four-decimal text written here is what the next click parses back into
-                // InputData, so precision beyond four places is lost between runs.
+                    ConvValueB -= MeasurementDPBias[0];
                 labelInputConverted1.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw2.Text != "")
@@ -144,7 +142,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[1];
+                    ConvValueB -= MeasurementDPBias[1];
                 labelInputConverted2.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw3.Text != "")
@@ -155,7 +153,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[2];
+                    ConvValueB -= MeasurementDPBias[2];
                 labelInputConverted3.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw4.Text != "")
@@ -166,7 +164,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[3];
+                    ConvValueB -= MeasurementDPBias[3];
                 labelInputConverted4.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw5.Text != "")
@@ -177,7 +175,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[4];
+                    ConvValueB -= MeasurementDPBias[4];
                 labelInputConverted5.Text = String.Format("{0:0.0000}", ConvValueB);
 
             }
@@ -189,7 +187,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[5];
+                    ConvValueB -= MeasurementDPBias[5];
                 labelInputConverted6.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw7.Text != "")
@@ -200,7 +198,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[6];
+                    ConvValueB -= MeasurementDPBias[6];
                 labelInputConverted7.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw8.Text != "")
@@ -211,7 +209,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[7];
+                    ConvValueB -= MeasurementDPBias[7];
                 labelInputConverted8.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw9.Text != "")
@@ -222,7 +220,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[8];
+                    ConvValueB -= MeasurementDPBias[8];
                 labelInputConverted9.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw10.Text != "")
@@ -233,7 +231,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[9];
+                    ConvValueB -= MeasurementDPBias[9];
                 labelInputConverted10.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw11.Text != "")
@@ -244,7 +242,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[10];
+                    ConvValueB -= MeasurementDPBias[10];
                 labelInputConverted11.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw12.Text != "")
@@ -255,7 +253,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[11];
+                    ConvValueB -= MeasurementDPBias[11];
                 labelInputConverted12.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw13.Text != "")
@@ -266,7 +264,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[12];
+                    ConvValueB -= MeasurementDPBias[12];
                 labelInputConverted13.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw14.Text != "")
@@ -277,7 +275,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[13];
+                    ConvValueB -= MeasurementDPBias[13];
                 labelInputConverted14.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw15.Text != "")
@@ -288,7 +286,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[14];
+                    ConvValueB -= MeasurementDPBias[14];
                 labelInputConverted15.Text = String.Format("{0:0.0000}", ConvValueB);
             }
             if (textBoxInputRaw16.Text != "")
@@ -299,7 +297,7 @@ namespace PYTHIA
 
                 ConvValueB = (UnitAValue * ConvValueA) + UnitBValue;
                 if (BiasCorrectionOption == 1)
-                    ConvValueB += MeasurementDPBias[15];
+                    ConvValueB -= MeasurementDPBias[15];
                 labelInputConverted16.Text = String.Format("{0:0.0000}", ConvValueB);
             }
 

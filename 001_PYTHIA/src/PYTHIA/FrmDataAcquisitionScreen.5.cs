@@ -219,10 +219,9 @@ namespace PYTHIA
                         continue;
                 }
             }
-            // The caption always reads the DataSetName stored in reading index 1 of the selected
-            // set. At least two readings must exist, otherwise this throws an
-            // IndexOutOfRangeException.
-            groupBoxDataControl.Text = "Data Set: " + InputData2[1, SelectedDataSet].DataSetName;
+            // The caption reads the DataSetName stored in reading index 0 of the selected set,
+            // where adding, renaming and opening keep it.
+            groupBoxDataControl.Text = "Data Set: " + InputData2[0, SelectedDataSet].DataSetName;
             // Cleared last because filling the text boxes above may fire their change handlers.
             // Clearing it earlier could leave the freshly loaded set marked as edited.
             DataChangeFlag = false;

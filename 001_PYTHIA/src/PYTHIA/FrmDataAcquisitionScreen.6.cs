@@ -330,15 +330,16 @@ namespace PYTHIA
             {
                 for (m = 0; m < NumOffDesgn; m++)
                 {
-                    // Every entry, whatever its Meaning, takes the converted value from its own
-                    // index m for the selected data point. That is screen row m + 1.
+                    // Every entry takes the converted value from its own index m for the
+                    // selected data point, that is screen row m + 1; the ambient temperature and
+                    // pressure rows are stored as ISA deviations, as _ODSetting.epr holds them.
                     if (ODSet[m].Meaning == "I.S.A. T Deviation")
                     {
-                        ODSet[m].Value = InputData2[m, SelectedDataSet].ConvertedData;
+                        ODSet[m].Value = InputData2[m, SelectedDataSet].ConvertedData - 288.15;
                     }
                     else if (ODSet[m].Meaning == "I.S.A. P Deviation")
                     {
-                        ODSet[m].Value = InputData2[m, SelectedDataSet].ConvertedData;
+                        ODSet[m].Value = InputData2[m, SelectedDataSet].ConvertedData - 1.0;
                     }
                     else
                         ODSet[m].Value = InputData2[m, SelectedDataSet].ConvertedData;
