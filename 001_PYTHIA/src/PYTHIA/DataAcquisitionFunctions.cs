@@ -77,7 +77,7 @@ namespace PYTHIA
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi== "I.S.A. T Deviation") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - 288.15; }
 
-                        if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Althitute") 
+                        if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Altitude") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
 
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Flight Mach Number") 
@@ -250,7 +250,7 @@ namespace PYTHIA
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "I.S.A. T Deviation") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - 288.15; }
 
-                        if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Althitute") 
+                        if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Altitude") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
 
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Flight Mach Number") 
@@ -430,7 +430,7 @@ namespace PYTHIA
                 string TempStr;
                 TempStr = ODSet[i].Meaning;
                 TempStr = TempStr.Trim();
-                // Matches "Altitude", whereas the correction routines match "Althitute".
+                // Matches "Altitude", whereas the correction routines match "Altitude".
                 if (TempStr == "Flight Mach Number" || TempStr == "Altitude")
                 {
                     for (int j = 0; j < NumOfSamples; j++)

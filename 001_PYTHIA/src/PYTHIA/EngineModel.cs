@@ -165,7 +165,7 @@ namespace PYTHIA
                             { deltaX[i] = 0.2; }
                             else if (ODSetBaseline[i].Meaning == "Flight Mach Number" && dX > 0.2)
                             { deltaX[i] = 0.2; }
-                            else if (ODSetBaseline[i].Meaning == "Altitute" && dX > 2000.0)
+                            else if (ODSetBaseline[i].Meaning == "Altitude" && dX > 2000.0)
                             { deltaX[i] = 2000.0; }
                             else
                             { deltaX[i] = DPVal - ODSetBaseline[i].Value; }
