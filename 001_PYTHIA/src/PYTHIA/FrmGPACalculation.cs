@@ -512,7 +512,7 @@ namespace PYTHIA
                 }
                 else
                 {
-                    listBoxODParameter.Items.Add(ODSet[ii].MeaningCustomer);
+                    listBoxODParameter.Items.Add(CustomerODSet[ii]);
                 }
 
                 if (ODSet[ii].Meaning == "I.S.A. T Deviation") { listBoxODValue.Items.Add(ODSet[ii].Value.ToString("F3")); }
@@ -926,12 +926,12 @@ namespace PYTHIA
 
             listBoxMeasurementName.Items.Clear();
             for (int ii = 0; ii < NumOfMeasurement1; ii++)
-            { listBoxMeasurementName.Items.Add(CustomerMeasureSet[ii]); }
+            { listBoxMeasurementName.Items.Add(CustomerMeasureSet1[ii]); }
 
             listBoxODParameter.Items.Clear();
             for (int ii = 0; ii < NumOffDesgn; ii++)
             {
-                listBoxODParameter.Items.Add(ODSet[ii].MeaningCustomer);
+                listBoxODParameter.Items.Add(CustomerODSet[ii]);
             }
         }
 

@@ -245,7 +245,7 @@ namespace PYTHIA
                 }
                 else
                 {
-                    listBoxODParameter.Items.Add(ODSet[i].MeaningCustomer);
+                    listBoxODParameter.Items.Add(CustomerODSet[i]);
                 }
 
                 // Each branch formats with three decimals; for example, 1.5 shows as "1.500".
