@@ -18,41 +18,61 @@ namespace PYTHIA
         /// &lt;model&gt;_GPASetting1.dat, _GPASetting2.epr, _GPASetting.epr and _GPAParameterSelection.epr.
         /// </summary>
         public static void PutGPASetting1(string FortranFilePathNameStr, int NumOfMeasurement1, string[] MeasuredParaName1, string[] MeasuredParaUnit1, string[] CustomerMeasureSet1)
-            => GeneticAlgorithm.PutGASetting1(FortranFilePathNameStr, NumOfMeasurement1, MeasuredParaName1, MeasuredParaUnit1, CustomerMeasureSet1, "_GPASetting1.dat");
+        {
+            GeneticAlgorithm.PutGASetting1(FortranFilePathNameStr, NumOfMeasurement1, MeasuredParaName1, MeasuredParaUnit1, CustomerMeasureSet1, "_GPASetting1.dat");
+        }
 
         public static void GetGPASetting1(string FortranFilePathNameStr, ref int NumOfMeasurement1, ref string[] MeasuredParaName1, ref string[] MeasuredParaUnit1, ref string[] CustomerMeasureSet1)
-            => GeneticAlgorithm.GetGASetting1(FortranFilePathNameStr, ref NumOfMeasurement1, ref MeasuredParaName1, ref MeasuredParaUnit1, ref CustomerMeasureSet1, "_GPASetting1.dat");
+        {
+            GeneticAlgorithm.GetGASetting1(FortranFilePathNameStr, ref NumOfMeasurement1, ref MeasuredParaName1, ref MeasuredParaUnit1, ref CustomerMeasureSet1, "_GPASetting1.dat");
+        }
 
         public static void PutGPASetting2(string FortranFilePathNameStr, int NumOfMeasurement1, classMeasurement[] MsmentClean, classMeasurement[] MsmentDegrd, classMeasurement[] Measurement, double[] DeviationValue1, double[] SensorFaultThreshold1)
-            => GeneticAlgorithm.PutGASetting2(FortranFilePathNameStr, NumOfMeasurement1, MsmentClean, MsmentDegrd, Measurement, DeviationValue1, SensorFaultThreshold1, "_GPASetting2.epr");
+        {
+            GeneticAlgorithm.PutGASetting2(FortranFilePathNameStr, NumOfMeasurement1, MsmentClean, MsmentDegrd, Measurement, DeviationValue1, SensorFaultThreshold1, "_GPASetting2.epr");
+        }
 
         public static void GetGPASetting2(string FortranFilePathNameStr, ref int NumOfMeasurement1, ref classMeasurement[] MsmentClean, ref classMeasurement[] MsmentDegrd, ref classMeasurement[] Measurement, ref double[] DeviationValue1, ref double[] SensorFaultThreshold1)
-            => GeneticAlgorithm.GetGASetting2(FortranFilePathNameStr, ref NumOfMeasurement1, ref MsmentClean, ref MsmentDegrd, ref Measurement, ref DeviationValue1, ref SensorFaultThreshold1, "_GPASetting2.epr");
+        {
+            GeneticAlgorithm.GetGASetting2(FortranFilePathNameStr, ref NumOfMeasurement1, ref MsmentClean, ref MsmentDegrd, ref Measurement, ref DeviationValue1, ref SensorFaultThreshold1, "_GPASetting2.epr");
+        }
 
         public static void PutGPASetting3(string FortranFilePathNameStr, DetectedFault[] DFCase0)
-            => GeneticAlgorithm.PutGASetting3(FortranFilePathNameStr, DFCase0, "_GPASetting.epr");
+        {
+            GeneticAlgorithm.PutGASetting3(FortranFilePathNameStr, DFCase0, "_GPASetting.epr");
+        }
 
         public static DetectedFault[] GetGPASetting3(string FortranFilePathNameStr, ref int NumOfComponents, ref bool FileExist)
-            => GeneticAlgorithm.GetGASetting3(FortranFilePathNameStr, ref NumOfComponents, ref FileExist, "_GPASetting.epr");
+        {
+            return GeneticAlgorithm.GetGASetting3(FortranFilePathNameStr, ref NumOfComponents, ref FileExist, "_GPASetting.epr");
+        }
 
         public static void PutGPAParameterSelection(string FortranFilePathNameStr, bool[] Selected, double[] SensorFaultThreshold)
-            => GeneticAlgorithm.PutGAParameterSelection(FortranFilePathNameStr, Selected, SensorFaultThreshold, "_GPAParameterSelection.epr");
+        {
+            GeneticAlgorithm.PutGAParameterSelection(FortranFilePathNameStr, Selected, SensorFaultThreshold, "_GPAParameterSelection.epr");
+        }
 
         public static void GetGPAParameterSelection(string FortranFilePathNameStr, ref bool[] Selected, ref double[] SensorFaultThreshold)
-            => GeneticAlgorithm.GetGAParameterSelection(FortranFilePathNameStr, ref Selected, ref SensorFaultThreshold, "_GPAParameterSelection.epr");
+        {
+            GeneticAlgorithm.GetGAParameterSelection(FortranFilePathNameStr, ref Selected, ref SensorFaultThreshold, "_GPAParameterSelection.epr");
+        }
 
         /// <summary>
         /// Model measurements for the inputs in EngData_diag (AGPAFunctions.CalculateCLEAN).
         /// </summary>
         public static double[] CalculateCLEAN(string FortranFilePathNameStr, int SWITCH, int ES, int NumOfEngData, InputData[] EngData_diag, int NumOfMeasurement1, classMeasurement[] Measurement, int ODAdaptFlag, ClassODAdaptSF[] AdaptedODSF, int ConvFlag)
-            => AGPAFunctions.CalculateCLEAN(FortranFilePathNameStr, SWITCH, ES, NumOfEngData, EngData_diag, NumOfMeasurement1, Measurement, ODAdaptFlag, AdaptedODSF, ConvFlag);
+        {
+            return AGPAFunctions.CalculateCLEAN(FortranFilePathNameStr, SWITCH, ES, NumOfEngData, EngData_diag, NumOfMeasurement1, Measurement, ODAdaptFlag, AdaptedODSF, ConvFlag);
+        }
 
         /// <summary>
         /// Engine inputs with the health parameters DeltaX (percent) of the case's bricks
         /// (MeasurementSelection.UpdateEngDataRef).
         /// </summary>
         public static InputData[] UpdateEngDataRef(int NumOffDesgn, ODData[] ODSet, double[] DeltaX, DetectedFault[] Case, CompreDGFBN[] CompDGFBN, TurbinDGFBN[] TurbDGFBN, int[] BurnDGFBN, ref int NumDegraded)
-            => MeasurementSelection.UpdateEngDataRef(NumOffDesgn, ODSet, DeltaX, Case, CompDGFBN, TurbDGFBN, BurnDGFBN, ref NumDegraded);
+        {
+            return MeasurementSelection.UpdateEngDataRef(NumOffDesgn, ODSet, DeltaX, Case, CompDGFBN, TurbDGFBN, BurnDGFBN, ref NumDegraded);
+        }
 
         /// <summary>
         /// Fault-coefficient matrix of the linear GPA: one engine run per health parameter of the
@@ -60,14 +80,18 @@ namespace PYTHIA
         /// measurements (NROW), columns health parameters (NCOL).
         /// </summary>
         public static double[,] PreProcessing_LNGPA(string FortranFilePathNameStr, int NumOffDesgn, ODData[] ODSet, double[] DeltaX, int NumOfMeasurement1, classMeasurement[] Measurement, DetectedFault[] GPACase, CompreDGFBN[] CompDGFBN, TurbinDGFBN[] TurbDGFBN, int[] BurnDGFBN, ref int NROW, ref int NCOL, int ODAdaptFlag, ClassODAdaptSF[] AdaptedODSF)
-            => MeasurementSelection.CalculateDeviation(FortranFilePathNameStr, NumOffDesgn, ODSet, DeltaX, NumOfMeasurement1, Measurement, GPACase, CompDGFBN, TurbDGFBN, BurnDGFBN, ref NROW, ref NCOL, ODAdaptFlag, AdaptedODSF);
+        {
+            return MeasurementSelection.CalculateDeviation(FortranFilePathNameStr, NumOffDesgn, ODSet, DeltaX, NumOfMeasurement1, Measurement, GPACase, CompDGFBN, TurbDGFBN, BurnDGFBN, ref NROW, ref NCOL, ODAdaptFlag, AdaptedODSF);
+        }
 
         /// <summary>
         /// Fault-coefficient matrix of one non-linear iteration: as PreProcessing_LNGPA, perturbed
         /// about the current estimate DeltaX.
         /// </summary>
         public static double[,] PreProcessing_NLGPA(string FortranFilePathNameStr, int NumOffDesgn, ODData[] ODSet, double[] DeltaX, int NumOfMeasurement1, classMeasurement[] Measurement, DetectedFault[] GPACase, CompreDGFBN[] CompDGFBN, TurbinDGFBN[] TurbDGFBN, int[] BurnDGFBN, ref int NROW, ref int NCOL, int ODAdaptFlag, ClassODAdaptSF[] AdaptedODSF)
-            => MeasurementSelection.CalculateDeviation(FortranFilePathNameStr, NumOffDesgn, ODSet, DeltaX, NumOfMeasurement1, Measurement, GPACase, CompDGFBN, TurbDGFBN, BurnDGFBN, ref NROW, ref NCOL, ODAdaptFlag, AdaptedODSF);
+        {
+            return MeasurementSelection.CalculateDeviation(FortranFilePathNameStr, NumOffDesgn, ODSet, DeltaX, NumOfMeasurement1, Measurement, GPACase, CompDGFBN, TurbDGFBN, BurnDGFBN, ref NROW, ref NCOL, ODAdaptFlag, AdaptedODSF);
+        }
 
         /// <summary>
         /// Writes the health-parameter vector X (percent) into the case's bricks, in the order
