@@ -37,30 +37,37 @@ namespace PYTHIA.Tests
         }
 
         [Fact]
-        public void ATwoSpoolEngineConverges()
+        public void AMixedTwoSpoolTurbofanConverges()
         {
+            // Fan on the low-pressure shaft, a splitter whose core share is a variable, the core
+            // compressor's flow as an error, and the two streams mixed ahead of the nozzle. The
+            // burner exit temperature falls in steps, as the program feeds off-design changes.
             string bd = "0 0 0 1 0 0 "
-                + "0.85 1 1 3 0.86 0 1 1 1 1 1 0 0 0 0 0 0 1 0 0 "
-                + "0.85 1 1 5 0.85 1 2 2 1 1 1 0 0 0 0 0 0 1 0 0 "
+                + "0.85 1 1 2.5 0.88 0 1 1 1 1 1 0 0 0 0 0 0 1 0 0 "
+                + "0.4 0 1 0 0 0 0 "
+                + "0.85 1 1 6 0.85 1 2 2 1 1 1 0 0 0 0 0 0 1 0 0 "
                 + "0.05 0.99 -1 0 0 0 1 -1 1 0 0 -1 1 11 -1 -1 "
                 + "0 0.6 0.4 0.88 1 2 5 0 1 1 1 0 1 -1 0 1 "
                 + "0 0.6 0.4 0.89 1 1 5 0 1 1 1 0 1 -1 0 1 "
+                + "0 1 0.4 "
                 + "-1 1 1 1 0.98 11 -1 0 0 0";
             string data = string.Concat(bd.Split(' ').Select((v, i) => (i + 1) + " " + v + "\r\n"));
             string model = "////\r\nOD KE SP\r\n-1\r\n-1\r\n"
-                + "INTAKE  S1,2  D1,2,3,4,5,6  R300\r\n"
+                + "INTAKE  S1,2  D1:6  R300\r\n"
                 + "COMPRE  S2,3,0,0  D7:26  V7 V8\r\n"
-                + "COMPRE  S3,4,0,0  D27:46  V27 V28\r\n"
-                + "BURNER  S4,5  D47:62  R302\r\n"
-                + "TURBIN  S5,6  D63:78  V64\r\n"
-                + "TURBIN  S6,7  D79:94  V80\r\n"
-                + "NOZCON  S7,8,1  D95:100  R303\r\n"
-                + "PERFOR  S1,0,0  D101,102,103,104,303,300,302,0,0,0,0,0,0\r\n"
-                + "CODEND\r\nDATA////\r\n" + data + "-1\r\n1 2 50.0\r\n5 6 1500.0\r\n-1\r\n-1\r\n5 6 1400.0\r\n-1\r\n-3\r\n";
+                + "PREMAS  S3,4,9  D27:33  V27\r\n"
+                + "COMPRE  S4,5,0,0  D34:53  V34 V35\r\n"
+                + "BURNER  S5,6  D54:69  R302\r\n"
+                + "TURBIN  S6,7  D70:85  V71\r\n"
+                + "TURBIN  S7,8  D86:101  V87\r\n"
+                + "MIXFUL  S8,9,10  D102:104\r\n"
+                + "NOZCON  S10,11,1  D105:110  R303\r\n"
+                + "PERFOR  S1,0,0  D111,112,113,114,303,300,302,0,0,0,0,0,0\r\n"
+                + "CODEND\r\nDATA////\r\n" + data + "-1\r\n1 2 100.0\r\n6 6 1500.0\r\n-1\r\n-1\r\n6 6 1450.0\r\n-1\r\n-1\r\n6 6 1400.0\r\n-1\r\n-3\r\n";
             EngineRun r = EngineRun.Run(model);
             Assert.Equal(0, r.ConvFlag);
-            double[] pcn1 = r.Values("PCN 1"), pcn2 = r.Values("PCN 2");
-            Assert.True(pcn1[1] < 0.97 && pcn2[1] < 0.98 && pcn2[1] > pcn1[1]);
+            double[] pcn1 = r.Values("PCN 1"), pcn2 = r.Values("PCN 2"), bpr = r.Values("BPR"), thrust = r.Values("Net Thrust");
+            Assert.True(pcn1[2] < 0.95 && pcn2[2] < 0.96 && pcn2[2] > pcn1[2] && bpr[2] > bpr[0] && thrust[2] < 0.9 * thrust[0]);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace TURBOMATCH
 {
@@ -154,6 +155,9 @@ namespace TURBOMATCH
             double fst = air[1] / (atoms[0] + atoms[1] / 4 - atoms[2] / 2);
             double hF = (1 + 0.3 * fst) * LHV + Sum(air, 750.0, 1) - Sum(air, T0, 1);
 
+            // Entropy reference: dry air at T0 and 1 atm has zero entropy.
+            double sRef = Sum(air, T0, 2) - Ru * air.Where(x => x > 0).Sum(x => x * Math.Log(x / air.Sum()));
+
             double cp, h, s, R;
             for (int i = 0; i < FARsize; i++)
             {
@@ -179,7 +183,7 @@ namespace TURBOMATCH
                     {
                         cp = Sum(n, Ts[t], 0) / mass;
                         h = (Sum(n, Ts[t], 1) + h0) / mass;
-                        s = (Sum(n, Ts[t], 2) + sMix) / mass;
+                        s = (Sum(n, Ts[t], 2) + sMix) / mass - sRef;
                         for (int p = 0; p < NP; p++)
                         {
                             Table_Cp[i, j, p, t] = cp;
