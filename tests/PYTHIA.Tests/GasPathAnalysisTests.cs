@@ -21,7 +21,7 @@ namespace PYTHIA.Tests
         /// capacity 3 % and efficiency 2 % down (BD 15-17), which is also written as the implanted
         /// fault.
         /// </summary>
-        static FrmMain Turbojet()
+        internal static FrmMain Turbojet()
         {
             string P = EngineRun.NewFolder();
             FrmMain main = FormDriver.Turbojet(EngineRun.NewFolder(), P);
@@ -82,7 +82,7 @@ namespace PYTHIA.Tests
             FormDriver.Call(s, "buttonAdd_Click");
         }
 
-        static string[] Items(Form f, string list)
+        internal static string[] Items(Form f, string list)
         {
             return FormDriver.Get<ListBox>(f, list).Items.Cast<object>().Select(Convert.ToString).ToArray();
         }
@@ -93,7 +93,7 @@ namespace PYTHIA.Tests
         }
 
         /// <summary>The points of the last bar chart opened with this topic: parameter name and value.</summary>
-        static string[] Bars(string topic)
+        internal static string[] Bars(string topic)
         {
             Application.DoEvents();
             FrmBarChart chart = Application.OpenForms.OfType<FrmBarChart>().Last(f => FormDriver.Get<Label>(f, "labelChartTopic").Text == topic);
@@ -101,13 +101,13 @@ namespace PYTHIA.Tests
         }
 
         /// <summary>The number after the last "label" in a result file's text.</summary>
-        static double FileValue(string text, string label)
+        internal static double FileValue(string text, string label)
         {
             string rest = text.Substring(text.LastIndexOf(label) + label.Length).TrimStart();
             return double.Parse(rest.Substring(0, rest.IndexOfAny(new[] { ' ', '\r', '\n' })));
         }
 
-        static string ResultFile()
+        internal static string ResultFile()
         {
             Application.DoEvents();
             return FormDriver.Get<TextBox>(Application.OpenForms.OfType<FrmViewResults>().Last(), "textBoxResults").Text;
