@@ -12,8 +12,9 @@ namespace PYTHIA.Tests
     /// <summary>
     /// Drives the program's forms from tests: set-up files of a model folder, handler calls, and a
     /// guard that answers message boxes (Mono's are forms) and keeps their texts and any error
-    /// Mono reports from a handler instead of throwing it. Input boxes (FrmReadData) and file
-    /// dialogs take the next of Answers with OK; without one they are closed like message boxes.
+    /// Mono reports from a handler instead of throwing it. Input boxes (FrmReadData), bound
+    /// dialogs (FrmReadBoundData, bounds apart by spaces) and file dialogs take the next of
+    /// Answers with OK; without one they are closed like message boxes.
     /// </summary>
     public class FormDriver : IDisposable
     {
@@ -35,6 +36,13 @@ namespace PYTHIA.Tests
                     {
                         Get<TextBox>(f, "textBoxInput").Text = Answers.Dequeue();
                         Call(f, "buttonOK_Click");
+                        return;
+                    }
+                    if (Answers.Count > 0 && f is FrmReadBoundData)
+                    {
+                        string[] b = Answers.Dequeue().Split(' ');
+                        for (int k = 0; k < b.Length; k++) Get<TextBox>(f, "textBoxData" + (k / 2 + 1) + (k % 2 == 0 ? "Lower" : "Upper")).Text = b[k];
+                        Call(f, "buttonReturn_Click");
                         return;
                     }
                     if (Answers.Count > 0 && dialog != null)

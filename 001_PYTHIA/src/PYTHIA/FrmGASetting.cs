@@ -221,7 +221,7 @@ namespace PYTHIA
                 }
                 else
                 {
-                    listBoxODParameter.Items.Add(ODSet[i].MeaningCustomer);
+                    listBoxODParameter.Items.Add(CustomerODSet[i]);
                 }
 
                 // Off-design values are shown with two decimals for the temperature deviation,
@@ -838,7 +838,7 @@ namespace PYTHIA
             // it stays 0.
             for (int i = 0; i < 3; i++)
             {
-                if (CurrentEngineHandle[i].BrickName != "")
+                if (!string.IsNullOrEmpty(CurrentEngineHandle[i].BrickName))
                 {
                     HandleID = i;
                 }
@@ -851,7 +851,7 @@ namespace PYTHIA
                 if (CurrentEngineHandle[HandleID].BrickName == ODSet[j].BrickName)
                 {
                     CurrentEngineHandle[HandleID].Meaning = ODSet[j].Meaning;
-                    CurrentEngineHandle[HandleID].MeaningCustomer = ODSet[j].MeaningCustomer;
+                    CurrentEngineHandle[HandleID].MeaningCustomer = CustomerODSet[j];
 
                 }
             }
