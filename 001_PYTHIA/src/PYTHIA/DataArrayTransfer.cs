@@ -15,8 +15,7 @@ namespace PYTHIA
 
        /// <summary>
        /// Returns one [min, max] row per degraded parameter for the GA search. Rows whose slot has
-       /// BN == 0 stay at 0,0. The bounds are read from slot i+1, one past the slot whose BN is
-       /// tested, so EngData_diag must hold at least NumOffDesgn + NumDegraded + 1 entries.
+       /// BN == 0 stay at 0,0. The bounds are read from the slot whose BN is tested.
        /// </summary>
        public static double[,] SetGABoundfromEngData_diag(InputData[] EngData_diag, int NumOffDesgn, int NumDegraded)
        {
@@ -30,8 +29,8 @@ namespace PYTHIA
                  /*Send BN and BD to BDSV[][] for Output */
                  if (EngData_diag[i].BN != 0)
                   {
-                     parametersArray[i - NumOffDesgn, 0] = EngData_diag[i+1].BDMIN;
-                     parametersArray[i - NumOffDesgn, 1] = EngData_diag[i+1].BDMAX;
+                     parametersArray[i - NumOffDesgn, 0] = EngData_diag[i].BDMIN;
+                     parametersArray[i - NumOffDesgn, 1] = EngData_diag[i].BDMAX;
                   }
                }
 
