@@ -86,9 +86,8 @@ namespace PYTHIA
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Pressure recovery") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
 
-                        // Matches "PCN or CN" here, while DataCorrection_allExceptHandle matches
-                        // "PCN". An entry whose text matches neither leaves its slot with the
-                        // value copied from ODSet.
+                        // An entry whose text matches none of these leaves its slot with the value
+                        // copied from ODSet.
                         if (ODSet[i].BrickName == "COMPRE" && Meaningi == "PCN or CN") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
 
@@ -259,7 +258,7 @@ namespace PYTHIA
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Pressure recovery") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
 
-                        if (ODSet[i].BrickName == "COMPRE" && Meaningi == "PCN") 
+                        if (ODSet[i].BrickName == "COMPRE" && Meaningi == "PCN or CN") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
 
                         if (ODSet[i].BrickName == "BURNER" && Meaningi == "T Total")
@@ -346,7 +345,7 @@ namespace PYTHIA
         }
 
         /// <summary>
-        /// Smooths each row. Samples 1..9 use the mean of the samples from index 1 up to j, and
+        /// Smooths each row. Samples 1..9 use the mean of the samples from index 0 up to j, and
         /// from j = 10 on a running 10-wide window is used. Needs NumOfSamples &gt;= 2, because
         /// column 1 is copied into column 0.
         /// </summary>
@@ -363,17 +362,16 @@ namespace PYTHIA
                     if (j < 10)
                     {
                         double SumOfValues = 0.0;
-                        for (int k = 1; k <= j; k++)
+                        for (int k = 0; k <= j; k++)
                         {
                             SumOfValues = SumOfValues + OriginalData[i, k];
                         }
-                        AfterFitting[i, j] = SumOfValues / Convert.ToDouble(j);
+                        AfterFitting[i, j] = SumOfValues / Convert.ToDouble(j + 1);
                     }
                     else
                     {
                         // Incremental update: add the new sample and drop the one 10 back, each
-                        // divided by 10. The first windowed value is built on a 9-sample mean, so
-                        // it is not exactly a 10-sample mean.
+                        // divided by 10, from the 10-sample mean at j = 9.
                         AfterFitting[i, j] = AfterFitting[i, j - 1] - (OriginalData[i, j - 10] - OriginalData[i, j]) / 10.0;
                     }
                 }

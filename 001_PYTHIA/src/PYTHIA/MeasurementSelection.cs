@@ -106,7 +106,7 @@ namespace PYTHIA
             SWITCH = 2;
             ES = 2;
             ConvFlag = 0;
-            baseline = CalculateBaseline(FortranFilePathNameStr, SWITCH, ES, NCodeRow, ODSet, EngData_diag, NumOfMeasurement, Measurement, ODAdaptFlag, AdaptedODSF, ConvFlag);
+            baseline = CalculateBaseline(FortranFilePathNameStr, SWITCH, ES, NumOfPoints, ODSet, EngData_diag, NumOfMeasurement, Measurement, ODAdaptFlag, AdaptedODSF, ConvFlag);
 
             DataArrayTransfer.GetDGFBN(FortranFilePathNameStr, ref CompDGFBN, ref CompDGFBN_s, ref BurnDGFBN, ref TurbDGFBN_s, ref TurbDGFBN, ref TurbFlag, ref BurnFlag);
 
@@ -231,36 +231,36 @@ namespace PYTHIA
             EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, ES, NumOffDesgn, EngData_diag, NumOffDesgn, ODSet, NumOfMeasurement, ref Measurement,
                     ODAdaptFlag, AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
 
-            // Baseline values are read starting at NumOffDesgn, and each row keeps the last
-            // flag-tested value, in the same order GetFCMatrix uses.
+            // Baseline values are read from index 0, as GetFCMatrix reads them, and each row keeps
+            // the last flag-tested value, in the same order GetFCMatrix uses.
             for (int k = 0; k < NumOfMeasurement; k++)
             {
-                if (Measurement[NumOffDesgn + k].SN > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].VD;
+                if (Measurement[k].SN > 0)
+                    baseline[k] = Measurement[k].VD;
                 for (int i = 0; i < 5; i++)
                 {
-                    if (Measurement[NumOffDesgn + k].SpeedFlag[i] > 0)
-                        baseline[k] = Measurement[NumOffDesgn + k].CompSpeed[i];
+                    if (Measurement[k].SpeedFlag[i] > 0)
+                        baseline[k] = Measurement[k].CompSpeed[i];
                 }
-                if (Measurement[NumOffDesgn + k].FuelFlag > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].Fuel;
-                if (Measurement[NumOffDesgn + k].NThrustFlag > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].NThrust;
-                if (Measurement[NumOffDesgn + k].SFCFlag > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].SFC;
-                if (Measurement[NumOffDesgn + k].ShaftPowerFlag > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].ShaftPower;
-                if (Measurement[NumOffDesgn + k].ThermalEffFlag > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].ThermalEff;
+                if (Measurement[k].FuelFlag > 0)
+                    baseline[k] = Measurement[k].Fuel;
+                if (Measurement[k].NThrustFlag > 0)
+                    baseline[k] = Measurement[k].NThrust;
+                if (Measurement[k].SFCFlag > 0)
+                    baseline[k] = Measurement[k].SFC;
+                if (Measurement[k].ShaftPowerFlag > 0)
+                    baseline[k] = Measurement[k].ShaftPower;
+                if (Measurement[k].ThermalEffFlag > 0)
+                    baseline[k] = Measurement[k].ThermalEff;
 
                 // The last three flags are checked only here, not in GetFCMatrix, so rows selected
                 // by them have a baseline but no perturbed value written.
-                if (Measurement[NumOffDesgn + k].PTurbinSpeedFlag > 0) //2016-12-21 添加项
-                    baseline[k] = Measurement[NumOffDesgn + k].PTurbinSpeed;
-                if (Measurement[NumOffDesgn + k].RelHumFlag > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].RelHum;
-                if (Measurement[NumOffDesgn + k].InjWFlag > 0)
-                    baseline[k] = Measurement[NumOffDesgn + k].InjW;
+                if (Measurement[k].PTurbinSpeedFlag > 0) //2016-12-21 添加项
+                    baseline[k] = Measurement[k].PTurbinSpeed;
+                if (Measurement[k].RelHumFlag > 0)
+                    baseline[k] = Measurement[k].RelHum;
+                if (Measurement[k].InjWFlag > 0)
+                    baseline[k] = Measurement[k].InjW;
             }   //node k
 
             return baseline;
@@ -916,9 +916,8 @@ namespace PYTHIA
                 {
                     int vid = Measurement[k].SN;
                     int nvar = Measurement[k].VN;
-                    // Measurement is indexed from 0 here, while CalculateBaseline reads from
-                    // NumOffDesgn + k; both views must point at the same entries for the deltas to
-                    // make sense.
+                    // Measurement is indexed from 0 here, as in CalculateBaseline, so baseline and
+                    // perturbed values are the same entries.
                     FAULT[k, NCOL] = Measurement[k].VD;//lead pin adjusting speed nodified
                 }
                 for (int i = 0; i < 5; i++)

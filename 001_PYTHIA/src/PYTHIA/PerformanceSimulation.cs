@@ -239,7 +239,7 @@ namespace PYTHIA
     {
       int ICounter = 0;
       double FAR=0;
-      double gamma=1400;
+      double gamma=1004.5;
       double R=287.058;
       double Ti,D;
       String CodeFile = "";

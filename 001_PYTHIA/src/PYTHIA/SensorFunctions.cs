@@ -331,10 +331,10 @@ namespace PYTHIA
 				for (i = 0; i < NumOfMeasurement; i++) {
 					for (j = i + 1; j < NumOfMeasurement; j++) {
 						n = n + 1;
-						if (SelectedCase != n) {
+						if (SelectedCase - NumOfSFC1 == n) {
 							for (int k = 0; k < NumOfMeasurement; k++) {
 								if (k != i && k != j) {
-									tmpMeasurementDPBias [m] = MeasurementDPBias [i];
+									tmpMeasurementDPBias [m] = MeasurementDPBias [k];
 									m = m + 1;
 								}
 							}

@@ -1541,11 +1541,11 @@ namespace PYTHIA
             {
                 Outstr = "Order No, Date, ";
             }
-            for (int i = 0; i < (NumOffDesgn + NumMeasureData); i++)
+            for (int i = 0; i < (NumOffDesgn + NumMeasureData - 1); i++)
             {
                 Outstr = Outstr + Parameter[i] + ", ";
             }
-            Outstr = Outstr + Parameter[NumOffDesgn + NumMeasureData];
+            Outstr = Outstr + Parameter[NumOffDesgn + NumMeasureData - 1];
 
 
             FileStream FSV1;
@@ -1599,10 +1599,10 @@ namespace PYTHIA
                 MessageBox.Show(filename + " does not exist!");
                 return (ParameterNameUnit);
             }
-            DateTimeString = TempInputParaNameUnit[1];
+            DateTimeString = TempInputParaNameUnit[1].Trim();
             for (int i = 0; i < NumOffDesgn + NumMeasureData; i++)
             {
-                ParameterNameUnit[i] = TempInputParaNameUnit[i + 2];
+                ParameterNameUnit[i] = TempInputParaNameUnit[i + 2].Trim();
             }
             return (ParameterNameUnit);
         }
@@ -1694,7 +1694,7 @@ namespace PYTHIA
                             TempInputDATA = line.Split(',');
 
                             OrderNumberSeries[j] = Convert.ToInt16(TempInputDATA[0]);
-                            DateTimeSeries[j] = TempInputDATA[1];
+                            DateTimeSeries[j] = TempInputDATA[1].Trim();
                             for (int i = 0; i < NumOffDesgn + NumMeasureData; i++)
                             {
                                 TempMeasure[i, j] = System.Convert.ToDouble(TempInputDATA[i + 2]);
