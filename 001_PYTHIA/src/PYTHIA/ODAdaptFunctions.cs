@@ -433,9 +433,9 @@ namespace PYTHIA
             return boundsArray;
         }
 
-        public static ClassODAdaptSF[] PassparameterArraytoODSFSet(double[,] parametersArray, int PopulationPointer)
+        public static ClassODAdaptSF[] PassparameterArraytoODSFSet(double[,] parametersArray, int PopulationPointer, ClassODAdaptSF[] ODSFSet)
         {
-            ClassODAdaptSF[] TempODSFSet = new ClassODAdaptSF[13];
+            ClassODAdaptSF[] TempODSFSet = ODSFSet;
             int fortLength = parametersArray.GetLength(1);
             int fortIndex = 0;
             for (int i = 0; i < 13; i++)
