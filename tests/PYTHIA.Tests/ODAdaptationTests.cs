@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,6 +44,7 @@ namespace PYTHIA.Tests
         {
             FrmMain main = GasPathAnalysisTests.Turbojet();
             string P = main.FortranFilePathNameStr;
+            typeof(ODAdaptFunctions).GetField("rand", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new Random(2));
             using (FormDriver d = new FormDriver())
             {
                 // Measurements: the model with the compressor's off-design flow and efficiency
