@@ -1938,7 +1938,7 @@ namespace PYTHIA
                     EngData_diag[NumOffDesgn + NumEngData].BD = (FaultyComponent[i].PressureLoss_Degraded);
                     NumEngData++;
                     EngData_diag[NumOffDesgn + NumEngData].BN = FaultyComponent[i].SF_BN2;
-                    EngData_diag[NumOffDesgn + NumEngData].BD = (1.0 + FaultyComponent[i].Efficiency_Degraded / 100.0);
+                    EngData_diag[NumOffDesgn + NumEngData].BD = (1.0 + FaultyComponent[i].Degradation2 / 100.0);
                 }
                 if (FaultyComponent[i].BrickName == "TURBIN")
                 {

@@ -9,7 +9,8 @@ namespace PYTHIA
         /// and efficiency (MapDrop_DP) at an operating point A with referred speed
         /// CorrectedN_Clean and pressure ratio PR_Degraded. The map is first read at the design
         /// point A_DP (position DPZC along the design speed line) to get the design scale factors,
-        /// as the engine's design point does, then at the operating point's pressure ratio.
+        /// as the engine's design point does, then at the operating point's pressure ratio, taken
+        /// off the map scaled by the flow capacity factor FlowCapacity_Degraded / MapDrop_Clean.
         /// FlowCapacity_DP is the design inlet mass flow. Map layout: AX speed, BX pressure ratio,
         /// CX referred flow, DX efficiency.
         /// </summary>
@@ -44,12 +45,19 @@ namespace PYTHIA
                 PDS_EFF = 1 + AdaptedODSF[NCOMP].ODSFEff_b * d + AdaptedODSF[NCOMP].ODSFEff_c * d * d;
             }
 
-            // Mode -1 finds the point of the speed line whose pressure ratio is PR_MAP.
-            double PR_MAP = 1 + (PR_Degraded - 1) / ODSFPR_DP / PDS_PR;
-            double WA_MAP = 0, ETA_MAP = 0;
-            SearchTurbineDegradation.SearchFixedGeometryMap1(-1, CN, ref PR_MAP, ref WA_MAP, ref ETA_MAP, CMAP, ref ICON);
-
-            MapDrop_Clean = WA_MAP * GAM7 * ODSFWA_DP * PDS_WA;
+            // Mode -1 finds the point of the speed line whose pressure ratio is PR_MAP. The flow
+            // capacity factor FC (FlowCapacity_Degraded over the map flow) scales the pressure
+            // ratio too, as the callers give it back (BD of PR and of flow alike), so the search
+            // is repeated with the last FC.
+            double WA_MAP = 0, ETA_MAP = 0, FC = 1;
+            for (int k = 0; k < 20; k++)
+            {
+                double PR_MAP = 1 + (PR_Degraded - 1) / ODSFPR_DP / PDS_PR / FC;
+                ICON = 0;
+                SearchTurbineDegradation.SearchFixedGeometryMap1(-1, CN, ref PR_MAP, ref WA_MAP, ref ETA_MAP, CMAP, ref ICON);
+                MapDrop_Clean = WA_MAP * GAM7 * ODSFWA_DP * PDS_WA;
+                FC = FlowCapacity_Degraded / MapDrop_Clean;
+            }
             MapDrop_DP = ETA_MAP * ODSFEFF_DP * PDS_EFF;
         }
     }

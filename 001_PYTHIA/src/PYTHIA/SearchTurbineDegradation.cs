@@ -7,10 +7,10 @@ namespace PYTHIA
         /// <summary>
         /// Estimates a degraded turbine's corrected flow capacity (TFU) and efficiency (ETA) at an
         /// off-design state A. It anchors the map to the design state A_DP and the degradation
-        /// factors. The map is searched twice in mode -2: once at the design point to build the
-        /// scale factors, then again at the off-design point. GAM9 is reused, so the WFSCAL call
-        /// for A_DP must come before the design-point factors and the call for A must come before
-        /// ODSFFN_HPT.
+        /// factors. The map is searched at the design point by its flow (mode -1, as the engine
+        /// does) to build the scale factors, then at the off-design point by its work (mode -2).
+        /// GAM9 is reused, so the WFSCAL call for A_DP must come before the design-point factors
+        /// and the call for A must come before ODSFFN_HPT.
         /// </summary>
         public static void SearchTurbinDegradation(string FortranFilePathNameStr, int NMAP, double ANS, int KVAR, SVStruc A, double DPDH, double DPCN, double DPETA, double DPPCN, double DPDELHT, SVStruc A_DP, double PCN, double DELHT, double TFU_REAL, ref double TFU, ref double ETA, int NTURB, int ODAdaptFlag, ClassODAdaptSF[] AdaptedODSF, int KFUEL1, int KFUEL2, double FUELRATIO1, double FUELRATIO2, classFixedMapsInModel FixedMapsInModel, classFuelProperty FuelProperty) {
             string TempStr;
@@ -69,11 +69,11 @@ namespace PYTHIA
             // can be divided.
             ODSFPRDH_BPR_DP = DPDELHT / A_DP.w / A_DP.T;
 
-            // The mode -2 search takes ODSFFN_BPR_DP as the target CX value on speed line
-            // ODSFFN_HPT_DP. It returns the map flow in X3_DP and the DX value in F3_DP.
-            // ODSFFN_BPR_DP may come back clamped to the map's CX range, and ICON carries the
-            // search status into the second search.
-            SearchFixedGeometryMap_TR(-2, ODSFFN_HPT_DP, ref X3_DP, ref ODSFFN_BPR_DP, ref F3_DP, ref GAMFN_T, FixedMapsInModel.TURBIN_MAPS[NTURB-1, 0], ref ICON);
+            // ODSFFN_BPR_DP is a map flow (BX), as the engine's design point takes it: the mode -1
+            // search finds it on speed line ODSFFN_HPT_DP and returns the map flow in X3_DP, the
+            // work (CX) in ODSFFN_BPR_DP and the efficiency (DX) in F3_DP.
+            X3_DP = ODSFFN_BPR_DP;
+            SearchFixedGeometryMap1(-1, ODSFFN_HPT_DP, ref X3_DP, ref ODSFFN_BPR_DP, ref F3_DP, FixedMapsInModel.TURBIN_MAPS[NTURB-1, 0], ref ICON);
 
             double ODSFNOSSE_HPT_DP;
             // Each design scale factor is the design value divided by the map value. For example,
