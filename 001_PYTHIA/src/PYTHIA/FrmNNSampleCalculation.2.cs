@@ -204,7 +204,7 @@ namespace PYTHIA
                     LabelText = "Shaft Spd (%):";
                 }
 
-                if (ODSet[i].BrickName == "BURNER" && ODSet[i].Meaning == "T Total   ")
+                if (ODSet[i].BrickName == "BURNER" && ODSet[i].Meaning.Trim() == "T Total")
                 {
                     NumSlides = NumSlides + 1;
                     // TET is held in tenths of a kelvin, 100 K either side of the current value.

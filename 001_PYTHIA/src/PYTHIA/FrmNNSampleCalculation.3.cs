@@ -39,6 +39,8 @@ namespace PYTHIA
 				ComponentDiagnosticType = 2;
 			if (comboBoxEngineSamples.SelectedIndex == 2)
 				ComponentDiagnosticType = 3;
+			if (NNSampleType == 2)
+				ComponentDiagnosticType = comboBoxSensorSamples.SelectedIndex + 1;
 
 			// The count and the selection flags are reset before the loop, so a component
 			// unchecked since the last run is not carried over.

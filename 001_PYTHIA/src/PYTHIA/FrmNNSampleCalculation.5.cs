@@ -674,6 +674,10 @@ namespace PYTHIA
             {
                 ComponentDiagnosticType = 3;
             }
+            if (NNSampleType == 2)
+            {
+                ComponentDiagnosticType = comboBoxSensorSamples.SelectedIndex + 1;
+            }
            
 
             try
