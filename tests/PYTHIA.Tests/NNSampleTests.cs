@@ -168,7 +168,7 @@ namespace PYTHIA.Tests
         }
 
         [Fact]
-        public void AppendAddsSamplesAfterTheStartedOnes()
+        public void AppendAddsSamplesAfterTheStartedOnesAndSaveAsCopiesThem()
         {
             FrmMain main = WithCompressorRanges();
             using (FormDriver d = new FormDriver())
@@ -187,6 +187,15 @@ namespace PYTHIA.Tests
                 Assert.Equal(12, x.Length);
                 Assert.Equal(first.Concat(first.SelectMany(r => new[] { r, r })).Select(r => string.Join(" ", r)), x.Select(r => string.Join(" ", r)));
                 Assert.Equal(Enumerable.Repeat("1", 12), Rows(main, 2, 2).Select(r => string.Join(" ", r)));
+
+                // Save Measurement As / Save Target As copy the two files under the names given.
+                foreach (string m in new[] { "Measurement", "Target" })
+                {
+                    d.Answers.Enqueue(main.FortranFilePathNameStr + m + ".txt");
+                    FormDriver.Call(c, "menuSave" + m + "As_Click");
+                }
+                Assert.Equal(File.ReadAllText(main.FortranFilePathNameStr + "tempfile1.txt"), File.ReadAllText(main.FortranFilePathNameStr + "Measurement.txt"));
+                Assert.Equal(File.ReadAllText(main.FortranFilePathNameStr + "tempfile2.txt"), File.ReadAllText(main.FortranFilePathNameStr + "Target.txt"));
                 Assert.True(d.Error == null && d.Messages.Count == 0, d.Error + string.Join(" ", d.Messages));
             }
         }
