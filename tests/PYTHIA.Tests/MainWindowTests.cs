@@ -46,6 +46,25 @@ namespace PYTHIA.Tests
                     Assert.True(form.Visible && driver.Error == null && driver.Messages.Count == 0, "screen " + screen + ": " + driver.Error + string.Join(" ", driver.Messages));
                     form.Close();
                 }
+
+                // An ARITHY brick after PERFOR (saved through its dialog) numbers on from PERFOR's
+                // fourth number and keeps its data: the net thrust in kN into BD 76.
+                main.AddBrick(13);
+                FrmComponentDesign perfor = main.EditBrick(5, false);
+                FormDriver.Call(perfor, "mnuFileSave_Click");
+                perfor.Close();
+                FrmComponentDesign arithy = main.EditBrick(6, false);
+                FormDriver.Call(arithy, "buttonUpdateBN_Click");
+                Assert.Equal("69", FormDriver.Get<TextBox>(arithy, "textBoxBrickDataNo1").Text);
+                string[] data = { "3", "-1", "76", "-1", "303", "-2", "0.001" };
+                for (int k = 0; k < data.Length; k++) FormDriver.Get<TextBox>(arithy, "textBoxBrickData" + (k + 1)).Text = data[k];
+                FormDriver.Call(arithy, "mnuFileSave_Click");
+                arithy.Close();
+                main.MakeEngineFiles(1);
+                Assert.Contains("\r\n69 3.0\r\n70 -1.0\r\n71 76.0\r\n", File.ReadAllText(P + "TJ_TempDPFile.dat"));
+                EngineModel.GetBaselineModel(1, P);
+                EngineModel.RunEngineModel(P, 1, 1, 0, new InputData[20], 0, new ODData[20], 0, ref m, 0, sf, ref maps, ref fuel, ref conv);
+                Assert.True(conv == 0 && driver.Error == null && driver.Messages.Count == 0, driver.Error + string.Join(" ", driver.Messages));
             }
         }
     }

@@ -168,7 +168,7 @@ namespace PYTHIA
                             else if (ODSetBaseline[i].Meaning == "Altitude" && dX > 2000.0)
                             { deltaX[i] = 2000.0; }
                             else
-                            { deltaX[i] = DPVal - ODSetBaseline[i].Value; }
+                            { deltaX[i] = Math.Abs(DPVal - ODSetBaseline[i].Value); }
                         }
                         else if (ODSetBaseline[i].BrickName == "COMPRE" && dX > 2e-2)
                         { deltaX[i] = 2e-2; }
@@ -527,7 +527,8 @@ namespace PYTHIA
                 BrkData[19] = ModelBricks[i].BrickData19;
                 BrkData[20] = ModelBricks[i].BrickData20;
 
-                for (int k = 1; k <= ModelBricks[i].NoBData; k++)
+                // PERFOR writes only its first 4 brick data (the DATA loop below), so only those are packed.
+                for (int k = 1; k <= (ModelBricks[i].CmpID == 12 ? 4 : ModelBricks[i].NoBData); k++)
                 {
                     BNo[nc] = BrickNo[k];
                     BData[nc] = BrkData[k];
@@ -768,7 +769,8 @@ namespace PYTHIA
                 BrkData[19] = ModelBricks[i].BrickData19;
                 BrkData[20] = ModelBricks[i].BrickData20;
 
-                for (int k = 1; k <= ModelBricks[i].NoBData; k++)
+                // PERFOR writes only its first 4 brick data (the DATA loop below), so only those are packed.
+                for (int k = 1; k <= (ModelBricks[i].CmpID == 12 ? 4 : ModelBricks[i].NoBData); k++)
                 {
                     BNo[nc] = BrickNo[k];
                     BData[nc] = BrkData[k];

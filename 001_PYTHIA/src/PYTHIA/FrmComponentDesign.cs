@@ -2649,7 +2649,8 @@ namespace PYTHIA
                 }
                 else if (BrickTypeString == "PERFOR")
                 {
-                    TotalBrickNumber = 13;
+                    // PERFOR shows 13 boxes, but its end number is the fourth: the last it writes.
+                    TotalBrickNumber = 4;
                 }
                 else if (BrickTypeString == "PREMAS")
                 {
