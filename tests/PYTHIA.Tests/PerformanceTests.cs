@@ -65,6 +65,14 @@ namespace PYTHIA.Tests
             Type(form, "TextCompreNo1", "1", "TextCompreCap1", "0", "TextCompreEff1", "-2");
         }
 
+        /// <summary>Next to a blank new case with only the burner's efficiency -1 %.</summary>
+        private static void NextCaseDegradesOnlyTheBurner(Form form)
+        {
+            FormDriver.Call(form, "buttonNext_Click");
+            FormDriver.Get<CheckBox>(form, "checkBoxBurner1").Checked = true;
+            Type(form, "TextBurnerNo1", "1", "TextBurnerEff1", "-1");
+        }
+
         private void CaseDoneAndRun(Form form)
         {
             FormDriver.Call(form, "buttonCaseDone_Click");
@@ -133,12 +141,19 @@ namespace PYTHIA.Tests
         {
             Form form = Screen(3);
             DegradeCompressor(form);
+            FormDriver.Call(form, "buttonCaseDone_Click");
+            NextCaseDegradesOnlyTheBurner(form);
+            FormDriver.Call(form, "buttonCaseDone_Click");
+            FormDriver.Call(form, "buttonNext_Click");
+            DegradeCompressor(form);
             CaseDoneAndRun(form);
 
-            // The clean point at design conditions, then the degraded case.
-            Assert.Equal(new[] { 1.0, 0.98 }, Column("DGresults1", "EffC1"));
+            // The clean point at design conditions, then the cases; the burner's case has a clean
+            // compressor, and the last case repeats the first.
+            Assert.Equal(new[] { 1.0, 0.98, 1.0, 0.98 }, Column("DGresults1", "EffC1"));
             double[] thrust = Column("results1", "NThrust(N)");
             Assert.True(thrust[1] < thrust[0]);
+            Assert.Equal(thrust[1], thrust[3], 1);
             // The working line holds the compressor's efficiency in its third column.
             string[] workingLine = File.ReadAllLines(P + "TJ_WorkingLine.dat");
             double[] eff = workingLine.Skip(1).Select(l => double.Parse(l.Split(',')[2], CultureInfo.InvariantCulture)).ToArray();
@@ -177,6 +192,11 @@ namespace PYTHIA.Tests
             Assert.Equal(new[] { 0.0, 500, 1000 }, Column("results1", "Alt(m)"));
             Assert.Equal(new[] { 1400.0, 1350, 1300 }, Column("results1", "TET1(K)"));
             Assert.Equal(new[] { 1.0, 0.98, 0.98 }, Column("DGresults1", "EffC1"));
+
+            // A second case degrades only the burner: its compressor is clean again.
+            NextCaseDegradesOnlyTheBurner(form);
+            CaseDoneAndRun(form);
+            Assert.Equal(new[] { 1.0, 0.98, 0.98, 1.0 }, Column("DGresults1", "EffC1"));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace PYTHIA
@@ -206,6 +208,32 @@ namespace PYTHIA
                 }
             }
 
+        }
+
+        /// <summary>
+        /// Writes "BN 1.0" for each degradation factor that an earlier case changed and case x
+        /// leaves unticked, since the engine keeps a changed brick datum for all later points.
+        /// </summary>
+        private void WriteDegradationReset(StreamWriter streamWriterV, int x)
+        {
+            List<int> Changed = new List<int>(), Ticked = new List<int>();
+            for (int c = 1; c <= x; c++)
+            {
+                for (int i = 1; i <= 7; i++)
+                {
+                    if (DEGCase[c, i].Checked == 1)
+                    {
+                        (c < x ? Changed : Ticked).AddRange(new[] { DEGCase[c, i].BN_PR, DEGCase[c, i].BN_Cap, DEGCase[c, i].BN_DH, DEGCase[c, i].BN_Eff });
+                    }
+                }
+            }
+            foreach (int BN in Changed.Distinct())
+            {
+                if (BN != 0 && !Ticked.Contains(BN))
+                {
+                    streamWriterV.WriteLine(Convert.ToString(BN) + " 1.0");
+                }
+            }
         }
 
         private void runToolStripMenuItem_Click(object sender, System.EventArgs e)
@@ -590,6 +618,7 @@ namespace PYTHIA
                                 }
                             }
                         }
+                        WriteDegradationReset(streamWriterV, x);
                         streamWriterV.WriteLine("-1");
                         streamWriterV.WriteLine("-1");
 
@@ -707,6 +736,7 @@ namespace PYTHIA
                                     }
                                 }
                             }
+                            WriteDegradationReset(streamWriterV, x);
                             streamWriterV.WriteLine("-1");
                             for (l = 1; l < 3; l++)
                             {
