@@ -25,6 +25,12 @@ namespace PYTHIA.Tests
             }
             // The working line: the counts, then a row per point.
             Assert.Equal(5, File.ReadAllLines(r.Folder + r.Name + "_WorkingLine.dat").Length);
+            // The compressor's speed and inlet at the last point, kept for the referred inlet.
+            double speed = 0, option = 0, pin = 0, tin = 0;
+            Assert.Equal("", PerformanceSimulation.GetReferredCOMPREInlet(r.Folder, r.Name, ref speed, ref option, ref pin, ref tin));
+            Assert.Equal(pcn[4], speed, 3);
+            Assert.Equal(r.Station(2, 4)[4], pin, 3);
+            Assert.Equal(r.Station(2, 6)[4], tin, 0);
 
             // The converged variables are saved, and the next run starts from them.
             string[] vars = File.ReadAllLines(r.Folder + r.Name + "_VARS.dat");

@@ -120,6 +120,14 @@ namespace TURBOMATCH
             StreamWriter ResultTopicText8 = new StreamWriter(ResultTopicFile8);
             StreamWriter WorkingLineText = new StreamWriter(WorkingLineFile);
             StreamWriter COMPREinletText = new StreamWriter(COMPREinletFile);
+            // The file holds the compressor and intake inlet of the latest converged point, the one
+            // point that PerformanceSimulation.GetReferredCOMPREInlet reads.
+            void PutCOMPREinlet()
+            {
+                COMPREinletFile.SetLength(0);
+                InputandOutput.PutINTAKEnCOMPREInlet(COMPREinletText, Brick, EngineModel);
+                COMPREinletText.Flush();
+            }
 
             // An empty string back means success; any other text is an error message that is
             // written into the main result file.
@@ -162,6 +170,10 @@ namespace TURBOMATCH
                 ResultTopicText.WriteLine(f);
                 ResultTopicText.WriteLine(" ");
                 ConvFlag = 999;
+            }
+            else
+            {
+                PutCOMPREinlet();
             }
 
             if (SWITCH == 1)
@@ -233,6 +245,10 @@ namespace TURBOMATCH
                         ResultTopicText.WriteLine(f);
                         ResultTopicText.WriteLine(" ");
                         ConvFlag = 999;
+                    }
+                    else
+                    {
+                        PutCOMPREinlet();
                     }
 
                     if (SWITCH == 1)
@@ -337,6 +353,11 @@ namespace TURBOMATCH
                     if (SWITCH == 1 && f == "")
                     {
                         f = InputandOutput.PutWoringLine(2, WorkingLineText, Brick, EngineModel);
+                    }
+
+                    if (f == "")
+                    {
+                        PutCOMPREinlet();
                     }
                 }
 
