@@ -201,6 +201,9 @@ namespace PYTHIA.Tests
             Assert.Equal(new[] { 11, 12 }, new[] { order[0], order[2] });
             Assert.Equal("12:00:02", times[2]);
             Assert.Equal(new[] { 294.15, 8.2, 601 }, new[] { read[0, 2], read[1, 2], read[2, 2] });
+            // With the date flag the sample carries its date, as the title names the column.
+            SettingManagement.WriteTempDataFile2(1, 101, P + "dated.dat", 1, od, 2, measured, 2, "", "13/12/2026", ref line);
+            Assert.StartsWith("101, 13/12/2026, 5, ", File.ReadAllText(P + "dated.dat"));
 
             // OD bias curves: two handle values, three measurements each.
             double[,] curve = { { 0.1, -0.2, 0.3 }, { 0.4, 0.5, -0.6 } };

@@ -1634,7 +1634,7 @@ namespace PYTHIA
             }
             StreamWriter inputfile = new StreamWriter(FSV1);
 
-            Outstr = System.Convert.ToString(OrderNumber) + ", " + TimeString + ", ";
+            Outstr = System.Convert.ToString(OrderNumber) + ", " + (TimeDateFlag == 2 ? DateString : TimeString) + ", ";
             stringlineInternet = Outstr;
 
             for (int i = 0; i < NumOffDesgn + NumMeasureData - 1; i++)
