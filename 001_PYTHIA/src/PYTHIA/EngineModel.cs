@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
+using System.Reflection;
 using PYTHIA;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
@@ -117,6 +118,7 @@ namespace PYTHIA
             try
             {
                 BinaryFormatter binFormat = new BinaryFormatter();
+                binFormat.Binder = new ModelFileBinder();
                 FileStream fs = new FileStream(FortranFileNameStr + ".mod", FileMode.Open, FileAccess.Read);
                 BricksInModel[0] = (CompData)binFormat.Deserialize(fs);
                 n = BricksInModel[0].TotalBricks;
@@ -132,6 +134,23 @@ namespace PYTHIA
             }
 
             return BricksInModel;
+        }
+
+        internal sealed class ModelFileBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Assembly own = typeof(CompData).Assembly;
+                Type t;
+                if (new AssemblyName(assemblyName).Name == own.GetName().Name)
+                { t = own.GetType(typeName, false); }
+                else
+                { t = typeof(int).Assembly.GetType(typeName, false); }
+                // Besides this program's own types, only the boxed numbers that the files hold.
+                if (t == null || (t.Assembly != own && !t.IsPrimitive))
+                { throw new SerializationException("Unexpected type in model file."); }
+                return t;
+            }
         }
 
         public static void UpdataModelFile(int ES, string FortranFilePathNameStr, int NumEngineData, InputData[] EngData_diag, int NumOffDesgn, ODData[] ODSetBaseline)
