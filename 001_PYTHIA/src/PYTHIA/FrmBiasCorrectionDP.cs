@@ -852,7 +852,17 @@ namespace PYTHIA
 
         private void buttonUpdateBias_Click(object sender, EventArgs e)
         {
-            GetMeasuredData();
+            double[] previousMeasuredData = (double[])MeasuredData.Clone();
+            try
+            {
+                GetMeasuredData();
+            }
+            catch (FormatException)
+            {
+                MeasuredData = previousMeasuredData;
+                MessageBox.Show("Invalid input! Measured values must be numbers.");
+                return;
+            }
             for (int i = 0; i < NumMeasureData; i++)
             {
                 // Bias is measured minus model baseline. For example, measured 812.5 against
