@@ -507,7 +507,17 @@ namespace PYTHIA
         private void buttonUpdateBias_Click(object sender, EventArgs e)
         {
             // Update "MeasuredData[NumDataSetUsed, ij]" and "MeasurementDPBias[NumDataSetUsed, ij]"
-            GetMeasuredData();
+            double[,] previousMeasuredData = (double[,])MeasuredData.Clone();
+            try
+            {
+                GetMeasuredData();
+            }
+            catch (FormatException)
+            {
+                MeasuredData = previousMeasuredData;
+                MessageBox.Show("Input incorrect!");
+                return;
+            }
             for (int ij = 0; ij < NumMeasureData; ij++)
             {
                 MeasurementDPBias[NumDataSetUsed, ij] = MeasuredData[NumDataSetUsed, ij] - ModelMeasurement[NumDataSetUsed, ij];
