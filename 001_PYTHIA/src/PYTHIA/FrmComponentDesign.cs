@@ -2801,7 +2801,8 @@ namespace PYTHIA
             catch
             {
                 MessageBox.Show("Input incomplete!");
-
+                if (StDataCount < SData.Length) SData[StDataCount].StFlag = 0;
+                StDataCount = StDataCount - 1;
             }
         }
 
@@ -2958,6 +2959,36 @@ namespace PYTHIA
                 return;
             }
             if (textBoxBrickDataNo15.Visible == true && textBoxBrickDataNo15.Text == "")
+            {
+                MessageBox.Show("Brick Data Number Missing or Non Numeric");
+                return;
+            }
+            if (textBoxBrickData15.Visible == true && textBoxBrickData15.Text == "")
+            {
+                MessageBox.Show("Brick Data Missing or Non Numeric");
+                return;
+            }
+            if (textBoxBrickDataNo16.Visible == true && textBoxBrickDataNo16.Text == "")
+            {
+                MessageBox.Show("Brick Data Number Missing or Non Numeric");
+                return;
+            }
+            if (textBoxBrickDataNo17.Visible == true && textBoxBrickDataNo17.Text == "")
+            {
+                MessageBox.Show("Brick Data Number Missing or Non Numeric");
+                return;
+            }
+            if (textBoxBrickDataNo18.Visible == true && textBoxBrickDataNo18.Text == "")
+            {
+                MessageBox.Show("Brick Data Number Missing or Non Numeric");
+                return;
+            }
+            if (textBoxBrickDataNo19.Visible == true && textBoxBrickDataNo19.Text == "")
+            {
+                MessageBox.Show("Brick Data Number Missing or Non Numeric");
+                return;
+            }
+            if (textBoxBrickDataNo20.Visible == true && textBoxBrickDataNo20.Text == "")
             {
                 MessageBox.Show("Brick Data Number Missing or Non Numeric");
                 return;
@@ -3282,9 +3313,8 @@ namespace PYTHIA
                 string paraDesc = "Value of SV[ " + Convert.ToString(SData[k + 1].StNum) + "," + Convert.ToString(SData[k + 1].StItem) + "]";
                 FrmReadData readparameter = new FrmReadData(paraDesc);
 
-                double value = 0;
-                // If the dialog does not return OK, value stays 0, and 0 is what gets stored and
-                // shown.
+                double value = SData[k + 1].StVal;
+                // If the dialog does not return OK, the current value is kept and shown.
                 if (readparameter.ShowDialog() == DialogResult.OK)
                 {
                     value = Convert.ToDouble(readparameter.input);
@@ -3363,8 +3393,8 @@ namespace PYTHIA
             int i;
             for (i = 0; i <= 9; i++)
             {
-                // Every slot, including slot 0, is set to the same DummyData instance.
-                SData[i] = DummyData;
+                // Every slot, including slot 0, gets its own empty svector.
+                SData[i] = new svector();
             }
             StDataCount = 0;
 
@@ -3378,7 +3408,7 @@ namespace PYTHIA
 
         /// <summary>
         /// Any edit is pushed into ModelBricks[tbIndex] straight away, before any save. Empty text
-        /// counts as 0, and text outside the Int16 range or not numeric throws.
+        /// counts as 0, and text outside the Int16 range or not numeric also counts as 0.
         /// </summary>
         private void txtInlet1_TextChanged(object sender, System.EventArgs e)
         {
@@ -3389,7 +3419,8 @@ namespace PYTHIA
             }
             else
             {
-                i = Convert.ToInt16(txtInlet1.Text);
+                short parsed;
+                i = Int16.TryParse(txtInlet1.Text, out parsed) ? parsed : 0;
             }
             ModelBricks[tbIndex].StationIn1 = i;
             int ComboBoxSVInOutItemsCount = comboBoxSVInOut.Items.Count;
@@ -3434,7 +3465,8 @@ namespace PYTHIA
             }
             else
             {
-                i = Convert.ToInt16(txtInlet2.Text);
+                short parsed;
+                i = Int16.TryParse(txtInlet2.Text, out parsed) ? parsed : 0;
             }
             ModelBricks[tbIndex].StationIn2 = i;
             int ComboBoxSVInOutItemsCount = comboBoxSVInOut.Items.Count;
@@ -3475,7 +3507,8 @@ namespace PYTHIA
             }
             else
             {
-                i = Convert.ToInt16(txtOutlet1.Text);
+                short parsed;
+                i = Int16.TryParse(txtOutlet1.Text, out parsed) ? parsed : 0;
             }
             ModelBricks[tbIndex].StationOut1 = i;
             int ComboBoxSVInOutItemsCount = comboBoxSVInOut.Items.Count;
@@ -3516,7 +3549,8 @@ namespace PYTHIA
             }
             else
             {
-                i = Convert.ToInt16(txtOutlet2.Text);
+                short parsed;
+                i = Int16.TryParse(txtOutlet2.Text, out parsed) ? parsed : 0;
             }
             ModelBricks[tbIndex].StationOut2 = i;
             int ComboBoxSVInOutItemsCount = comboBoxSVInOut.Items.Count;
