@@ -192,6 +192,14 @@ namespace PYTHIA
             }
             else
             {
+                for (int i = 0; i < NumOfSelectedYParameters; i++)
+                {
+                    if (SelectedYIndex[i] == SelectedParameterIndex)
+                    {
+                        comboBoxYaxisParameters.Text = ParameterNames[SelectedParameterIndex];
+                        return;
+                    }
+                }
                 comboBoxYaxisParameters.Items.Add(ParameterNames[SelectedParameterIndex]);
                 // The first NumOfSelectedYParameters slots match the items of
                 // comboBoxYaxisParameters in order, so a list position is also an array index.
