@@ -826,10 +826,10 @@ namespace PYTHIA
                     }
                 }
 
-                // With the value 1, rows show the built-in names, and the unit boxes keep whatever
+                // With the value 0 or 1, rows show the built-in names, and the unit boxes keep whatever
                 // text they already had. Any other value shows the customer names and also fills
                 // the current-unit boxes.
-                if (ScreenSetting.MeasurementName == 1)
+                if (ScreenSetting.MeasurementName == 1 || ScreenSetting.MeasurementName == 0)
                 {
                     int j4;
 
