@@ -352,8 +352,8 @@ namespace PYTHIA
                         if (comboBoxIGVAngles.SelectedIndex == -1)
                         {
                             // Setting SelectedIndex raises comboBoxIGVAngles_SelectedIndexChanged.
-                            // It sets ANGIndex to 0 and reloads map MapNumber1 from file before
-                            // the final DrawMap.
+                            // It sets ANGIndex to 0 and rebuilds map MapNumber1, scaled if the
+                            // box is ticked, before the final DrawMap.
                             comboBoxIGVAngles.SelectedIndex = 0;
                         }
                     }
@@ -812,7 +812,12 @@ namespace PYTHIA
 
                 if (EngGeometry == 1)
                 {
-                    this.VariableGeometryMap = MapOperations.GetVariableMap(this.ModelPathNameStr, ComponentName, MapNumber1, ref NCodeError);
+                    this.VariableGeometryMap = MapOperations.PassVariableMapData(VariableGeometryMap0, ref NCodeError);
+
+                    if (checkBoxMapScaling.Checked == true && DPSFfileexist == true)
+                    {
+                        NCodeError = MapOperations.VariableMapScaling(ComponentName, BrickOrder, SFcompre, SFturbin, ref VariableGeometryMap);
+                    }
                 }
                 else if (EngGeometry == 0)
                 {
@@ -998,8 +1003,11 @@ namespace PYTHIA
                 if (EngGeometry == 1)
                 {
                     VariableGeometryMap = MapOperations.PassVariableMapData(VariableGeometryMap0, ref NCodeError);
-
-                    if (this.checkBoxMapScaling.Checked == true)
+                    if (radioButton12.Checked == true)
+                    {
+                        VariableGeometryMap = MapOperations.GetVariableMap(this.ModelPathNameStr, ComponentName, MAPIndex, ref NCodeError);
+                    }
+                    else if (this.checkBoxMapScaling.Checked == true)
                     {
                         NCodeError = MapOperations.VariableMapScaling(ComponentName, BrickOrder, SFcompre, SFturbin, ref VariableGeometryMap);
                     }
@@ -1008,8 +1016,11 @@ namespace PYTHIA
                 {
                     FixedGeometryMap1 = MapOperations.PassFixedMapData(FixedGeometryMap01, ref NCodeError);
                     FixedGeometryMap2 = MapOperations.PassFixedMapData(FixedGeometryMap02, ref NCodeError);
-
-                    if (this.checkBoxMapScaling.Checked == true)
+                    if (radioButton12.Checked == true)
+                    {
+                        FixedGeometryMap1 = MapOperations.GetFixedMap(this.ModelPathNameStr, ComponentName, MAPIndex, ref NCodeError);
+                    }
+                    else if (this.checkBoxMapScaling.Checked == true)
                     {
                         NCodeError = MapOperations.FixedMapScaling(ComponentName, BrickOrder, SFcompre, SFburner, SFturbin, SFducter, ref FixedGeometryMap1, ref FixedGeometryMap2);
                     }
@@ -1051,8 +1062,11 @@ namespace PYTHIA
                 if (EngGeometry == 1)
                 {
                     VariableGeometryMap = MapOperations.PassVariableMapData(VariableGeometryMap0, ref NCodeError);
-
-                    if (this.checkBoxMapScaling.Checked == true)
+                    if (radioButton12.Checked == true)
+                    {
+                        VariableGeometryMap = MapOperations.GetVariableMap(this.ModelPathNameStr, ComponentName, MAPIndex, ref NCodeError);
+                    }
+                    else if (this.checkBoxMapScaling.Checked == true)
                     {
                         NCodeError = MapOperations.VariableMapScaling(ComponentName, BrickOrder, SFcompre, SFturbin, ref VariableGeometryMap);
                     }
@@ -1061,8 +1075,11 @@ namespace PYTHIA
                 {
                     FixedGeometryMap1 = MapOperations.PassFixedMapData(FixedGeometryMap01, ref NCodeError);
                     FixedGeometryMap2 = MapOperations.PassFixedMapData(FixedGeometryMap02, ref NCodeError);
-
-                    if (this.checkBoxMapScaling.Checked == true)
+                    if (radioButton12.Checked == true)
+                    {
+                        FixedGeometryMap1 = MapOperations.GetFixedMap(this.ModelPathNameStr, ComponentName, MAPIndex, ref NCodeError);
+                    }
+                    else if (this.checkBoxMapScaling.Checked == true)
                     {
                         NCodeError = MapOperations.FixedMapScaling(ComponentName, BrickOrder, SFcompre, SFburner, SFturbin, SFducter, ref FixedGeometryMap1, ref FixedGeometryMap2);
                     }
@@ -1074,7 +1091,7 @@ namespace PYTHIA
                 return;
             }
 
-            if (this.checkBoxShowWorkingLine.Checked == true && this.checkBoxMapScaling.Checked == true)
+            if (this.checkBoxShowWorkingLine.Checked == true && this.checkBoxMapScaling.Checked == true && radioButton11.Checked == true)
             {
                 if (ComponentName == "COMPRE" || ComponentName == "BURNER" || ComponentName == "TURBIN")
                 {
