@@ -875,6 +875,11 @@ namespace PYTHIA
         {
             // The count is raised before the duplicate check, so the check also scans the new
             // slot. The duplicate path must lower the count again before it returns.
+            if (NumOfFaultyComponents >= DFCase0.Length)
+            {
+                MessageBox.Show("No more components can be chosen!");
+                return;
+            }
             NumOfFaultyComponents = NumOfFaultyComponents + 1;
 
             string buff;
@@ -893,8 +898,8 @@ namespace PYTHIA
                 }
             }
 
-            // The new candidate goes into the slot just past the previous last one. DFCase0 has 11
-            // slots, so at most 11 candidates fit.
+            // The new candidate goes into the slot just past the previous last one; the check at
+            // the top keeps it inside DFCase0.
             DFCase0[NumOfFaultyComponents - 1].BrickName = buff;
             DFCase0[NumOfFaultyComponents - 1].Order = buffid;
 
@@ -1589,7 +1594,7 @@ namespace PYTHIA
 
             FrmReadBoundData NewFrmReadBound = new FrmReadBoundData("Degradation Data Bounds", buff1, "Efficiency Index:", "Flow Capacity Index:");
             double lower1=0, upper1= 0, lower2= 0, upper2= 0;
-            // If the dialog is not closed with OK, the bounds written below are 0.
+            // If the dialog is not closed with OK, the bounds stay as they were.
             if (NewFrmReadBound.ShowDialog() == DialogResult.OK)
             {
                 lower1 = Convert.ToDouble(NewFrmReadBound.inputdata1_lower);
@@ -1597,6 +1602,10 @@ namespace PYTHIA
 
                 lower2 = Convert.ToDouble(NewFrmReadBound.inputdata2_lower);
                 upper2 =Convert.ToDouble(NewFrmReadBound.inputdata2_upper);
+            }
+            else
+            {
+                return;
             }
 
             // For a burner only the efficiency bounds change. Its flow-capacity fields stay as
