@@ -176,9 +176,9 @@ namespace PYTHIA
                 {
                     NumSlides = NumSlides + 1;
                     // The pressure deviation is shifted by 1 atm to an absolute pressure in
-                    // ten-thousandths, with a fixed range of 0..10000. For example, a deviation of
-                    // -0.2 gives 8000, shown as 0.8.
-                    i1 = System.Convert.ToInt32((ODSet[i].Value + 1.0e0) * 10000.0e0); i2 = 10000;
+                    // ten-thousandths, with a range of 0 up to 10000 or the current value if that is
+                    // higher. For example, a deviation of -0.2 gives 8000, shown as 0.8.
+                    i1 = System.Convert.ToInt32((ODSet[i].Value + 1.0e0) * 10000.0e0); i2 = Math.Max(10000, i1);
                     i3 = 0;
                     SFCondition[i] = 0.0001e0;
                     LabelText = "P Deviation (atm):";
