@@ -18,9 +18,8 @@ namespace PYTHIA
             int RetrieveNum = 1;
             int TempInt = 1;
 
-            // Convert.ToInt32 throws FormatException here if the points box is empty or not
-            // numeric. Only textBoxPoints_TextChanged maps an empty box to zero.
-            SamplePoints = Convert.ToInt32(textBoxPoints.Text);
+            // An empty or non-numeric points box is taken as zero sample points here.
+            int.TryParse(textBoxPoints.Text, out SamplePoints);
 
             if (checkBoxComponent3.Checked == true)
             {
@@ -149,7 +148,7 @@ namespace PYTHIA
             int RetrieveNum = 1;
             int TempInt = 1;
 
-            SamplePoints = Convert.ToInt32(textBoxPoints.Text);
+            int.TryParse(textBoxPoints.Text, out SamplePoints);
 
             if (checkBoxComponent4.Checked == true)
             {
@@ -260,7 +259,7 @@ namespace PYTHIA
             int RetrieveNum = 1;
             int TempInt = 1;
 
-            SamplePoints = Convert.ToInt32(textBoxPoints.Text);
+            int.TryParse(textBoxPoints.Text, out SamplePoints);
 
             if (checkBoxComponent5.Checked == true)
             {
@@ -371,7 +370,7 @@ namespace PYTHIA
             int RetrieveNum = 1;
             int TempInt = 1;
 
-            SamplePoints = Convert.ToInt32(textBoxPoints.Text);
+            int.TryParse(textBoxPoints.Text, out SamplePoints);
 
             if (checkBoxComponent6.Checked == true)
             {
@@ -482,7 +481,7 @@ namespace PYTHIA
             int RetrieveNum = 1;
             int TempInt = 1;
 
-            SamplePoints = Convert.ToInt32(textBoxPoints.Text);
+            int.TryParse(textBoxPoints.Text, out SamplePoints);
 
             if (checkBoxComponent7.Checked == true)
             {
@@ -678,8 +677,8 @@ namespace PYTHIA
         }
 
         /// <summary>
-        /// Unlike the checkbox handlers, this handler maps an empty box to zero samples, so
-        /// clearing the field does not throw. Non-numeric text still throws.
+        /// Like the checkbox handlers, this handler counts an empty or non-numeric box as zero
+        /// samples.
         /// </summary>
         private void textBoxPoints_TextChanged(object sender, EventArgs e)
         {
@@ -692,7 +691,7 @@ namespace PYTHIA
             }
             else
             {
-                SamplePoints = Convert.ToInt32(textBoxPoints.Text);
+                int.TryParse(textBoxPoints.Text, out SamplePoints);
             }
 
             // Only the first checkbox is re-read here. The other six selections keep the values
