@@ -205,18 +205,18 @@ namespace PYTHIA
                                                                     if (DegradationSet[0].BrickName != "BURNER")
                                                                     {
                                                                         // Each grid value starts at the smaller bound and
-                                                                        // moves by the signed step. For example, with min
+                                                                        // moves up by the size of the step. For example, with min
                                                                         // -2, step 0.5 and index 3, FC is -0.5.
-                                                                        DegradationSet[0].FC = Math.Min(DegradationSet[0].FCMin, DegradationSet[0].FCMax) + point_local[point] * DegradationSet[0].FCStep;
+                                                                        DegradationSet[0].FC = Math.Min(DegradationSet[0].FCMin, DegradationSet[0].FCMax) + point_local[point] * Math.Abs(DegradationSet[0].FCStep);
                                                                         point++;
-                                                                        DegradationSet[0].Eff = Math.Min(DegradationSet[0].EffMin, DegradationSet[0].EffMax) + point_local[point] * DegradationSet[0].EffStep;
+                                                                        DegradationSet[0].Eff = Math.Min(DegradationSet[0].EffMin, DegradationSet[0].EffMax) + point_local[point] * Math.Abs(DegradationSet[0].EffStep);
                                                                         point++;
                                                                     }
                                                                     else
                                                                     {
                                                                         // A BURNER has only an efficiency value, so it uses
                                                                         // one slot and leaves FC untouched.
-                                                                        DegradationSet[0].Eff = Math.Min(DegradationSet[0].EffMin, DegradationSet[0].EffMax) + point_local[point] * DegradationSet[0].EffStep;
+                                                                        DegradationSet[0].Eff = Math.Min(DegradationSet[0].EffMin, DegradationSet[0].EffMax) + point_local[point] * Math.Abs(DegradationSet[0].EffStep);
                                                                         point++;
                                                                     }
                                                                 }
@@ -224,14 +224,14 @@ namespace PYTHIA
                                                                 {
                                                                     if (DegradationSet[1].BrickName != "BURNER")
                                                                     {
-                                                                        DegradationSet[1].FC = Math.Min(DegradationSet[1].FCMin, DegradationSet[1].FCMax) + point_local[point] * DegradationSet[1].FCStep;
+                                                                        DegradationSet[1].FC = Math.Min(DegradationSet[1].FCMin, DegradationSet[1].FCMax) + point_local[point] * Math.Abs(DegradationSet[1].FCStep);
                                                                         point++;
-                                                                        DegradationSet[1].Eff = Math.Min(DegradationSet[1].EffMin, DegradationSet[1].EffMax) + point_local[point] * DegradationSet[1].EffStep;
+                                                                        DegradationSet[1].Eff = Math.Min(DegradationSet[1].EffMin, DegradationSet[1].EffMax) + point_local[point] * Math.Abs(DegradationSet[1].EffStep);
                                                                         point++;
                                                                     }
                                                                     else
                                                                     {
-                                                                        DegradationSet[1].Eff = Math.Min(DegradationSet[1].EffMin, DegradationSet[1].EffMax) + point_local[point] * DegradationSet[1].EffStep;
+                                                                        DegradationSet[1].Eff = Math.Min(DegradationSet[1].EffMin, DegradationSet[1].EffMax) + point_local[point] * Math.Abs(DegradationSet[1].EffStep);
                                                                         point++;
                                                                     }
                                                                 }
@@ -239,14 +239,14 @@ namespace PYTHIA
                                                                 {
                                                                     if (DegradationSet[2].BrickName != "BURNER")
                                                                     {
-                                                                        DegradationSet[2].FC = Math.Min(DegradationSet[2].FCMin, DegradationSet[2].FCMax) + point_local[point] * DegradationSet[2].FCStep;
+                                                                        DegradationSet[2].FC = Math.Min(DegradationSet[2].FCMin, DegradationSet[2].FCMax) + point_local[point] * Math.Abs(DegradationSet[2].FCStep);
                                                                         point++;
-                                                                        DegradationSet[2].Eff = Math.Min(DegradationSet[2].EffMin, DegradationSet[2].EffMax) + point_local[point] * DegradationSet[2].EffStep;
+                                                                        DegradationSet[2].Eff = Math.Min(DegradationSet[2].EffMin, DegradationSet[2].EffMax) + point_local[point] * Math.Abs(DegradationSet[2].EffStep);
                                                                         point++;
                                                                     }
                                                                     else
                                                                     {
-                                                                        DegradationSet[2].Eff = Math.Min(DegradationSet[2].EffMin, DegradationSet[2].EffMax) + point_local[point] * DegradationSet[2].EffStep;
+                                                                        DegradationSet[2].Eff = Math.Min(DegradationSet[2].EffMin, DegradationSet[2].EffMax) + point_local[point] * Math.Abs(DegradationSet[2].EffStep);
                                                                         point++;
                                                                     }
 
@@ -255,14 +255,14 @@ namespace PYTHIA
                                                                 {
                                                                     if (DegradationSet[3].BrickName != "BURNER")
                                                                     {
-                                                                        DegradationSet[3].FC = Math.Min(DegradationSet[3].FCMin, DegradationSet[3].FCMax) + point_local[point] * DegradationSet[3].FCStep;
+                                                                        DegradationSet[3].FC = Math.Min(DegradationSet[3].FCMin, DegradationSet[3].FCMax) + point_local[point] * Math.Abs(DegradationSet[3].FCStep);
                                                                         point++;
-                                                                        DegradationSet[3].Eff = Math.Min(DegradationSet[3].EffMin, DegradationSet[3].EffMax) + point_local[point] * DegradationSet[3].EffStep;
+                                                                        DegradationSet[3].Eff = Math.Min(DegradationSet[3].EffMin, DegradationSet[3].EffMax) + point_local[point] * Math.Abs(DegradationSet[3].EffStep);
                                                                         point++;
                                                                     }
                                                                     else
                                                                     {
-                                                                        DegradationSet[3].Eff = Math.Min(DegradationSet[3].EffMin, DegradationSet[3].EffMax) + point_local[point] * DegradationSet[3].EffStep;
+                                                                        DegradationSet[3].Eff = Math.Min(DegradationSet[3].EffMin, DegradationSet[3].EffMax) + point_local[point] * Math.Abs(DegradationSet[3].EffStep);
                                                                         point++;
                                                                     }
 
@@ -271,14 +271,14 @@ namespace PYTHIA
                                                                 {
                                                                     if (DegradationSet[4].BrickName != "BURNER")
                                                                     {
-                                                                        DegradationSet[4].FC = Math.Min(DegradationSet[4].FCMin, DegradationSet[4].FCMax) + point_local[point] * DegradationSet[4].FCStep;
+                                                                        DegradationSet[4].FC = Math.Min(DegradationSet[4].FCMin, DegradationSet[4].FCMax) + point_local[point] * Math.Abs(DegradationSet[4].FCStep);
                                                                         point++;
-                                                                        DegradationSet[4].Eff = Math.Min(DegradationSet[4].EffMin, DegradationSet[4].EffMax) + point_local[point] * DegradationSet[4].EffStep;
+                                                                        DegradationSet[4].Eff = Math.Min(DegradationSet[4].EffMin, DegradationSet[4].EffMax) + point_local[point] * Math.Abs(DegradationSet[4].EffStep);
                                                                         point++;
                                                                     }
                                                                     else
                                                                     {
-                                                                        DegradationSet[4].Eff = Math.Min(DegradationSet[4].EffMin, DegradationSet[4].EffMax) + point_local[point] * DegradationSet[4].EffStep;
+                                                                        DegradationSet[4].Eff = Math.Min(DegradationSet[4].EffMin, DegradationSet[4].EffMax) + point_local[point] * Math.Abs(DegradationSet[4].EffStep);
                                                                         point++;
                                                                     }
 
@@ -287,14 +287,14 @@ namespace PYTHIA
                                                                 {
                                                                     if (DegradationSet[5].BrickName != "BURNER")
                                                                     {
-                                                                        DegradationSet[5].FC = Math.Min(DegradationSet[5].FCMin, DegradationSet[5].FCMax) + point_local[point] * DegradationSet[5].FCStep;
+                                                                        DegradationSet[5].FC = Math.Min(DegradationSet[5].FCMin, DegradationSet[5].FCMax) + point_local[point] * Math.Abs(DegradationSet[5].FCStep);
                                                                         point++;
-                                                                        DegradationSet[5].Eff = Math.Min(DegradationSet[5].EffMin, DegradationSet[5].EffMax) + point_local[point] * DegradationSet[5].EffStep;
+                                                                        DegradationSet[5].Eff = Math.Min(DegradationSet[5].EffMin, DegradationSet[5].EffMax) + point_local[point] * Math.Abs(DegradationSet[5].EffStep);
                                                                         point++;
                                                                     }
                                                                     else
                                                                     {
-                                                                        DegradationSet[5].Eff = Math.Min(DegradationSet[5].EffMin, DegradationSet[5].EffMax) + point_local[point] * DegradationSet[5].EffStep;
+                                                                        DegradationSet[5].Eff = Math.Min(DegradationSet[5].EffMin, DegradationSet[5].EffMax) + point_local[point] * Math.Abs(DegradationSet[5].EffStep);
                                                                         point++;
                                                                     }
                                                                 }
@@ -302,14 +302,14 @@ namespace PYTHIA
                                                                 {
                                                                     if (DegradationSet[6].BrickName != "BURNER")
                                                                     {
-                                                                        DegradationSet[6].FC = Math.Min(DegradationSet[6].FCMin, DegradationSet[6].FCMax) + point_local[point] * DegradationSet[6].FCStep;
+                                                                        DegradationSet[6].FC = Math.Min(DegradationSet[6].FCMin, DegradationSet[6].FCMax) + point_local[point] * Math.Abs(DegradationSet[6].FCStep);
                                                                         point++;
-                                                                        DegradationSet[6].Eff = Math.Min(DegradationSet[6].EffMin, DegradationSet[6].EffMax) + point_local[point] * DegradationSet[6].EffStep;
+                                                                        DegradationSet[6].Eff = Math.Min(DegradationSet[6].EffMin, DegradationSet[6].EffMax) + point_local[point] * Math.Abs(DegradationSet[6].EffStep);
                                                                         point++;
                                                                     }
                                                                     else
                                                                     {
-                                                                        DegradationSet[6].Eff = Math.Min(DegradationSet[6].EffMin, DegradationSet[6].EffMax) + point_local[point] * DegradationSet[6].EffStep;
+                                                                        DegradationSet[6].Eff = Math.Min(DegradationSet[6].EffMin, DegradationSet[6].EffMax) + point_local[point] * Math.Abs(DegradationSet[6].EffStep);
                                                                         point++;
                                                                     }
                                                                 }
