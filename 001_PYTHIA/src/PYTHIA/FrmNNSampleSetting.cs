@@ -1466,6 +1466,8 @@ namespace PYTHIA
 				NNDegradationSet[i] = new DegradationData();
 			}
 			
+			try
+			{
 			if (checkBox1.Checked == true) 
 			{
 				int i=0;
@@ -1561,6 +1563,12 @@ namespace PYTHIA
 				NNDegradationSet[i].EffMin = Convert.ToDouble(textBoxBurner1EffLower.Text);
 				NNDegradationSet[i].EffMax = Convert.ToDouble(textBoxBurner1EffUpper.Text);
 				NNDegradationSet[i].EffStep = Convert.ToDouble(textBoxBurner1EffStep.Text);
+			}
+			}
+			catch (FormatException)
+			{
+				MessageBox.Show("Please enter a number in every range and step box of each checked component.");
+				return;
 			}
 
 			NumDegradedComponents = 0;
