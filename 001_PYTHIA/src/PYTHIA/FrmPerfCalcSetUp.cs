@@ -347,10 +347,11 @@ namespace PYTHIA
 			}
 			else
 			{
-				// With no bricks the toolbar is only widened; no buttons are added by the loop
-				// below.
+				// With no bricks there is nothing to set up; the form closes after the message.
 				tbrEngineModel.Size = new Size(872, tbrEngineModel.Height);
 				MessageBox.Show("Empty model!");
+				Close();
+				return;
 			}
 			
 			ToolBarButton btn = null;
