@@ -820,6 +820,8 @@ namespace PYTHIA
             }
 
             // Making measurement set
+            try
+            {
             for (i = 0; i < NumOfMeasurement; i++)  // A-i counter for row; kk=i+1
             {
                 kk = i + 1;
@@ -1004,6 +1006,12 @@ namespace PYTHIA
                         break;
                 }
                 #endregion
+            }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Enter a number in each fault threshold box!");
+                return;
             }
 
             // Put objects in GPA into Accu-GPA
