@@ -172,12 +172,12 @@ namespace PYTHIA
             {
                 if (Measurement[i].SN > 0)
                 {
-                    if (Measurement[i].VN == 3 || Measurement[i].VN == 4)  // T2 or T3                     
+                    if (Measurement[i].VN == 3 || Measurement[i].VN == 4)  // P static or P total
                     {
                         NoiseType[i] = 2;
                     }
 
-                    if (Measurement[i].VN == 5 || Measurement[i].VN == 6)  // Pt2 or Pt3
+                    if (Measurement[i].VN == 5 || Measurement[i].VN == 6)  // T static or T total
                     {
                         NoiseType[i] = 3;                                     
                     }
@@ -287,9 +287,9 @@ namespace PYTHIA
 
                 else
                 {
-                    for (int j = 0; j < iMax; j++)
+                    for (int j = 1; j < iMax; j++)
                     {
-                        if (x > X[j])
+                        if (x >= X[j])
                         {
                             i = j - 1;
                             break;
