@@ -978,6 +978,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new EngineModel.ModelFileBinder();
                     FileStream stream = new FileStream(cGASetting, FileMode.Open, FileAccess.Read);
                     NumOfComponents = (int)formatter.Deserialize(stream);
                     for (int i = 0; i < NumOfComponents; i++)
