@@ -363,8 +363,10 @@ namespace PYTHIA
             // one elementis
             if(NROW <=1 || NCOL <=1)
             {
-                // A 1x1 reciprocal, with ICM[0,0]=0 giving infinity. For a longer vector only
-                // element 0 is set.
+                // A column vector gets v^T/(v·v). Otherwise a 1x1 reciprocal, with ICM[0,0]=0
+                // giving infinity.
+                if (NCOL == 1 && NROW > 1)
+                    return OneColumnInverse(ICM);
                 inv_icm[0, 0] = 1 / ICM[0, 0];
                 return inv_icm;
             }
@@ -439,15 +441,12 @@ namespace PYTHIA
 
                 l = 1;
 
-                // Only rows listed before the pivot's row in IPP are eliminated, because the loop
-                // stops at the first l with IPP[l]==j1. The inner loop likewise only updates
-                // columns before k2.
+                // Every row other than the pivot row j1 is eliminated. The inner loop updates
+                // every column except k2.
                 while(l <=j2)
                 {
                     int l7 = IPP[l];
-                    if (l7 == j1) 
-                        break;
-                    else
+                    if (l7 != j1)
                     {
                         temp2 = -COV_INV[l7, k2];
                         COV_INV[l7, k2] = temp2 / temp;
@@ -455,7 +454,7 @@ namespace PYTHIA
                         for (int l8=1; l8<=j2; l8++)
                         {
                             if (l8 == k2)
-                            break;
+                            continue;
 
                             COV_INV[l7, l8] = COV_INV[l7, l8] + temp2 * COV_INV[j1, l8];
                         }
@@ -501,7 +500,6 @@ namespace PYTHIA
             int M2;
 
             double D1;
-            int INKEY2=0;
             double A2;
             double A3;
 
@@ -568,35 +566,36 @@ namespace PYTHIA
 			        }
                 }
 
-		        INKEY2 = 0;
-		        int K3 = 1;
-		        do
-                {
-			        // The comparison uses exact floating equality, so the early exit fires only
-			        // when the new column is reproduced exactly.
-			        if (ED[K3] == EV[K3])
-                    {
-			            INKEY2 = INKEY2 + 1;
-			            if(INKEY2 == M)
-                        {
-                            return W1;
-                        }
-                    }
-                    K3 = K3 + 1;
-		        } while (K3 <= M);
-
 		        for(L  = 1; L <= M; L++)
                 {
 			        B1[L] = EV[L] - ED[L];
 			        DC2[L] = B1[L];
                 }
 		        A2 = 0;
+		        double A4 = 0;
 		        for (L = 1; L <= M; L++)
                 {
 			        A2 = A2 + DC2[L] * B1[L];
+			        A4 = A4 + EV[L] * EV[L];
                 }
-		        // A new column lying exactly in the span of the earlier ones makes A2 zero, and V
-		        // becomes infinite or NaN.
+		        // A new column in the span of the earlier ones leaves no residual (up to rounding),
+		        // so V is (1 + E·E)^-1 E^T W1 instead (Greville).
+		        if (A2 <= 1e-20 * A4)
+                {
+			        A2 = 1;
+			        for (L = 1; L <= M2; L++)
+                    {
+				        A2 = A2 + E[L] * E[L];
+                    }
+			        for (L = 1; L <= M; L++)
+                    {
+				        DC2[L] = 0;
+				        for (int K7 = 1; K7 <= M2; K7++)
+                        {
+					        DC2[L] = DC2[L] + E[K7] * W1[K7 - 1, L - 1];
+                        }
+                    }
+                }
 		        A3 = 1/A2;
 		        for (L = 1; L <= M; L++)
                 {
@@ -670,6 +669,8 @@ namespace PYTHIA
             // one elementis
             if (NROW <= 1 || m1 <= 1)
             {
+                if (NROW == 1 && m1 > 1)
+                    return Transpose(OneColumnInverse(Transpose(ICM)));
                 COV_INV[0, 0] = 1 / ICM[0, 0];
                 return COV_INV;
             }
@@ -744,9 +745,7 @@ namespace PYTHIA
                 while (l <= j2)
                 {
                     int l7 = IPIVOT[l];
-                    if (l7 == j1)
-                        break;
-                    else
+                    if (l7 != j1)
                     {
                         temp2 = -COV_INV1[l7, k2];
                         COV_INV1[l7, k2] = temp2 / temp;
@@ -754,7 +753,7 @@ namespace PYTHIA
                         for (int j11 = 1; j11 <= j2; j11++)
                         {
                             if (j11 == k2)
-                                break;
+                                continue;
 
                             COV_INV1[l7, j11] = COV_INV1[l7, j11] + temp2 * COV_INV1[j1, j11];
                         }
@@ -879,9 +878,7 @@ namespace PYTHIA
                 while (l <= j2)
                 {
                     int l7 = IPIVOT[l];
-                    if (l7 == j1)
-                        break;
-                    else
+                    if (l7 != j1)
                     {
                         temp2 = -EMATRIX1[l7, k2];
                         EMATRIX1[l7, k2] = temp2 / temp;
@@ -889,7 +886,7 @@ namespace PYTHIA
                         for (int j11 = 1; j11 <= j2; j11++)
                         {
                             if (j11 == k2)
-                                break;
+                                continue;
 
                             EMATRIX1[l7, j11] = EMATRIX1[l7, j11] + temp2 * EMATRIX1[j1, j11];
                         }
