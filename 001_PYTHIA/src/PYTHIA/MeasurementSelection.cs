@@ -253,8 +253,7 @@ namespace PYTHIA
                 if (Measurement[k].ThermalEffFlag > 0)
                     baseline[k] = Measurement[k].ThermalEff;
 
-                // The last three flags are checked only here, not in GetFCMatrix, so rows selected
-                // by them have a baseline but no perturbed value written.
+                // The last three flags are checked here and in GetFCMatrix in the same order.
                 if (Measurement[k].PTurbinSpeedFlag > 0) //2016-12-21 添加项
                     baseline[k] = Measurement[k].PTurbinSpeed;
                 if (Measurement[k].RelHumFlag > 0)
@@ -935,6 +934,12 @@ namespace PYTHIA
                     FAULT[k, NCOL] = Measurement[k].ShaftPower;
                 if (Measurement[k].ThermalEffFlag > 0)
                     FAULT[k, NCOL] = Measurement[k].ThermalEff;
+                if (Measurement[k].PTurbinSpeedFlag > 0)
+                    FAULT[k, NCOL] = Measurement[k].PTurbinSpeed;
+                if (Measurement[k].RelHumFlag > 0)
+                    FAULT[k, NCOL] = Measurement[k].RelHum;
+                if (Measurement[k].InjWFlag > 0)
+                    FAULT[k, NCOL] = Measurement[k].InjW;
             }   //node k
         }
 
