@@ -65,6 +65,10 @@ public static class NNFunctions
 			{
 				MessageBox.Show("Error recovery degradation setting!");
 			}
+			catch (System.Runtime.Serialization.SerializationException)
+			{
+				MessageBox.Show("Error recovery degradation setting!");
+			}
 		}
 		return DegradationSet;
 	}
