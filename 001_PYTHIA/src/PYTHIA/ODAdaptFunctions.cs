@@ -19,6 +19,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bF = new BinaryFormatter();
+                    bF.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(FortranFileNameStr, FileMode.Open, FileAccess.Read);
                     TotalODSF = (int)bF.Deserialize(fs);
                     if (TotalODSF == 1)
