@@ -1682,6 +1682,7 @@ namespace PYTHIA
                 FSV1 = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 inputfile = new StreamReader(FSV1);
 
+                NumOfSamples = 10000 - 1;
                 for (int j = 1; j < 10000; j++)
                 {
                     try
@@ -1723,7 +1724,7 @@ namespace PYTHIA
 
                     }
                 }
-                if (NumOfSamples > 10000)
+                if (NumOfSamples >= 10000 - 1)
                 {
                     MessageBox.Show("Maximum allowed sample number reached!");
                 }
