@@ -1472,6 +1472,9 @@ namespace TURBOMATCH
 
             }
 
+            // A compressor bleed station is tagged only in the AtBleed fields, not the outlet ones.
+            if (!Temp && SV[SN, VN].ReferredBrickTypeAtBleed1 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed1 - 1].Bleed1.Vector.SV[VN];
+            if (!Temp && SV[SN, VN].ReferredBrickTypeAtBleed2 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed2 - 1].Bleed2.Vector.SV[VN];
 
             return StdSVValue;
 
