@@ -550,6 +550,7 @@ namespace TURBOMATCH
                     PCN = Component.PCN; //Get the physical CN (or PCN) of COMPRE_DP
                     CN = (PCN * VMachOut) / TSTAR1c;
                     Component.BrickData[1] = CN;
+                    SPEED = CN; BTYPE = 2;
                 }
             }
 
@@ -1049,6 +1050,8 @@ namespace TURBOMATCH
 
                 // With the outlet temperature given, one inner solve is enough.
                 if (bTemperatureGiven) break;
+
+                if (Math.Abs(WF - WFIN) <= 0.00005 * WFIN) break;
 
                 TNEW = MathFunctions.SolutionSearch(VectorBurnerOutlet.SV[6], 0.00005, WFIN, WF, ref IMAP, ref NCodeError);
                 if (NCodeError != "") { NCodeError = "BURNER_DP/" + NCodeError; return NCodeError; }
@@ -3260,15 +3263,16 @@ namespace TURBOMATCH
             }
 
 
+            double NPRC = NPR;
             NPRMAP = Component.BrickData[4];
             if (NPRMAP > 0)
             {
                 VMACH2 = Inlet.SV[4] / PAMB;
-                NCodeError = ComponentMapOperation.SearchFixedGeometryMap(-1, 1, ref VMACH2, ref NPR, ref dummy, FixedMapsInModel.NOZDIV_MAPS[BrickOrder - 1, 0], ref NMAP);
+                NCodeError = ComponentMapOperation.SearchFixedGeometryMap(-1, 1, ref VMACH2, ref NPRC, ref dummy, FixedMapsInModel.NOZDIV_MAPS[BrickOrder - 1, 0], ref NMAP);
                 if (NCodeError != "") { NCodeError = "NOZDIV_DP/" + NCodeError; return NCodeError; }
             }
 
-            Component.sfNPRC = Component.BrickData[3] / NPR;
+            Component.sfNPRC = Component.BrickData[3] / NPRC;
 
             GA1 = Component.BrickData[5];
             SMF2 = Component.BrickData[6];
