@@ -74,10 +74,10 @@ namespace TURBOMATCH
         {
             NCodeError = "";
 
-            int FS = 0;
-            int VS = 0;
-            int PS = 0;
-            int TS = 0;
+            int FS = FuelProperty.FARsize - 2;
+            int VS = FuelProperty.WARsize - 2;
+            int PS = FuelProperty.Psize - 2;
+            int TS = FuelProperty.Tsize - 2;
 
             int Ind = 0;
 
