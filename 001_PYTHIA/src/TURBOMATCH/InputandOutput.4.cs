@@ -111,12 +111,12 @@ namespace TURBOMATCH
                     case (int)classComponent.EBrickType.ENOZDIV: break;
                     case (int)classComponent.EBrickType.ENOZCON: break;
                     case (int)classComponent.EBrickType.EINTAKE:
-                            // Unlike DG2 and DG4, this writes BrickData[1] and BrickData[4]
-                            // whatever BrickData[0] holds, so in the ambient case the columns
-                            // differ from the other two outputs.
+                            // As in DG2 and DG4, BrickData[1] and BrickData[4] are written when
+                            // BrickData[0] is at or above -1000, and the ambient Tamb and Pamb
+                            // are written in their place otherwise.
                             strResult += " " + string.Format("{0,7:F1}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[0]);
-                            strResult += " " + string.Format("{0,7:F1}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[1]);
-                            strResult += " " + string.Format("{0,7:F1}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[4]);
+                            strResult += " " + string.Format("{0,7:F1}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[0] >= -1000.0 ? EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[1] : EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].Tamb);
+                            strResult += " " + string.Format("{0,7:F1}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[0] >= -1000.0 ? EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[4] : EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].Pamb);
                             strResult += " " + string.Format("{0,7:F4}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[2]);
                             strResult += " " + string.Format("{0,7:F4}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[3]);
                             strResult += " " + string.Format("{0,7:F2}", EngineModel.INTAKE[ModelBricks[z].BrickOrder - 1].BrickData[5]);
