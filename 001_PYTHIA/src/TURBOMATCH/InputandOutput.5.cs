@@ -883,7 +883,7 @@ namespace TURBOMATCH
         {
             string NCodeError = "";
             // num2 defaults to 1, the main-fuel mode. A change outside fields 8 to 10 therefore
-            // leaves the heating values at the primary LHV.
+            // leaves num2 at the main-fuel mode.
             int num2 = 1;
             int num4 = 0;
             int num7;
@@ -932,7 +932,10 @@ namespace TURBOMATCH
                             // A new second fuel code overwrites the second fuel's LHV with that
                             // fuel's default, even if a value was already set. Code k reads entry
                             // k-1.
-                            EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[11] = numArray[num4 - 1];
+                            if (num4 > 0)
+                            {
+                                EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[11] = numArray[num4 - 1];
+                            }
                             break;
 
                         case 10:
@@ -993,16 +996,17 @@ namespace TURBOMATCH
                     }
                 }
                 // A change to any field from 7 to 11 recomputes LHV for every burner. The mode
-                // used is the one from this brick, not each burner's own mode.
+                // used is each burner's own mode.
                 if ((BD[NewBN[i]].ReferredBrickNumberCount >= 7) && (BD[NewBN[i]].ReferredBrickNumberCount <= 11))
                 {
                     int currentBurner = EngineModel.nBURNER;
                     for (num7 = 0; num7 < currentBurner; num7++)
                     {
-                        // Here only modes 1 to 3 are accepted. Mode -1 or 0 returns an error even
-                        // though the switch above allows them.
-                        switch (num2)
+                        // Modes -1 to 3 are accepted, the same as in the switch above.
+                        switch (Convert.ToInt16(EngineModel.BURNER[num7].BrickData[8]))
                         {
+                            case -1:
+                            case 0:
                             case 1:
                                 EngineModel.BURNER[num7].LHV = EngineModel.BURNER[num7].BrickData[7];
                                 break;
