@@ -102,6 +102,7 @@ namespace TURBOMATCH
             //c ------------------------- to read fuel property ------------------------
 
             NErrorMessage = GetFuelProperty2(TMRootPathNameStr, ModelPathNameStr, ref EngineModel, ref BD, Bindex, BValue, iTemp_MO, KFUEL, ref FuelProperty, FuelProperty1);
+            if (NErrorMessage != "") { return NErrorMessage; }
 
             //d ------------------------- to do the SV setting ------------------------
             //read Setup Controls for the parameters in different rows
@@ -661,6 +662,7 @@ namespace TURBOMATCH
                 // offsets 0..28 map to ES, KFUEL or NOWPRINT, so the selector words are assumed to
                 // take two characters each in that string. Any other offset records "SelectorIn"
                 // as the error, but the loop keeps going.
+                if (sitems[i] == "") { continue; }
                 inFlag = StrModelStates.IndexOf(sitems[i]);
                 switch (inFlag)
                 {
