@@ -86,6 +86,7 @@ namespace TURBOMATCH
                 // Reached only when BrickType matched no case. The returned text names this
                 // routine so the caller can tell which setup step rejected the model.
                 ErrorMessage = "CODEIN2";
+                return ErrorMessage;
             }
             // ErrorMessage holds whatever the last processed brick produced, because each
             // iteration assigns it.
