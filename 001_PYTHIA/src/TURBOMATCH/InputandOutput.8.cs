@@ -210,13 +210,13 @@ namespace TURBOMATCH
             int N = 0;
             for (int j = 0; j < 11; j++)
             {
-                N = LISTS[BrickCounter, 0];
+                N = LISTS[BrickCounter, 1];
                 SV[N, j].ReferredBrickCountAtInlet = BrickCounter;
                 SV[N, j].ReferredBrickNameAtInlet = HETHOT[BrickOrder].Name;
                 SV[N, j].ReferredBrickTypeAtInlet = HETHOT[BrickOrder].Type;
                 SV[N, j].ReferredBrickOrderAtInlet = HETHOT[BrickOrder].Order;
 
-                N = LISTS[BrickCounter, 1];
+                N = LISTS[BrickCounter, 2];
                 SV[N, j].ReferredBrickCountAtOutlet = BrickCounter;
                 SV[N, j].ReferredBrickNameAtOutlet = HETHOT[BrickOrder].Name;
                 SV[N, j].ReferredBrickTypeAtOutlet = HETHOT[BrickOrder].Type;
