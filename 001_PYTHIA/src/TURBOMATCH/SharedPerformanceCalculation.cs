@@ -747,9 +747,11 @@ namespace TURBOMATCH
             // The incoming SV[2] is taken as the target flow, and velocity is scaled until the
             // flow computed at the fixed area matches it.
             AJ = V.SV[2];
+            double A0 = V.SV[8];
             for (IERR = 0; IERR < 15; IERR++)
             {
                 NCodeError = SVfromV(ref V, FuelProperty);
+                V.SV[8] = A0;
 
                 GC = GasProperty.GASCONST(V.SV[1], V.SV[9], V.SV[10], V.SV[4], ref NCodeError);
 
