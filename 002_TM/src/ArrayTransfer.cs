@@ -894,6 +894,10 @@ namespace TM
                     break;
             }
 
+            // A compressor bleed station is tagged only in the AtBleed fields, not the outlet ones.
+            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed1 == (int) ModelBrickType.Compressor) SVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed1 - 1].Bleed1.Vector.SV[VN];
+            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed2 == (int) ModelBrickType.Compressor) SVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed2 - 1].Bleed2.Vector.SV[VN];
+
             return SVValue;
         }
 
