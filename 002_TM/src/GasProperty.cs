@@ -68,17 +68,17 @@ namespace TM
             double CpScale = 1, hScale = 1, sScale = 1, rhoScale = 1;
 
             // Find indices for interpolation
-            int I =0;
-            int J=0;
-            int K=0;
-            int L=0;
+            int I = FuelProperty.FARsize - 2;
+            int J = FuelProperty.WARsize - 2;
+            int K = FuelProperty.Psize - 2;
+            int L = FuelProperty.Tsize - 2;
             for (int ii=0; ii<FuelProperty.FARsize; ii++)
             {
                 if (FuelProperty.FARs[ii] >= FAR)
                 {
-                    // If no entry is >= FAR the loop ends without setting I, which stays 0, so the
-                    // weights below extrapolate linearly from the first interval instead of the
-                    // last.
+                    // If no entry is >= FAR the loop ends without setting I, which stays at the
+                    // last interval, so the weights below extrapolate linearly from the last
+                    // interval.
                     I = ii - 1;
                     break;
                 }
@@ -229,7 +229,7 @@ namespace TM
             var A14 = Zgf * A12 + Zf * A11;
 
             // Interpolate with respect to temperature
-            double A15 = Wgf * A13 + Wf * A14;
+            double A15 = Wgf * A14 + Wf * A13;
 
             // Apply the scale factors
             if (M==2)
