@@ -111,7 +111,7 @@ namespace TM
 
                 // write BD (dim1) to efined brick for all models
                 if (BD[BDnumber].BrickName != "")
-                    errMsgOut = ArrayTransfer.PassBDtoBricks(ModelBricks, BDnumber, BD, ref EngineModel);
+                    errMsgOut += ArrayTransfer.PassBDtoBricks(ModelBricks, BDnumber, BD, ref EngineModel);
 
 
             } // for( i=0; i<50;                        i++)
@@ -146,7 +146,7 @@ namespace TM
                 {
                     //when all instructions finished (ialwy<50) and not reeach the ending signal "-1" yet.
                     //when some model state missing i.e. one missing (ialwy<50) and not reeach the ending signal "-1" yet.
-                    if (Tokenbuffer[k] != "")
+                    if (k < Tokenbuffer.Length && Tokenbuffer[k] != "")
                         docbuffer[k] = Convert.ToDouble(Tokenbuffer[k]);
                     else
                         docbuffer[k] = 0;
@@ -156,9 +156,9 @@ namespace TM
                 SVnumber2 = System.Convert.ToInt16(docbuffer[1]);
                 SV[SVnumber1, SVnumber2].SD = docbuffer[2];
 
-                // As in the BD loop, each call overwrites errMsgOut, so an error from an earlier
-                // SV line is lost.
-                errMsgOut = ArrayTransfer.PassSVtoBricks(SVnumber1, SVnumber2, SV[SVnumber1, SVnumber2], ref EngineModel);
+                // As in the BD loop, each call appends to errMsgOut, so an error from an earlier
+                // SV line is kept.
+                errMsgOut += ArrayTransfer.PassSVtoBricks(SVnumber1, SVnumber2, SV[SVnumber1, SVnumber2], ref EngineModel);
 
 
             } // for( int i=0; i<maxidataIn;            i++)
@@ -793,8 +793,7 @@ namespace TM
 
 
             // The line is split on single spaces. Repeated spaces produce empty tokens, and these
-            // fall to the default error case unless the collection contains an empty match at a
-            // listed offset.
+            // are skipped.
             Tokenbuffer = lineString.Split(' ');//single space
 
             TotalItemO1 = Tokenbuffer.GetLength(0);
@@ -805,6 +804,7 @@ namespace TM
                 // A token is matched by its position inside the model-state collection. Only even
                 // offsets 0..28 are accepted, so each keyword must start at the expected place in
                 // the collection. An unknown token sets the error but does not stop the scan.
+                if (Tokenbuffer[i] == "") continue;
                 switch (ModelState.IndexOf(Tokenbuffer[i]))
                 {
                 case 0:
@@ -987,6 +987,7 @@ namespace TM
                         StateType = j + 1;
                         break;
                     }
+                    StateType = Constants.maxCWtype + 1;
                 }// End for j-----DATATYPE
                 // The last entry of the codeword dictionary ends the codeword block. Only after
                 // this match is the line not recorded, and the loop stops.
@@ -998,7 +999,7 @@ namespace TM
                 {
 
                     // StateType can exceed maxCWtype only when the six characters at txtStart
-                    // match no dictionary entry and the comparison left a positive result.
+                    // match no dictionary entry.
                     if (StateType > Constants.maxCWtype)
                     {
                         errMsgOut = "CODEIN1/";
