@@ -211,10 +211,10 @@ namespace TM
                     case 4:
                         nTurbin++;
                         break;
-                    // A brick of any type other than 2, 3 or 4 sets the error text, but counting
+                    // A brick of a type outside 1 to 14 sets the error text, but counting
                     // goes on and the line is still written.
                     default:
-                        errOut = "PutOperatingPoints";
+                        if (ModelBricks[iBrick].BrickType < 1 || ModelBricks[iBrick].BrickType > 14) errOut = "PutOperatingPoints";
                         break;
                 }
             }
