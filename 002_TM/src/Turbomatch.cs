@@ -268,6 +268,11 @@ namespace TM
                     // comparison, and no per-point files are written.
                     if (SWITCH == 2) //off-design matching between design point and measurement when multi = on
                         WarningMessage = InputandOutput.GetMeasurement(NumOfMeasurement, ref Measurement, EngineModel, StationArray);
+                    if (SWITCH == 2 && WarningMessage != "")
+                    {
+                        swResultWriter.WriteLine(WarningMessage); swResultWriter.WriteLine(" ");
+                        ConvFlag = 999;
+                    }
                 }//end of multiple running
 
             }
@@ -332,6 +337,11 @@ namespace TM
                         WarningMessage = InputandOutput.GetMeasurement(NumOfMeasurement, ref Measurement, EngineModel, StationArray);
                     if (SWITCH == 1)
                         WarningMessage = InputandOutput.PutWoringLine(2, swWorkingLineWriter, ComponentDescription, EngineModel);
+                    if ((SWITCH == 1 || SWITCH == 2) && WarningMessage != "")
+                    {
+                        swResultWriter.WriteLine(WarningMessage); swResultWriter.WriteLine(" ");
+                        ConvFlag = 999;
+                    }
                 }//END OF OFF-DESIGN CALCULATION
                
                 // Only mode 1 writes the final variables back for the next run. Mode 2 reads saved
