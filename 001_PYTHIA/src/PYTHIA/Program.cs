@@ -20,6 +20,8 @@ namespace PYTHIA
                 MessageBox.Show("This copy of PYTHIA has expired and cannot be used.", "PYTHIA", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
+            // The engine's files, maps and fuel tables all write numbers with a decimal point.
+            System.Threading.Thread.CurrentThread.CurrentCulture = System.Globalization.CultureInfo.InvariantCulture;
             Application.Run(new FrmMain(Application.StartupPath + System.IO.Path.DirectorySeparatorChar));
         }
     }
