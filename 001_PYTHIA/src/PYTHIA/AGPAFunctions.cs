@@ -46,6 +46,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new EngineModel.ModelFileBinder();
                     FileStream read = new FileStream(
                     sav, FileMode.Open, FileAccess.Read);
                     NumAdaptGPA = (int)formatter.Deserialize(read);
@@ -292,6 +293,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new EngineModel.ModelFileBinder();
                     FileStream read = new FileStream(
                     sav, FileMode.Open, FileAccess.Read);
                     NumOfMeasurement1 = (int)formatter.Deserialize(read);

@@ -66,6 +66,7 @@ namespace PYTHIA
             if (System.IO.File.Exists(fileName))
             {
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binFmtSave = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                binFmtSave.Binder = new EngineModel.ModelFileBinder();
                 System.IO.FileStream streamSave = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read);
 
                 try

@@ -902,6 +902,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter formatter = new BinaryFormatter();
+                    formatter.Binder = new EngineModel.ModelFileBinder();
                     FileStream stream = new FileStream(cGASetting, FileMode.Open, FileAccess.Read);
                     NumOfMeasurement1 = (int)formatter.Deserialize(stream);
                     for (int i = 0; i < NumOfMeasurement1; i++)

@@ -50,6 +50,7 @@ public static class NNFunctions
 			try
 			{
 				BinaryFormatter bfm = new BinaryFormatter();
+				bfm.Binder = new EngineModel.ModelFileBinder();
 				FileStream stm = new FileStream(NNDegradeSettingFileName, FileMode.Open, FileAccess.Read);
 				
 				NumDegradedComponents = (int) bfm.Deserialize(stm);

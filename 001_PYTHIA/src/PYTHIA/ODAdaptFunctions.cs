@@ -101,6 +101,7 @@ namespace PYTHIA
             if (File.Exists(DPAdaptSetFileName))
             {
                 BinaryFormatter bF = new BinaryFormatter();
+                bF.Binder = new EngineModel.ModelFileBinder();
                 FileStream fs = new FileStream(DPAdaptSetFileName, FileMode.Open, FileAccess.Read);
                 try
                 {

@@ -42,6 +42,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter BF = new BinaryFormatter();
+                    BF.Binder = new EngineModel.ModelFileBinder();
                     FileStream FS = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     ScreenSetting = (ScreenSettingType)BF.Deserialize(FS);
                     FS.Close();
@@ -103,6 +104,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     for (i = 0; i < 3; i++)
                     {
@@ -251,6 +253,7 @@ namespace PYTHIA
                         try
                         {
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new EngineModel.ModelFileBinder();
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
@@ -277,6 +280,7 @@ namespace PYTHIA
                         try
                         {
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new EngineModel.ModelFileBinder();
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
@@ -305,6 +309,7 @@ namespace PYTHIA
                         try
                         {
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new EngineModel.ModelFileBinder();
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
@@ -331,6 +336,7 @@ namespace PYTHIA
                         try
                         {
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new EngineModel.ModelFileBinder();
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
@@ -355,6 +361,7 @@ namespace PYTHIA
                         try
                         {
                             BinaryFormatter bf = new BinaryFormatter();
+                            bf.Binder = new EngineModel.ModelFileBinder();
                             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                             for (int i = 0; i < 20; i++)
                             {
@@ -524,6 +531,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     for (i = 0; i < NumOffDesgn; i++)
                     {
@@ -763,6 +771,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     for (i = 0; i < NumOffDesgn; i++)
                     {
@@ -818,6 +827,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     for (i = 0; i < NumMeasureData; i++)
                     {
@@ -872,6 +882,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     for (i = 0; i < NumMeasureData; i++)
                     {
@@ -942,6 +953,7 @@ namespace PYTHIA
             {
                 AdaptGADone = 1;
                 BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new EngineModel.ModelFileBinder();
                 FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                 try
                 {
@@ -988,6 +1000,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     for (i = 0; i < NumOffDesgn; i++)
                     {
@@ -1072,6 +1085,7 @@ namespace PYTHIA
                 try
                 {
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new EngineModel.ModelFileBinder();
                     FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
                     for (i = 0; i < 8; i++)
                     {
