@@ -92,7 +92,7 @@ namespace TURBOMATCH
                 Bindex[iTemp_MO] = BrickOrder;
                 BValue[iTemp_MO] = ArrayTemp[1];
                 iTemp_MO = iTemp_MO + 1;
-                if (BD[BrickOrder].BrickName != "") { NErrorMessage = ArrayTransfer.PassBDtoBricks(ModelBricks, BrickOrder, BD, ref EngineModel); }//transfer BD into Bricks
+                if (BD[BrickOrder].BrickName != "") { NErrorMessage += ArrayTransfer.PassBDtoBricks(ModelBricks, BrickOrder, BD, ref EngineModel); }//transfer BD into Bricks
             }
 
             sizeArray = EngineModel.nBURNER;
@@ -101,7 +101,7 @@ namespace TURBOMATCH
 
             //c ------------------------- to read fuel property ------------------------
 
-            NErrorMessage = GetFuelProperty2(TMRootPathNameStr, ModelPathNameStr, ref EngineModel, ref BD, Bindex, BValue, iTemp_MO, KFUEL, ref FuelProperty, FuelProperty1);
+            NErrorMessage += GetFuelProperty2(TMRootPathNameStr, ModelPathNameStr, ref EngineModel, ref BD, Bindex, BValue, iTemp_MO, KFUEL, ref FuelProperty, FuelProperty1);
             if (NErrorMessage != "") { return NErrorMessage; }
 
             //d ------------------------- to do the SV setting ------------------------
@@ -122,15 +122,14 @@ namespace TURBOMATCH
                 if (sitems[0] == "-1")
                 { break; }
                 for (int iTemp1 = 0; iTemp1 < 3; iTemp1++)
-                { if (sitems[iTemp1] != "") { ArrayTemp[iTemp1] = Convert.ToDouble(sitems[iTemp1]); } else { ArrayTemp[iTemp1] = 0; } } //convert the items into the array
+                { if (iTemp1 < sitems.Length && sitems[iTemp1] != "") { ArrayTemp[iTemp1] = Convert.ToDouble(sitems[iTemp1]); } else { ArrayTemp[iTemp1] = 0; } } //convert the items into the array
 
                 int WaveNum = Convert.ToInt16(ArrayTemp[0]);
                 int BrickOrder1 = Convert.ToInt16(ArrayTemp[1]);
 
                 SV[WaveNum, BrickOrder1].SD = ArrayTemp[2];
-                // Only the error from the last SV line survives, because each call overwrites
-                // NErrorMessage.
-                NErrorMessage = ArrayTransfer.PassSVtoBricks(WaveNum, BrickOrder1, SV[WaveNum, BrickOrder1], ref EngineModel); //transfer SV into Bricks
+                // Each call appends to NErrorMessage, so an error from an earlier SV line is kept.
+                NErrorMessage += ArrayTransfer.PassSVtoBricks(WaveNum, BrickOrder1, SV[WaveNum, BrickOrder1], ref EngineModel); //transfer SV into Bricks
             }
 
             fstr_out1.WriteLine("  \n");  // write some space 
