@@ -278,11 +278,12 @@ namespace TURBOMATCH
                             SV, SVValid);
                     }
 
-                    // With SWITCH 2 measurements are collected after each design point; the
-                    // returned text here is left for the final check after the loop.
+                    // With SWITCH 2 measurements are collected after each design point; an error
+                    // is written at once, as the next point's instruction read replaces f.
                     if (SWITCH == 2)
                     {
                         f = InputandOutput.GetMeasurement(NumOfMeasurement, ref Measurement, EngineModel, SV);
+                        if (f != "") { ResultTopicText.WriteLine(f); ResultTopicText.WriteLine(" "); ConvFlag = 999; }
                     }
                 }
             }
@@ -348,6 +349,7 @@ namespace TURBOMATCH
                     if (SWITCH == 2 && f == "")
                     {
                         f = InputandOutput.GetMeasurement(NumOfMeasurement, ref Measurement, EngineModel, SV);
+                        if (f != "") { ResultTopicText.WriteLine(f); ResultTopicText.WriteLine(" "); ConvFlag = 999; }
                     }
 
                     if (SWITCH == 1 && f == "")
