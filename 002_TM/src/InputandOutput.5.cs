@@ -348,7 +348,7 @@ public static partial class InputandOutput {
 					DELTAF = EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount + 1];
 					// When the fuel code itself changes, the second-fuel LHV is always reset to
 					// the default for the new fuel, whatever value it held before.
-					EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] = LHV[FuelModeNumber - 1];
+					if (FuelModeNumber > 0) EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] = LHV[FuelModeNumber - 1];
 					break;
 				case 10:
 					BR24 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount - 2]);
@@ -389,15 +389,12 @@ public static partial class InputandOutput {
 					return NCodeError;
 				}
 			}
-			// BR24 starts at 1, so a change to field 7 or 11 alone resets every burner to its
-			// main-fuel LHV. Modes 0 and -1 are not listed here and return an error.
+			// Each burner's LHV follows its own mode; modes -1 to 3 are accepted.
 			if (BD[NewBN[K]].ReferredBrickNumberCount >= 7 && BD[NewBN[K]].ReferredBrickNumberCount <= 11) {
 				NBURNER = EngineModel.nBURNER;
 				for (int I = 0; I < NBURNER; I++) {
-					// The LHV is written for all burners using the single BR24 taken from the
-					// changed brick.
-					switch (BR24) {
-					case 1:EngineModel.BURNER[I].LHV = EngineModel.BURNER[I].BrickData[7]; break;
+					switch (Convert.ToInt16(EngineModel.BURNER[I].BrickData[8])) {
+					case -1: case 0: case 1:EngineModel.BURNER[I].LHV = EngineModel.BURNER[I].BrickData[7]; break;
 					case 2:EngineModel.BURNER[I].LHV = EngineModel.BURNER[I].BrickData[11]; break;
 					case 3:EngineModel.BURNER[I].LHV = (1.0 - EngineModel.BURNER[I].BrickData[10]) * EngineModel.BURNER[I].BrickData[7] + EngineModel.BURNER[I].BrickData[10] * EngineModel.BURNER[I].BrickData[11]; break;
 					default:NCodeError = "GetFuelProperty2/Update LHV" + NCodeError;return NCodeError;
