@@ -12,9 +12,8 @@ namespace TM
         /// </summary>
         public static string CODEIN2(classComponent[] ModelBricks, int[] ICW, int[,] LISTS, int[,] LISTD, int[,] LISTR, int[,] LISTV, int[,] LISTW, ref classEngineModel EngineModel, ref classBD[] BD, ref classSV[,] SV)
         {
-            // Only the string from the last brick handled is returned, so an earlier unknown type
-            // is hidden if a known type follows it. With zero bricks the loop never runs and the
-            // empty string comes back.
+            // An unknown type returns "CODEIN2" at once; otherwise the last brick's string is
+            // returned. With zero bricks the loop never runs and the empty string comes back.
             string str = "";
             // The total is read from the first element, so ModelBricks must hold at least one
             // element even when the model is empty, and every element up to TotalBrickNumber - 1
@@ -88,12 +87,9 @@ namespace TM
                         str = AssignCodeWordAddressesHETHOT(brickCounter, ModelBricks[brickCounter].BrickOrder - 1, ModelBricks, ICW, LISTS, LISTD, LISTR, LISTV, ref EngineModel.HETHOT, ref BD, ref SV);
                         break;
 
-                    // An unrecognised BrickType sets the routine name as the return value and
-                    // fills nothing, so every later lookup for that brick finds the default
-                    // contents.
+                    // An unrecognised BrickType returns the routine name at once.
                     default:
-                        str = "CODEIN2";
-                        break;
+                        return "CODEIN2";
                 }
             }
             return str;
