@@ -207,14 +207,13 @@ namespace TM
             int ia;
             for (int i = 0; i < 11; i++)
             {
-                // Column 0 is stamped as an inlet and column 1 as an outlet. Column 2 is not
-                // stamped in SV.
-                ia = LISTS[BrickCounter, 0];
+                // Column 1 (hot inlet) is stamped as an inlet and column 2 (hot outlet) as an outlet.
+                ia = LISTS[BrickCounter, 1];
                 SV[ia, i].ReferredBrickCountAtInlet = BrickCounter;
                 SV[ia, i].ReferredBrickNameAtInlet = HETHOT[BrickOrder].Name;
                 SV[ia, i].ReferredBrickTypeAtInlet = HETHOT[BrickOrder].Type;
                 SV[ia, i].ReferredBrickOrderAtInlet = HETHOT[BrickOrder].Order;
-                ia = LISTS[BrickCounter, 1];
+                ia = LISTS[BrickCounter, 2];
                 SV[ia, i].ReferredBrickCountAtOutlet = BrickCounter;
                 SV[ia, i].ReferredBrickNameAtOutlet = HETHOT[BrickOrder].Name;
                 SV[ia, i].ReferredBrickTypeAtOutlet = HETHOT[BrickOrder].Type;
