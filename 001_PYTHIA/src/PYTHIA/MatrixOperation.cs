@@ -1194,6 +1194,10 @@ namespace PYTHIA
                 {
                     DETER[i] = MsmentDegrd[i].ThermalEff;
                 }
+                if (MsmentDegrd[i].PTurbinSpeedFlag > 0)
+                {
+                    DETER[i] = MsmentDegrd[i].PTurbinSpeed;
+                }
             }
 
             return DETER;
@@ -1246,6 +1250,18 @@ namespace PYTHIA
                 if (Measurement[j].ThermalEffFlag > 0)
                 {
                     FAULT[j, NCOL] = Measurement[j].ThermalEff;
+                }
+                if (Measurement[j].PTurbinSpeedFlag > 0)
+                {
+                    FAULT[j, NCOL] = Measurement[j].PTurbinSpeed;
+                }
+                if (Measurement[j].RelHumFlag > 0)
+                {
+                    FAULT[j, NCOL] = Measurement[j].RelHum;
+                }
+                if (Measurement[j].InjWFlag > 0)
+                {
+                    FAULT[j, NCOL] = Measurement[j].InjW;
                 }
             }
 
@@ -1310,7 +1326,7 @@ namespace PYTHIA
         /// Every flagged quantity in a row adds its own term to RMS0 and RMS1, but the sum is
         /// divided by NumOfMeasurement1 rows. A row with two flags therefore counts twice.
         /// PredictionError0[j] and MeasurementPredicted0[j] keep only the last flagged quantity of
-        /// row j. Unlike GetDeter, this also checks PTurbinSpeedFlag.
+        /// row j.
         /// </summary>
         public static void GetGPAIndexandErrors(int NumOfMeasurement1, classMeasurement[] Measurement, double[] CLEAN, double[] DETER, 
                         ref double[] PredictionError0, ref double[] MeasurementPredicted0, ref double GPAIndex0, ref double RMS0)
