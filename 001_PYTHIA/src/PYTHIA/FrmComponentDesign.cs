@@ -2465,12 +2465,12 @@ namespace PYTHIA
                     txtBleed2.Text = Convert.ToString(ModelBricks[tbIndex].StationBleed2);
                 }
 
-                // Station-vector slots 1 to 3 are taken from the brick, slot 0 is never used, and
-                // slots 4 to 9 keep the empty svector made above. List item k always corresponds
-                // to SData[k + 1].
-                SData[1] = ModelBricks[tbIndex].StationData1;
-                SData[2] = ModelBricks[tbIndex].StationData2;
-                SData[3] = ModelBricks[tbIndex].StationData3;
+                // Flagged station-vector slots 1 to 3 are taken from the brick, slot 0 is never
+                // used, and the others keep the empty svector made above. List item k always
+                // corresponds to SData[k + 1].
+                if (ModelBricks[tbIndex].StationData1.StFlag == 1) SData[1] = ModelBricks[tbIndex].StationData1;
+                if (ModelBricks[tbIndex].StationData2.StFlag == 1) SData[2] = ModelBricks[tbIndex].StationData2;
+                if (ModelBricks[tbIndex].StationData3.StFlag == 1) SData[3] = ModelBricks[tbIndex].StationData3;
 
                 listBoxStationVector.Items.Clear();
 
