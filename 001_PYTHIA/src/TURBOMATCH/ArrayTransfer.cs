@@ -1422,6 +1422,7 @@ namespace TURBOMATCH
                 case 12://NOZDIV
                     {
                         StdSVValue= EngineModel.NOZDIV[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
+                        if (SN == EngineModel.NOZDIV[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Throat.SN) StdSVValue = EngineModel.NOZDIV[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Throat.Vector.SV[VN];
                         Temp = true;
                         break;
                     }
