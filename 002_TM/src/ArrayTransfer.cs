@@ -879,6 +879,7 @@ namespace TM
                     break;
                 case (int) ModelBrickType.NozzleDiverge:
                     SVValue = EngineModel.NOZDIV[SV[SN, VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
+                    if (SN == EngineModel.NOZDIV[SV[SN, VN].ReferredBrickOrderAtOutlet - 1].Throat.SN) SVValue = EngineModel.NOZDIV[SV[SN, VN].ReferredBrickOrderAtOutlet - 1].Throat.Vector.SV[VN];
                     SVFound = true;
                     break;
                 case (int) ModelBrickType.HeatExchangerColdSide:
