@@ -673,11 +673,13 @@ namespace TM
             // by the relative excess of density·area·velocity over the target. A shortfall is
             // never corrected, and all 15 passes always run.
             double RELDA = V.SV[2];
+            double AREA = V.SV[8];
 
             for (Count = 0; Count < 15; Count++)
             {
 
                 NCodeError = SVfromV(ref V, FuelProperty);
+                V.SV[8] = AREA;
                 GASCON = GasProperty.GASCONST(V.SV[1], V.SV[9], V.SV[10], V.SV[4], ref NCodeError);
                 DV = 101325 * V.SV[3] / GASCON / V.SV[5];
                 H1 = DV * V.SV[8] * V.SV[7];
