@@ -514,9 +514,9 @@ namespace PYTHIA
 			// no cases.
 			int TotalPointsTemp=1;
 			int TotalCases=1;
-			// This reparses the per-case point count on every call, so a non-numeric textBoxPoints
-			// throws FormatException here.
-			SamplePoints=Convert.ToInt32(textBoxPoints.Text);
+			// This reparses the per-case point count on every call; an empty or non-numeric box
+			// counts as zero.
+			int.TryParse(textBoxPoints.Text, out SamplePoints);
   
 			EngineStatus=2;
 			menuEngineStatusClean.Checked=false;
@@ -736,7 +736,7 @@ namespace PYTHIA
 		{
 			int TotalPointsTemp=1;
 			int TotalCases=1;
-			SamplePoints=Convert.ToInt32(textBoxPoints.Text);
+			int.TryParse(textBoxPoints.Text, out SamplePoints);
 			if(checkBoxComponent1.Checked==true)
 				SelectedComponents[0]=1;
 			else
@@ -817,7 +817,7 @@ namespace PYTHIA
 		{
 			int TotalPointsTemp=1;
 			int TotalCases=1;
-			SamplePoints=Convert.ToInt32(textBoxPoints.Text);
+			int.TryParse(textBoxPoints.Text, out SamplePoints);
 
 			if(checkBoxComponent2.Checked==true)
 				SelectedComponents[1]=1;
