@@ -1225,6 +1225,11 @@ namespace PYTHIA
         {
             // The count is raised first so the slot about to be filled is included in the
             // duplicate scan. It is lowered again when a duplicate is found.
+            if (NumOfFaultyComponents >= DFCase0.Length)
+            {
+                MessageBox.Show("No more components can be chosen!");
+                return;
+            }
             NumOfFaultyComponents++;
             string aa;
             int bb;
