@@ -1239,6 +1239,8 @@ namespace PYTHIA
                 SensorFaultThreshold1[i] = 0;
             }
 
+            try
+            {
             for (int i = 0; i < NumOfMeasurement; i++)
             {
                 switch (i + 1)
@@ -1420,6 +1422,12 @@ namespace PYTHIA
                         }
                         break;
                 }
+            }
+            }
+            catch (FormatException)
+            {
+                MessageBox.Show("Enter a number in each fault threshold box!");
+                return;
             }
 
             // Count starts at -1 and is raised before each use, so the first selected measurement
