@@ -79,6 +79,12 @@ namespace PYTHIA.Tests
             Assert.Equal(new[] { para[1] + "2", para[3] + "3", para[5] + "3", para[3] + "5", para[5] + "5", "Fuel Flow", "NetThrust", "PCN 1" }, MeasurementSelection.GetMeasurementNames(P, ref err));
             Assert.Equal(new[] { "COMPRE 1 FC", "COMPRE 1 Eff" }, MeasurementSelection.GetHealthParameterNames(P, ref err).Take(nh));
             Assert.Equal("", err);
+
+            // A power-turbine speed row takes the perturbed run's speed, as the baseline does.
+            classMeasurement[] pt = { new classMeasurement { PTurbinSpeedFlag = 1, PTurbinSpeed = 3000 } };
+            double[,] fault = new double[1, 1];
+            MeasurementSelection.GetFCMatrix(1, pt, 0, ref fault);
+            Assert.Equal(3000, fault[0, 0]);
         }
 
         /// <summary>A public static method of an internal class of the program, by name.</summary>

@@ -163,6 +163,13 @@ namespace PYTHIA.Tests
             // The bound dialog closed without Return: the component is kept with bounds (0, 0).
             Assert.Equal(new[] { "FrmReadBoundData", "This component has been chosen already!", "Choose an component to edit or nothing to edit!", "Choose an component to delete or nothing to delete!" }, d.Messages);
             Assert.Equal(new[] { "TURBIN 1 Eff = (0 , 0); FC = (0 , 0)" }, Components(s));
+            // An edit whose bound dialog is closed without Return keeps the bounds.
+            FormDriver.Get<ListBox>(s, "listBoxComponentToSearch").SelectedIndex = 0;
+            d.Answers.Enqueue("-1 0 -2 0");
+            FormDriver.Call(s, "buttonEdit_Click");
+            FormDriver.Get<ListBox>(s, "listBoxComponentToSearch").SelectedIndex = 0;
+            FormDriver.Call(s, "buttonEdit_Click");
+            Assert.Equal(new[] { "TURBIN 1 Eff = (-1 , 0); FC = (-2 , 0)" }, Components(s));
             Assert.Null(d.Error);
         }
     }

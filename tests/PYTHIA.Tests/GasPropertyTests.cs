@@ -43,6 +43,10 @@ namespace PYTHIA.Tests
             // Density of lean products against GASCONST.
             double rho = GasProperty.TRM(0.02, 1000, 4, 0, 0, 1, fp, ref err);
             Assert.InRange(101325 / (rho * 1000) / GasProperty.GASCONST(0.02, 0, 0, 1, ref err), 0.997, 1.003);
+
+            // Steam injection past the last tabulated water-air ratio (0.1) carries on the last interval.
+            double h08 = GasProperty.TRM(0, 1500, 2, 0.08, 0, 20, fp, ref err), h10 = GasProperty.TRM(0, 1500, 2, 0.1, 0, 20, fp, ref err);
+            Assert.InRange((GasProperty.TRM(0, 1500, 2, 0.12, 0, 20, fp, ref err) - h10) / (h10 - h08), 0.99, 1.01);
             Assert.Equal("", err);
         }
 

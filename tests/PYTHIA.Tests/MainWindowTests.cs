@@ -65,6 +65,20 @@ namespace PYTHIA.Tests
                 EngineModel.GetBaselineModel(1, P);
                 EngineModel.RunEngineModel(P, 1, 1, 0, new InputData[20], 0, new ODData[20], 0, ref m, 0, sf, ref maps, ref fuel, ref conv);
                 Assert.True(conv == 0 && driver.Error == null && driver.Messages.Count == 0, driver.Error + string.Join(" ", driver.Messages));
+
+                // A station datum added to a brick saved without any is stored once.
+                FrmComponentDesign compre = main.EditBrick(1, false);
+                FormDriver.Call(compre, "mnuFileSave_Click");
+                compre.Close();
+                compre = main.EditBrick(1, false);
+                FormDriver.Get<ComboBox>(compre, "comboBoxSVParameter").SelectedIndex = 3;
+                driver.Answers.Enqueue("7.5");
+                FormDriver.Call(compre, "buttonAdd_Click");
+                FormDriver.Call(compre, "mnuFileSave_Click");
+                compre.Close();
+                CompData c = main.ModelBricks[1];
+                Assert.Equal(new[] { 1, 0, 0 }, new[] { c.StationData1.StFlag, c.StationData2.StFlag, c.StationData3.StFlag });
+                Assert.True(driver.Error == null && driver.Messages.Count == 0, driver.Error + string.Join(" ", driver.Messages));
             }
         }
     }

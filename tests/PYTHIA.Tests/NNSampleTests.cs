@@ -87,6 +87,11 @@ namespace PYTHIA.Tests
                 FormDriver.Call(c, "menuEngineStatusDegraded_Click");
                 FormDriver.Get<CheckBox>(c, "checkBoxComponent1").Checked = true;
                 Assert.Equal("27", FormDriver.Get<TextBox>(c, "textBoxTotalSamples").Text);
+                // A cleared points box counts as no samples while components are ticked.
+                FormDriver.Get<TextBox>(c, "textBoxPoints").Text = "";
+                FormDriver.Get<CheckBox>(c, "checkBoxComponent3").Checked = true;
+                FormDriver.Get<CheckBox>(c, "checkBoxComponent1").Checked = false;
+                Assert.Equal("0", FormDriver.Get<TextBox>(c, "textBoxTotalSamples").Text);
                 Assert.True(d.Error == null && d.Messages.Count == 0, d.Error + string.Join(" ", d.Messages));
             }
         }
@@ -114,6 +119,20 @@ namespace PYTHIA.Tests
                 Assert.Equal(4, x.Length);
                 for (int k = 0; k < 8; k++) Assert.Equal(100 * (measured[k] - clean[k]) / clean[k], x[0][k + 1], 6);
                 Assert.All(x[3], v => Assert.Equal(0, v));
+
+                // The same ranges entered from 0 down with negative steps give the same grid.
+                c.Close();
+                Form s = main.OpenScreen(13);
+                Application.DoEvents();
+                Range(s, 1, "Compre1", "0 -2 -2", "0 -3 -3");
+                FormDriver.Call(s, "menuFileSave_Click");
+                s.Close();
+                c = Calculation(main, "menuUncertaintyWithout_Click", "1");
+                FormDriver.Call(c, "menuEngineStatusDegraded_Click");
+                FormDriver.Get<CheckBox>(c, "checkBoxComponent1").Checked = true;
+                FormDriver.Get<ComboBox>(c, "comboBoxEngineSamples").SelectedIndex = 2;
+                FormDriver.Call(c, "buttonStart_Click");
+                Assert.Equal(new[] { "-3 -2", "-3 0", "0 -2", "0 0" }, Rows(main, 2, 2).Select(r => string.Join(" ", r)));
                 Assert.True(d.Error == null && d.Messages.Count == 0, d.Error + string.Join(" ", d.Messages));
             }
         }
@@ -163,6 +182,18 @@ namespace PYTHIA.Tests
                 Assert.All(Rows(main, 1, 1), r => Assert.Equal(row, r.Select(v => Math.Round(v, 9))));
                 Assert.All(Rows(main, 2, 1), r => Assert.Equal(row, r.Select(v => Math.Round(v, 9))));
                 Assert.Equal(2, Rows(main, 2, 1).Length);
+
+                // An ambient pressure 0.02 atm above ISA as a second condition: its slider shows 1.02 atm.
+                c.Close();
+                string P = main.FortranFilePathNameStr;
+                ODData[] od = { new ODData { BrickName = "BURNER", Order = 1, DataType = "SV", BDSVNumber = 4, Vector = 6, Value = 1300, Meaning = "T Total", Unit = "K" },
+                                new ODData { BrickName = "INTAKE", Order = 1, DataType = "BD", BDSVNumber = 5, Value = 0.02, Meaning = "I.S.A. P Deviation", Unit = "atm" } };
+                SettingManagement.PutODMeasurementNumbers(P, 2, 8);
+                SettingManagement.PutODSet(P, 2, od);
+                SettingManagement.PutODSet_deg(P, 2, od);
+                SettingManagement.PutCustomerODSet(P, 2, new[] { "TET", "PAMB" });
+                c = Calculation(main, "menuUncertaintyWithout_Click", "2");
+                Assert.Equal(10200, FormDriver.Get<HScrollBar>(c, "hScrollBar2").Value);
                 Assert.True(d.Error == null && d.Messages.Count == 0, d.Error + string.Join(" ", d.Messages));
             }
         }

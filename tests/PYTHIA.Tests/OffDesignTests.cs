@@ -40,6 +40,10 @@ namespace PYTHIA.Tests
             Assert.Equal(0, again.ConvFlag);
             Assert.Equal(thrust[4], again.Values("Net Thrust")[4], 0);
             Assert.Equal("0.5", File.ReadAllLines(r.Folder + r.Name + "_VARS.dat")[1]);
+
+            // A blank after the selector words keeps the run off-design.
+            EngineRun blank = EngineRun.Run(model.Replace("OD KE SP", "OD KE SP "));
+            Assert.Equal(pcn[4], blank.Values("PCN 1")[4], 3);
         }
 
         [Fact]

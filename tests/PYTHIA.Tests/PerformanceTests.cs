@@ -127,6 +127,8 @@ namespace PYTHIA.Tests
             FormDriver.Get<RadioButton>(curves, "radioButtonYaxis").Checked = true;
             parameters.SelectedIndex = parameters.Items.Cast<string>().ToList().FindIndex(n => n.Trim() == "NThrust(N)");
             FormDriver.Call(curves, "buttonAdd_Click");
+            // Adding the same Y parameter again keeps one curve.
+            FormDriver.Call(curves, "buttonAdd_Click");
             FormDriver.Call(curves, "buttonShowCurves_Click");
 
             DataPoint[] line = FormDriver.Get<Chart>(curves, "chartCurves").Series.Single().Points.ToArray();
