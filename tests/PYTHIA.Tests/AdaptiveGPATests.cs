@@ -127,7 +127,7 @@ namespace PYTHIA.Tests
             // Given back to the off-design engine the degradations give the measurements again,
             // within the turbine's residual (the design-point model keeps the burner's design
             // pressure loss, so its turbine inlet pressure is 0.2 % high): RMS 0.18 %, fuel flow
-            // 0.08 % (1.09 % when the burner's factor was built from its efficiency).
+            // 0.08 %.
             InputData[] back = DPAdaptfunctions.UpdateEngDataRef_DPAdapt(nOD, od, 0, od, new double[1]);
             int nData = 0;
             AGPAFunctions.PassFaultyComponentToEngData_diag(total, fc, nOD, ref nData, ref back);

@@ -5,8 +5,7 @@ namespace PYTHIA.Tests
 {
     public class GasPropertyTests
     {
-        // InputandOutput.ReadFuelData is not built (InputandOutput.5.cs needs the excluded
-        // InputandOutput.6.cs), so the Jet-A tables are loaded as it would, into buffers of the
+        // The Jet-A tables, loaded as InputandOutput.ReadFuelData does, into buffers of the
         // engine's sizes.
         static classFuelProperty_TM JetA()
         {
