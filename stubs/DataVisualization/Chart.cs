@@ -70,11 +70,11 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Series(string name) { Name = name; }
     }
 
-    public class NamedCollection<T> : Collection<T>
+    public class ChartNamedElementCollection<T> : Collection<T>
     {
         private readonly Func<T, string> name;
         private readonly Func<string, T> create;
-        internal NamedCollection(Func<T, string> name, Func<string, T> create) { this.name = name; this.create = create; }
+        internal ChartNamedElementCollection(Func<T, string> name, Func<string, T> create) { this.name = name; this.create = create; }
         public T this[string key] { get { return this.First(item => name(item) == key); } }
         public T Add(string key)
         {
@@ -86,16 +86,16 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class Chart : Control, ISupportInitialize
     {
-        public NamedCollection<ChartArea> ChartAreas { get; }
-        public NamedCollection<Legend> Legends { get; }
-        public NamedCollection<Series> Series { get; }
+        public ChartNamedElementCollection<ChartArea> ChartAreas { get; }
+        public ChartNamedElementCollection<Legend> Legends { get; }
+        public ChartNamedElementCollection<Series> Series { get; }
         private static readonly Color[] Palette = { Color.RoyalBlue, Color.OrangeRed, Color.ForestGreen, Color.DarkViolet, Color.Goldenrod, Color.Teal, Color.Brown, Color.DeepPink, Color.Olive, Color.SlateGray };
 
         public Chart()
         {
-            ChartAreas = new NamedCollection<ChartArea>(a => a.Name, n => new ChartArea(n));
-            Legends = new NamedCollection<Legend>(l => l.Name, n => new Legend { Name = n });
-            Series = new NamedCollection<Series>(s => s.Name, n => new Series(n));
+            ChartAreas = new ChartNamedElementCollection<ChartArea>(a => a.Name, n => new ChartArea(n));
+            Legends = new ChartNamedElementCollection<Legend>(l => l.Name, n => new Legend { Name = n });
+            Series = new ChartNamedElementCollection<Series>(s => s.Name, n => new Series(n));
             BackColor = Color.White;
             DoubleBuffered = true;
         }
