@@ -466,7 +466,7 @@ namespace TURBOMATCH
             int OutputID, NMAP, InOption;
             int IMAP = 0;
             double TSTAR1c, W25C, SPEED, PCN, WAC, ETA, SURGE, CP22, TRP, PERP, PRC, DH23, G23, H23, DH24, DH24B, DE2H, DE2HB, NPRMAX1, NPRMAX2, ENPRMIN, NSTA, DPSF1, DPSF2, DPSF3, T24C, T24BC, T24SD;
-            double VMachOut = 0, FlowFactor = 0, GammaOut = 0, GasConstOut = 0;
+            double INSCNC = 0, FlowFactor = 0, OUTSCNC = 0, GasConstOut = 0;
             double COMWK = 0, PPI = 0;
             double PPI1 = 0;
             double WNPRMIN = 0;
@@ -496,7 +496,7 @@ namespace TURBOMATCH
             // TSTAR1c is sqrt(T0/TSL), the usual theta^0.5 used to refer speed and flow.
             TSTAR1c = Math.Sqrt(VectorCOMPREInlet.SV[6] / Constants.TSL);
 
-            NCodeError = GasProperty.WFSCAL(VectorCOMPREInlet.SV[1], VectorCOMPREInlet.SV[9], VectorCOMPREInlet.SV[10], VectorCOMPREInlet.SV[6], VectorCOMPREInlet.SV[4], FuelProperty, ref VMachOut, ref FlowFactor, ref GammaOut);
+            NCodeError = GasProperty.WFSCAL(VectorCOMPREInlet.SV[1], VectorCOMPREInlet.SV[9], VectorCOMPREInlet.SV[10], VectorCOMPREInlet.SV[6], VectorCOMPREInlet.SV[4], FuelProperty, ref INSCNC, ref FlowFactor, ref OUTSCNC);
             if (NCodeError != "") { NCodeError = "COMPRE_DP/" + NCodeError; return NCodeError; }
 
             OutputID = Component.Order;
@@ -548,7 +548,7 @@ namespace TURBOMATCH
                 if (NCodeErrorBool)
                 {
                     PCN = Component.PCN; //Get the physical CN (or PCN) of COMPRE_DP
-                    CN = (PCN * VMachOut) / TSTAR1c;
+                    CN = (PCN * INSCNC) / TSTAR1c;
                     Component.BrickData[1] = CN;
                     SPEED = CN; BTYPE = 2;
                 }
@@ -558,12 +558,12 @@ namespace TURBOMATCH
             if (BTYPE == 1)
             {
                 PCN = SPEED;
-                CN = (PCN * VMachOut) / TSTAR1c;
+                CN = (PCN * INSCNC) / TSTAR1c;
             }
             else if (BTYPE == 2)
             {
                 CN = SPEED;
-                PCN = (CN * TSTAR1c) / VMachOut;
+                PCN = (CN * TSTAR1c) / INSCNC;
             }
             else
             {
@@ -1124,9 +1124,9 @@ namespace TURBOMATCH
             double ETA, PCN, BRR, PAMBDP, ENWK, COMWK, AUXWK, MLSH, TZ99, CN, PROD, TSTAR1S, T24C, X1, H24, VIN1, DHACT, WORK, TSTAR1, T4V, VOV, DHACT1;
             double TZIN, PZIN, STATVT, STATPT, SHFT;
             double ETAST = 0, TFFDP = 0, DHMAP = 0, ETAMAP = 0;
-            double Dummy = 0;
-            double G23 = 0;
-            double GasConstant = 0;
+            double INSCNC = 0;
+            double OUTSWAC = 0;
+            double OUTSCNC = 0;
             double PMR = 0;
             double PNEW = 0;
             double[] AFQ = new double[9];
@@ -1261,13 +1261,13 @@ namespace TURBOMATCH
             COMWK = Component.COMWK;
             MLSH = Component.ShaftLoss;
 
-            NCodeError = GasProperty.WFSCAL(VectorTurbineInlet.SV[1], VectorTurbineInlet.SV[9], VectorTurbineInlet.SV[10], VectorTurbineInlet.SV[6], VectorTurbineInlet.SV[4], FuelProperty, ref Dummy, ref G23, ref GasConstant);
+            NCodeError = GasProperty.WFSCAL(VectorTurbineInlet.SV[1], VectorTurbineInlet.SV[9], VectorTurbineInlet.SV[10], VectorTurbineInlet.SV[6], VectorTurbineInlet.SV[4], FuelProperty, ref INSCNC, ref OUTSWAC, ref OUTSCNC);
             if (NCodeError != "") { NCodeError = "TURBIN_DP/" + NCodeError; return NCodeError; }
 
             TZ99 = Math.Sqrt(VectorTurbineInlet.SV[6]);
             // Referred speed divides physical speed by sqrt(T0). Its ratio to the map reference
             // TFFDP gives DPsfCN.
-            CN = PCN * Dummy / TZ99;
+            CN = PCN * INSCNC / TZ99;
             Component.DPsfCN = CN / TFFDP; //Controling parameter
 
             if (ISP == 2)  // Scalling factor/type of map
@@ -1329,11 +1329,11 @@ namespace TURBOMATCH
             if (NCodeError != "") { NCodeError = "TURBIN_DP/" + NCodeError; return NCodeError; }
 
             // TSTAR1 is the flow function W*sqrt(T)/P. DPsfTF compares it with ETAST after ETAST
-            // has been multiplied by G23.
+            // has been multiplied by OUTSWAC.
             TSTAR1 = VectorTurbineInlet.SV[2] * TZ99 / VectorTurbineInlet.SV[4];
             TFFDP *= Component.sfCN;
-            ETAST *= G23;
-            TFFDP *= GasConstant;
+            ETAST *= OUTSWAC;
+            TFFDP *= OUTSCNC;
             Component.DPsfTF = TSTAR1 / ETAST;
             Component.DPsfETA = ETA / ETAMAP;
             Component.DPsfDH = DHACT / DHMAP;

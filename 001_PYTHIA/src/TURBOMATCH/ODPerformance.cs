@@ -327,24 +327,24 @@ namespace TURBOMATCH
         {
             string NCodeError = "";
             int IMAP = 0;
-            double VMachOut = 0, FlowFactor = 0, GammaOut = 0, PRmap = 0, Wmap = 0, ETAmap = 0;
+            double INSCNC = 0, FlowFactor = 0, OUTSCNC = 0, PRmap = 0, Wmap = 0, ETAmap = 0;
             double ADEff = 1, ADWA = 1, ADPR = 1;
             bool CoShaft = false;
             classCOMPRE C = EngineModel.COMPRE[BrickOrder - 1];
             classStationVector Inlet = C.Inlet.Vector;
 
             double TSTAR1c = Math.Sqrt(Inlet.SV[6] / Constants.TSL);
-            NCodeError = GasProperty.WFSCAL(Inlet.SV[1], Inlet.SV[9], Inlet.SV[10], Inlet.SV[6], Inlet.SV[4], FuelProperty, ref VMachOut, ref FlowFactor, ref GammaOut);
+            NCodeError = GasProperty.WFSCAL(Inlet.SV[1], Inlet.SV[9], Inlet.SV[10], Inlet.SV[6], Inlet.SV[4], FuelProperty, ref INSCNC, ref FlowFactor, ref OUTSCNC);
             if (NCodeError != "") return "COMPRE_OD/" + NCodeError;
 
             double Z = C.BrickData[0];
             double PCN = C.BrickData[1];
-            double CN = PCN * VMachOut / TSTAR1c;
-            if (C.BrickData[2] == 2) { CN = C.BrickData[1]; PCN = CN * TSTAR1c / VMachOut; }
+            double CN = PCN * INSCNC / TSTAR1c;
+            if (C.BrickData[2] == 2) { CN = C.BrickData[1]; PCN = CN * TSTAR1c / INSCNC; }
             if (C.BrickData[7] > 0 && BrickOrder > 1)
             {
                 NCodeError = SharedPerformanceCalculation.PassCoShaftPCNtoCompressor(BrickOrder, ref EngineModel, ref CoShaft);
-                if (CoShaft) { PCN = C.PCN; CN = PCN * VMachOut / TSTAR1c; }
+                if (CoShaft) { PCN = C.PCN; CN = PCN * INSCNC / TSTAR1c; }
             }
             if (C.BrickData[17] == 2)
             {
@@ -440,7 +440,7 @@ namespace TURBOMATCH
         {
             string NCodeError = "";
             int IMAP = 0;
-            double INSCNC = 0, G23 = 0, GasConstant = 0, DHmap = 0, ETAmap = 0, ADEff = 1, ADWA = 1, ADDH = 1;
+            double INSCNC = 0, OUTSWAC = 0, OUTSCNC = 0, DHmap = 0, ETAmap = 0, ADEff = 1, ADWA = 1, ADDH = 1;
             classTURBIN C = EngineModel.TURBIN[BrickOrder - 1];
             classStationVector Inlet = C.Inlet.Vector;
             classStationVector Outlet = C.Outlet.Vector;
@@ -463,7 +463,7 @@ namespace TURBOMATCH
             C.NER = 2;
             if (TML > 0) NCodeError = SharedPerformanceCalculation.SetTurbineErrorNumber(BrickOrder, ref EngineModel);
 
-            NCodeError = GasProperty.WFSCAL(Inlet.SV[1], Inlet.SV[9], Inlet.SV[10], Inlet.SV[6], Inlet.SV[4], FuelProperty, ref INSCNC, ref G23, ref GasConstant);
+            NCodeError = GasProperty.WFSCAL(Inlet.SV[1], Inlet.SV[9], Inlet.SV[10], Inlet.SV[6], Inlet.SV[4], FuelProperty, ref INSCNC, ref OUTSWAC, ref OUTSCNC);
             if (NCodeError != "") return "TURBIN_OD/" + NCodeError;
             double TZ99 = Math.Sqrt(Inlet.SV[6]);
             double CNmap = PCN * INSCNC / TZ99 / C.DPsfCN;
@@ -491,7 +491,7 @@ namespace TURBOMATCH
             C.TF = TFmap * C.sfTF;
             C.ETA = ETAmap * C.sfETA;
             double W = Inlet.SV[2];
-            double Wmap = C.TF * G23 * Inlet.SV[4] / TZ99;
+            double Wmap = C.TF * OUTSWAC * Inlet.SV[4] / TZ99;
             C.ER1 = (W - Wmap) / W;
 
             double DH;
