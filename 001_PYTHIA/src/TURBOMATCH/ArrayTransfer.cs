@@ -1182,7 +1182,7 @@ namespace TURBOMATCH
         public static double GetSVValue(int SN, int VN, classSV[,] SV, classEngineModel EngineModel, ref string NCodeError) //SN is SVZ #SN
         {
             double StdSVValue = 0;
-            bool Temp = false;
+            bool SVFound = false;
 
             // SN is also compared against port SNs below, so the row of the SV table must be the
             // station number itself.
@@ -1193,14 +1193,14 @@ namespace TURBOMATCH
                 case 1://Intake
                     {
                         StdSVValue = EngineModel.INTAKE[SV[SN, VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 2://COMPRESSOR
                     {
                         StdSVValue= EngineModel.COMPRE[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
@@ -1208,28 +1208,28 @@ namespace TURBOMATCH
                 case 3://BURNER
                     {
                         StdSVValue = EngineModel.BURNER[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 4://TURBINE
                     {
                         StdSVValue= EngineModel.TURBIN[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 5://NOZCON
                     {
                         StdSVValue= EngineModel.NOZCON[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 7://PREMAS
                     {
                         StdSVValue= EngineModel.PREMAS[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
@@ -1238,12 +1238,12 @@ namespace TURBOMATCH
                         if (SN== EngineModel.MIXEES[SV[SN,VN].ReferredBrickOrderAtInlet - 1].MainInlet.SN)
                         {
                             StdSVValue= EngineModel.MIXEES[SV[SN,VN].ReferredBrickOrderAtInlet - 1].MainInlet.Vector.SV[VN];
-                            Temp = true;
+                            SVFound = true;
                         }
                         if (SN== EngineModel.MIXEES[SV[SN,VN].ReferredBrickOrderAtInlet - 1].BleedInlet.SN)
                         {
                             StdSVValue= EngineModel.MIXEES[SV[SN,VN].ReferredBrickOrderAtInlet - 1].BleedInlet.Vector.SV[VN];
-                            Temp = true;
+                            SVFound = true;
                         }
                         break;
                     }
@@ -1253,12 +1253,12 @@ namespace TURBOMATCH
                         if (SN==EngineModel.MIXFUL[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet1.SN)
                         {
                             StdSVValue= EngineModel.MIXFUL[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet1.Vector.SV[VN];
-                            Temp = true;
+                            SVFound = true;
                         }
                         if (SN== EngineModel.MIXFUL[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet2.SN)
                         {
                             StdSVValue=EngineModel.MIXFUL[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet2.Vector.SV[VN];
-                            Temp = true;
+                            SVFound = true;
                         }
                         break;
                     }
@@ -1266,21 +1266,21 @@ namespace TURBOMATCH
                 case 11://DUCTER
                     {
                         StdSVValue= EngineModel.DUCTER[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 12://NOZDIV
                     {
                         StdSVValue=EngineModel.NOZDIV[SV[SN,VN].ReferredBrickOrderAtInlet - 1].Inlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 13://HETCOL
                     {
                         StdSVValue= EngineModel.HETCOL[SV[SN,VN].ReferredBrickOrderAtInlet - 1].ColdSideInlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
@@ -1290,13 +1290,13 @@ namespace TURBOMATCH
                          if (SN==EngineModel.HETHOT[SV[SN,VN].ReferredBrickOrderAtInlet- 1].ColdSideInlet.SN)
                          {
                              StdSVValue= EngineModel.HETHOT[SV[SN,VN].ReferredBrickOrderAtInlet - 1].ColdSideInlet.Vector.SV[VN];
-                             Temp = true;
+                             SVFound = true;
                          }
 
                          if (SN==EngineModel.HETHOT[SV[SN,VN].ReferredBrickOrderAtInlet - 1].HotSideInlet.SN)
                          {
                              StdSVValue = EngineModel.HETHOT[SV[SN, VN].ReferredBrickOrderAtInlet - 1].HotSideInlet.Vector.SV[VN];
-                             Temp = true;
+                             SVFound = true;
                          }
                         
                         break;
@@ -1336,7 +1336,7 @@ namespace TURBOMATCH
 
             // An inlet hit returns at once, so a set outlet-side reference is never checked for
             // this station.
-            if (Temp)
+            if (SVFound)
             {
                 return StdSVValue;
             }
@@ -1348,14 +1348,14 @@ namespace TURBOMATCH
                 case 1://Intake
                     {
                         StdSVValue = EngineModel.INTAKE[SV[SN, VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 2://COMPRESSOR
                     {
                         StdSVValue=EngineModel.COMPRE[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
@@ -1363,21 +1363,21 @@ namespace TURBOMATCH
                 case 3://BURNER
                     {
                         StdSVValue=EngineModel.BURNER[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 4://TURBINE
                     {
                         StdSVValue= EngineModel.TURBIN[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 5://NOZCON
                     {
                         StdSVValue= EngineModel.NOZCON[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
@@ -1388,12 +1388,12 @@ namespace TURBOMATCH
                         if (SN== EngineModel.PREMAS[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet1.SN)
                         {
                             StdSVValue=EngineModel.PREMAS[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet1.Vector.SV[VN];
-                            Temp = true;
+                            SVFound = true;
                         }
                         if (SN==EngineModel.PREMAS[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet2.SN)
                         {
                             StdSVValue=EngineModel.PREMAS[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet2.Vector.SV[VN];
-                            Temp = true;
+                            SVFound = true;
                         }
                         break;
                     }
@@ -1401,21 +1401,21 @@ namespace TURBOMATCH
                 case 8://MIXEES 
                     {
                         StdSVValue=EngineModel.MIXEES[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 10://MIXFUL
                     {
                         StdSVValue= EngineModel.MIXFUL[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 11://DUCTER
                     {
                         StdSVValue= EngineModel.DUCTER[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
@@ -1423,21 +1423,21 @@ namespace TURBOMATCH
                     {
                         StdSVValue= EngineModel.NOZDIV[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Outlet.Vector.SV[VN];
                         if (SN == EngineModel.NOZDIV[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Throat.SN) StdSVValue = EngineModel.NOZDIV[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].Throat.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 13://HETCOL
                     {
                         StdSVValue= EngineModel.HETCOL[SV[SN,VN].ReferredBrickOrderAtOutlet - 1].ColdSideOutlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
                 case 14://HETHOT
                     {
                         StdSVValue = EngineModel.HETHOT[SV[SN, VN].ReferredBrickOrderAtOutlet - 1].HotSideOutlet.Vector.SV[VN];
-                        Temp = true;
+                        SVFound = true;
                         break;
                     }
 
@@ -1474,8 +1474,8 @@ namespace TURBOMATCH
             }
 
             // A compressor bleed station is tagged only in the AtBleed fields, not the outlet ones.
-            if (!Temp && SV[SN, VN].ReferredBrickTypeAtBleed1 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed1 - 1].Bleed1.Vector.SV[VN];
-            if (!Temp && SV[SN, VN].ReferredBrickTypeAtBleed2 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed2 - 1].Bleed2.Vector.SV[VN];
+            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed1 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed1 - 1].Bleed1.Vector.SV[VN];
+            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed2 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed2 - 1].Bleed2.Vector.SV[VN];
 
             return StdSVValue;
 
