@@ -1474,8 +1474,8 @@ namespace TURBOMATCH
             }
 
             // A compressor bleed station is tagged only in the AtBleed fields, not the outlet ones.
-            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed1 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed1 - 1].Bleed1.Vector.SV[VN];
-            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed2 == 2) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed2 - 1].Bleed2.Vector.SV[VN];
+            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed1 == (int)classComponent.EBrickType.ECOMPRE) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed1 - 1].Bleed1.Vector.SV[VN];
+            if (!SVFound && SV[SN, VN].ReferredBrickTypeAtBleed2 == (int)classComponent.EBrickType.ECOMPRE) StdSVValue = EngineModel.COMPRE[SV[SN, VN].ReferredBrickOrderAtBleed2 - 1].Bleed2.Vector.SV[VN];
 
             return StdSVValue;
 
