@@ -761,80 +761,77 @@ namespace TURBOMATCH
         /// </summary>
         public static string GetFuelProperty1(string TMRootPathNameStr, string ModelPathNameStr, ref int KFUEL, ref classEngineModel EngineModel, ref classBD[] BD, ref classFuelProperty_TM FuelProperty, ref classFuelProperty_TM FuelProperty1)
         {
-            string str = "";
-            int num = 0;
-            int lHV = 1;
-            int from = 0;
-            double chemFAR;
-            double[] numArray;
-            int fARsize = 0;
-            int wARsize = 0;
-            int pSize = 0;
-            int tSize = 0;
+            string NCodeError = "";
+            int FuelModeNumber = 0;
+            int BR24 = 1;
+            int NBURNER = 0;
+            double BR25;
+            double[] LHV;
+            int FARsize = 0;
+            int WARsize = 0;
+            int Psize = 0;
+            int Tsize = 0;
             // These are fixed-capacity buffers: FAR and WAR hold at most 10 points each, P at most
             // 33, T at most 71, and each axis at most 100 values. Loaded data must fit inside
             // these limits.
-            double[,,,] numArray2 = new double[10, 10, 0x21, 0x47];
-            double[,,,] hydrogentable_s = new double[10, 10, 0x21, 0x47];
-            double[,,,] hydrogentable_rho = new double[10, 10, 0x21, 0x47];
-            double[,,,] hydrogentable_Cp = new double[10, 10, 0x21, 0x47];
-            double[] ts = new double[100];
-            double[] numArray5 = new double[100];
-            double[] wARs = new double[100];
-            double[] pS = new double[100];
-            classFuelProperty_TM fuelProperty = new classFuelProperty_TM(10, 10, 0x1c, 0x47);
-            // The axis buffers are passed in the order ts, numArray5, wARs, pS against the FARs,
-            // WARs, Ps, Ts parameters. AssembleFuelProperty below receives them in the same order,
-            // so each axis lands in the matching slot.
-            str = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, KFUEL, ref fARsize, ref wARsize, ref pSize, ref tSize, ref numArray2, ref hydrogentable_s, ref hydrogentable_rho, ref hydrogentable_Cp, ref ts, ref numArray5, ref wARs, ref pS);
-            if (str != "")
+            double[,,,] Table_h = new double[10, 10, 0x21, 0x47];
+            double[,,,] Table_s = new double[10, 10, 0x21, 0x47];
+            double[,,,] Table_rho = new double[10, 10, 0x21, 0x47];
+            double[,,,] Table_Cp = new double[10, 10, 0x21, 0x47];
+            double[] FARs = new double[100];
+            double[] WARs = new double[100];
+            double[] Ps = new double[100];
+            double[] Ts = new double[100];
+            classFuelProperty_TM TempFuelProperty = new classFuelProperty_TM(10, 10, 0x1c, 0x47);
+            NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, KFUEL, ref FARsize, ref WARsize, ref Psize, ref Tsize, ref Table_h, ref Table_s, ref Table_rho, ref Table_Cp, ref FARs, ref WARs, ref Ps, ref Ts);
+            if (NCodeError != "")
             {
-                return ("GetFuelProperty1/" + str);
+                return ("GetFuelProperty1/" + NCodeError);
             }
-            FuelProperty = AssembleFuelProperty(fARsize, wARsize, pSize, tSize, numArray2, hydrogentable_s, hydrogentable_rho, hydrogentable_Cp, ts, numArray5, wARs, pS, ref str);
+            FuelProperty = AssembleFuelProperty(FARsize, WARsize, Psize, Tsize, Table_h, Table_s, Table_rho, Table_Cp, FARs, WARs, Ps, Ts, ref NCodeError);
             // FuelProperty1 keeps the main fuel alone, so every blend below starts from the main
             // fuel and not from a previous burner's result.
-            FuelProperty1 = PassFuelProperty(FuelProperty, ref str);
-            if (str != "")
+            FuelProperty1 = PassFuelProperty(FuelProperty, ref NCodeError);
+            if (NCodeError != "")
             {
-                return ("GetFuelProperty1/" + str);
+                return ("GetFuelProperty1/" + NCodeError);
             }
-            from = EngineModel.nBURNER;
-            numArray = Constants.GetLHV();
-            for (int i = 0; i < from; i++)
+            NBURNER = EngineModel.nBURNER;
+            LHV = Constants.GetLHV();
+            for (int i = 0; i < NBURNER; i++)
             {
                 // A negative primary LHV means "use the default". The LHV table is 0-based, so
                 // fuel code k reads entry k-1.
                 if (EngineModel.BURNER[i].BrickData[7] < 0.0)
                 {
-                    EngineModel.BURNER[i].BrickData[7] = numArray[KFUEL - 1];
+                    EngineModel.BURNER[i].BrickData[7] = LHV[KFUEL - 1];
                 }
                 // Mode and fuel code are stored as doubles and truncated through Int16.
-                lHV = Convert.ToInt16(EngineModel.BURNER[i].BrickData[8]);
-                num = Convert.ToInt16(EngineModel.BURNER[i].BrickData[9]);
-                chemFAR = EngineModel.BURNER[i].BrickData[10];
+                BR24 = Convert.ToInt16(EngineModel.BURNER[i].BrickData[8]);
+                FuelModeNumber = Convert.ToInt16(EngineModel.BURNER[i].BrickData[9]);
+                BR25 = EngineModel.BURNER[i].BrickData[10];
                 // The second fuel is loaded only when it is set (greater than 0) and differs from
-                // the main fuel. Otherwise fuelProperty keeps the empty default object created
+                // the main fuel. Otherwise TempFuelProperty keeps the empty default object created
                 // above.
-                if ((KFUEL != num) && (num > 0))
+                if ((KFUEL != FuelModeNumber) && (FuelModeNumber > 0))
                 {
-                    str = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, num, ref fARsize, ref wARsize, ref pSize, ref tSize, ref numArray2, ref hydrogentable_s, ref hydrogentable_rho, ref hydrogentable_Cp, ref ts, ref numArray5, ref wARs, ref pS);
-                    if (str != "")
+                    NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, FuelModeNumber, ref FARsize, ref WARsize, ref Psize, ref Tsize, ref Table_h, ref Table_s, ref Table_rho, ref Table_Cp, ref FARs, ref WARs, ref Ps, ref Ts);
+                    if (NCodeError != "")
                     {
-                        return ("GetFuelProperty1/" + str);
+                        return ("GetFuelProperty1/" + NCodeError);
                     }
-                    fuelProperty = AssembleFuelProperty(fARsize, wARsize, pSize, tSize, numArray2, hydrogentable_s, hydrogentable_rho, hydrogentable_Cp, ts, numArray5, wARs, pS, ref str);
-                    if (str != "")
+                    TempFuelProperty = AssembleFuelProperty(FARsize, WARsize, Psize, Tsize, Table_h, Table_s, Table_rho, Table_Cp, FARs, WARs, Ps, Ts, ref NCodeError);
+                    if (NCodeError != "")
                     {
-                        return ("GetFuelProperty1/" + str);
+                        return ("GetFuelProperty1/" + NCodeError);
                     }
                     // The same negative-means-default rule applies to the second fuel's LHV.
                     if (EngineModel.BURNER[i].BrickData[11] < 0.0)
                     {
-                        EngineModel.BURNER[i].BrickData[11] = numArray[num - 1];
+                        EngineModel.BURNER[i].BrickData[11] = LHV[FuelModeNumber - 1];
                     }
                 }
-                int num7 = lHV;
+                int num7 = BR24;
                 // Modes -1, 0 and 1 burn the main fuel only. FuelProperty is left as the main
                 // fuel's tables.
                 if (((num7 == -1) || (num7 == 0)) || (num7 == 1))
@@ -846,10 +843,10 @@ namespace TURBOMATCH
                     // Mode 2 burns the second fuel alone, so both the heating value and the tables
                     // switch to it.
                     EngineModel.BURNER[i].LHV = EngineModel.BURNER[i].BrickData[11];
-                    FuelProperty = PassFuelProperty(fuelProperty, ref str);
-                    if (str != "")
+                    FuelProperty = PassFuelProperty(TempFuelProperty, ref NCodeError);
+                    if (NCodeError != "")
                     {
-                        return ("GetFuelProperty1/" + str);
+                        return ("GetFuelProperty1/" + NCodeError);
                     }
                 }
                 else
@@ -858,21 +855,21 @@ namespace TURBOMATCH
                     // unset.
                     if (num7 != 3)
                     {
-                        return ("GetFuelProperty1/" + str);
+                        return ("GetFuelProperty1/" + NCodeError);
                     }
                     // The LHV is blended linearly by the fraction in BrickData[10]. For example, a
                     // fraction of 0.25 with LHVs of 43 and 120 gives 0.75*43 + 0.25*120 = 62.25.
                     EngineModel.BURNER[i].LHV = ((1.0 - EngineModel.BURNER[i].BrickData[10]) * EngineModel.BURNER[i].BrickData[7]) + (EngineModel.BURNER[i].BrickData[10] * EngineModel.BURNER[i].BrickData[11]);
                     // FuelProperty is replaced for each burner, so with several burners the last
                     // burner's mode decides the final tables.
-                    FuelProperty = FuelMixing(chemFAR, FuelProperty1, fuelProperty, str);
-                    if (str != "")
+                    FuelProperty = FuelMixing(BR25, FuelProperty1, TempFuelProperty, NCodeError);
+                    if (NCodeError != "")
                     {
-                        return ("GetFuelProperty1/" + str);
+                        return ("GetFuelProperty1/" + NCodeError);
                     }
                 }
             }
-            return str;
+            return NCodeError;
         }
 
         /// <summary>
@@ -882,66 +879,66 @@ namespace TURBOMATCH
         public static string GetFuelProperty2(string TMRootPathNameStr, string ModelPathNameStr, ref classEngineModel EngineModel, ref classBD[] BD, int[] NewBN, double[] NewBD, int NumberOfBD, int KFUEL, ref classFuelProperty_TM FuelProperty, classFuelProperty_TM FuelProperty1)
         {
             string NCodeError = "";
-            // num2 defaults to 1, the main-fuel mode. A change outside fields 8 to 10 therefore
-            // leaves num2 at the main-fuel mode.
-            int num2 = 1;
-            int num4 = 0;
-            int num7;
-            double chemFAR = 0.0;
-            double[] numArray;
-            int fARsize = 0;
-            int wARsize = 0;
-            int pSize = 0;
-            int tSize = 0;
-            double[,,,] numArray2 = new double[10, 10, 0x21, 0x47];
-            double[,,,] hydrogentable_s = new double[10, 10, 0x21, 0x47];
-            double[,,,] hydrogentable_rho = new double[10, 10, 0x21, 0x47];
-            double[,,,] hydrogentable_Cp = new double[10, 10, 0x21, 0x47];
-            double[] ts = new double[100];
-            double[] numArray5 = new double[100];
-            double[] wARs = new double[100];
-            double[] pS = new double[100];
-            classFuelProperty_TM fuelProperty = new classFuelProperty_TM(10, 10, 0x1c, 0x47);
-            numArray = Constants.GetLHV();
-            for (int i = 0; i < NumberOfBD; i++)
+            // BR24 defaults to 1, the main-fuel mode. A change outside fields 8 to 10 therefore
+            // leaves BR24 at the main-fuel mode.
+            int BR24 = 1;
+            int FuelModeNumber = 0;
+            int I;
+            double DELTAF = 0.0;
+            double[] LHV;
+            int FARsize = 0;
+            int WARsize = 0;
+            int Psize = 0;
+            int Tsize = 0;
+            double[,,,] Table_h = new double[10, 10, 0x21, 0x47];
+            double[,,,] Table_s = new double[10, 10, 0x21, 0x47];
+            double[,,,] Table_rho = new double[10, 10, 0x21, 0x47];
+            double[,,,] Table_Cp = new double[10, 10, 0x21, 0x47];
+            double[] FARs = new double[100];
+            double[] WARs = new double[100];
+            double[] Ps = new double[100];
+            double[] Ts = new double[100];
+            classFuelProperty_TM TempFuelProperty = new classFuelProperty_TM(10, 10, 0x1c, 0x47);
+            LHV = Constants.GetLHV();
+            for (int K = 0; K < NumberOfBD; K++)
             {
-                if (BD[NewBN[i]].BrickType != 3)
+                if (BD[NewBN[K]].BrickType != 3)
                 {
                     continue;
                 }
-                int num8 = BD[NewBN[i]].ReferredBrickNumberCount;
+                int num8 = BD[NewBN[K]].ReferredBrickNumberCount;
                 // Fields 8, 9 and 10 are the mode, the second fuel code and the blend fraction. A
                 // change to any one of them rereads all three.
                 if ((num8 >= 8) && (num8 <= 10))
                 {
-                    switch (BD[NewBN[i]].ReferredBrickNumberCount)
+                    switch (BD[NewBN[K]].ReferredBrickNumberCount)
                     {
                         case 8:
                             // BrickOrder is 1-based within the burner list. The offsets from
                             // ReferredBrickNumberCount always reach fields 8, 9 and 10, whichever
                             // of the three was changed.
-                            num2 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount]);
-                            num4 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount + 1]);
-                            chemFAR = EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount + 2];
+                            BR24 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount]);
+                            FuelModeNumber = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount + 1]);
+                            DELTAF = EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount + 2];
                             break;
 
                         case 9:
-                            num2 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount - 1]);
-                            num4 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount]);
-                            chemFAR = EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount + 1];
+                            BR24 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount - 1]);
+                            FuelModeNumber = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount]);
+                            DELTAF = EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount + 1];
                             // A new second fuel code overwrites the second fuel's LHV with that
                             // fuel's default, even if a value was already set. Code k reads entry
                             // k-1.
-                            if (num4 > 0)
+                            if (FuelModeNumber > 0)
                             {
-                                EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[11] = numArray[num4 - 1];
+                                EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] = LHV[FuelModeNumber - 1];
                             }
                             break;
 
                         case 10:
-                            num2 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount - 2]);
-                            num4 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount - 1]);
-                            chemFAR = EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[BD[NewBN[i]].ReferredBrickNumberCount];
+                            BR24 = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount - 2]);
+                            FuelModeNumber = Convert.ToInt16(EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount - 1]);
+                            DELTAF = EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[BD[NewBN[K]].ReferredBrickNumberCount];
                             break;
 
                         default:
@@ -949,26 +946,26 @@ namespace TURBOMATCH
                     }
                     // This follows the same rule as GetFuelProperty1: the second fuel is loaded
                     // only when it is set and differs from the main fuel.
-                    if ((KFUEL != num4) && (num4 > 0))
+                    if ((KFUEL != FuelModeNumber) && (FuelModeNumber > 0))
                     {
-                        NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, num4, ref fARsize, ref wARsize, ref pSize, ref tSize, ref numArray2, ref hydrogentable_s, ref hydrogentable_rho, ref hydrogentable_Cp, ref ts, ref numArray5, ref wARs, ref pS);
+                        NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, FuelModeNumber, ref FARsize, ref WARsize, ref Psize, ref Tsize, ref Table_h, ref Table_s, ref Table_rho, ref Table_Cp, ref FARs, ref WARs, ref Ps, ref Ts);
                         if (NCodeError != "")
                         {
                             return ("GetFuelProperty2/" + NCodeError);
                         }
-                        fuelProperty = AssembleFuelProperty(fARsize, wARsize, pSize, tSize, numArray2, hydrogentable_s, hydrogentable_rho, hydrogentable_Cp, ts, numArray5, wARs, pS, ref NCodeError);
+                        TempFuelProperty = AssembleFuelProperty(FARsize, WARsize, Psize, Tsize, Table_h, Table_s, Table_rho, Table_Cp, FARs, WARs, Ps, Ts, ref NCodeError);
                         if (NCodeError != "")
                         {
                             return ("GetFuelProperty2/" + NCodeError);
                         }
-                        if (EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[11] < 0.0)
+                        if (EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] < 0.0)
                         {
-                            EngineModel.BURNER[BD[NewBN[i]].BrickOrder - 1].BrickData[11] = numArray[num4 - 1];
+                            EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] = LHV[FuelModeNumber - 1];
                         }
                     }
                     // Modes -1 to 1 keep the current FuelProperty. Mode 2 switches to the second
                     // fuel, and mode 3 blends it with the unmixed main fuel in FuelProperty1.
-                    switch (num2)
+                    switch (BR24)
                     {
                         case -1:
                         case 0:
@@ -976,7 +973,7 @@ namespace TURBOMATCH
                             break;
 
                         case 2:
-                            FuelProperty = PassFuelProperty(fuelProperty, ref NCodeError);
+                            FuelProperty = PassFuelProperty(TempFuelProperty, ref NCodeError);
                             if (NCodeError != "")
                             {
                                 return ("GetFuelProperty2/" + NCodeError);
@@ -984,7 +981,7 @@ namespace TURBOMATCH
                             break;
 
                         case 3:
-                            FuelProperty = FuelMixing(chemFAR, FuelProperty1, fuelProperty, NCodeError);
+                            FuelProperty = FuelMixing(DELTAF, FuelProperty1, TempFuelProperty, NCodeError);
                             if (NCodeError != "")
                             {
                                 return ("GetFuelProperty2/" + NCodeError);
@@ -997,28 +994,28 @@ namespace TURBOMATCH
                 }
                 // A change to any field from 7 to 11 recomputes LHV for every burner. The mode
                 // used is each burner's own mode.
-                if ((BD[NewBN[i]].ReferredBrickNumberCount >= 7) && (BD[NewBN[i]].ReferredBrickNumberCount <= 11))
+                if ((BD[NewBN[K]].ReferredBrickNumberCount >= 7) && (BD[NewBN[K]].ReferredBrickNumberCount <= 11))
                 {
-                    int currentBurner = EngineModel.nBURNER;
-                    for (num7 = 0; num7 < currentBurner; num7++)
+                    int NBURNER = EngineModel.nBURNER;
+                    for (I = 0; I < NBURNER; I++)
                     {
                         // Modes -1 to 3 are accepted, the same as in the switch above.
-                        switch (Convert.ToInt16(EngineModel.BURNER[num7].BrickData[8]))
+                        switch (Convert.ToInt16(EngineModel.BURNER[I].BrickData[8]))
                         {
                             case -1:
                             case 0:
                             case 1:
-                                EngineModel.BURNER[num7].LHV = EngineModel.BURNER[num7].BrickData[7];
+                                EngineModel.BURNER[I].LHV = EngineModel.BURNER[I].BrickData[7];
                                 break;
 
                             case 2:
-                                EngineModel.BURNER[num7].LHV = EngineModel.BURNER[num7].BrickData[11];
+                                EngineModel.BURNER[I].LHV = EngineModel.BURNER[I].BrickData[11];
                                 break;
 
                             case 3:
                                 // This uses the same linear LHV blend as GetFuelProperty1,
                                 // weighted by BrickData[10].
-                                EngineModel.BURNER[num7].LHV = ((1.0 - EngineModel.BURNER[num7].BrickData[10]) * EngineModel.BURNER[num7].BrickData[7]) + (EngineModel.BURNER[num7].BrickData[10] * EngineModel.BURNER[num7].BrickData[11]);
+                                EngineModel.BURNER[I].LHV = ((1.0 - EngineModel.BURNER[I].BrickData[10]) * EngineModel.BURNER[I].BrickData[7]) + (EngineModel.BURNER[I].BrickData[10] * EngineModel.BURNER[I].BrickData[11]);
                                 break;
 
                             default:
