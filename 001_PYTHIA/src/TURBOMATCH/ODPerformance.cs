@@ -215,24 +215,24 @@ namespace TURBOMATCH
                 int o = ModelBricks[i].BrickOrder - 1;
                 switch (ModelBricks[i].BrickType)
                 {
-                    case 2:
+                    case (int)classComponent.EBrickType.ECOMPRE:
                         if (EngineModel.COMPRE[o].NER > 0) Err[n++] = EngineModel.COMPRE[o].ER1;
                         break;
-                    case 3:
+                    case (int)classComponent.EBrickType.EBURNER:
                         classBURNER B = EngineModel.BURNER[o];
                         if (B.VariableAddress > 0 && B.BrickData[2] > 0) Err[n++] = (B.Fuel - B.BrickData[2]) / B.BrickData[2];
                         break;
-                    case 4:
+                    case (int)classComponent.EBrickType.ETURBIN:
                         if (EngineModel.TURBIN[o].NER > 0) Err[n++] = EngineModel.TURBIN[o].ER1;
                         if (EngineModel.TURBIN[o].NER > 1) Err[n++] = EngineModel.TURBIN[o].ER2;
                         break;
-                    case 5:
+                    case (int)classComponent.EBrickType.ENOZCON:
                         if (EngineModel.NOZCON[o].NER > 0) Err[n++] = EngineModel.NOZCON[o].ER1;
                         break;
-                    case 10:
+                    case (int)classComponent.EBrickType.EMIXFUL:
                         if (EngineModel.MIXFUL[o].NER > 0) Err[n++] = EngineModel.MIXFUL[o].ER1;
                         break;
-                    case 12:
+                    case (int)classComponent.EBrickType.ENOZDIV:
                         if (EngineModel.NOZDIV[o].NER > 0) Err[n++] = EngineModel.NOZDIV[o].ER1;
                         break;
                 }
@@ -253,7 +253,7 @@ namespace TURBOMATCH
             string NCodeError = "";
             int TotalBrickNumber = ModelBricks[0].TotalBrickNumber;
             int Passes = 1;
-            for (int j = 0; j < TotalBrickNumber; j++) { if (ModelBricks[j].BrickType == 13 || ModelBricks[j].BrickType == 14) Passes = 3; }
+            for (int j = 0; j < TotalBrickNumber; j++) { if (ModelBricks[j].BrickType == (int)classComponent.EBrickType.EHETCOL || ModelBricks[j].BrickType == (int)classComponent.EBrickType.EHETHOT) Passes = 3; }
 
             for (int Pass = 0; Pass < Passes + 5; Pass++)
             {
@@ -261,7 +261,7 @@ namespace TURBOMATCH
                 int KHECAL = 0, IHND = 0;
                 for (int i = 0; i < TotalBrickNumber; i++)
                 {
-                    if (ModelBricks[i].BrickType != 1)
+                    if (ModelBricks[i].BrickType != (int)classComponent.EBrickType.EINTAKE)
                     {
                         NCodeError = ArrayTransfer.GetBrickInletFromUpstreamBrick1(i, ModelBricks, ref EngineModel);
                         if (NCodeError != "") return "CallODModel/" + NCodeError;
@@ -272,26 +272,26 @@ namespace TURBOMATCH
                     {
                         switch (BrickType)
                         {
-                            case 1: NCodeError = DPPerformance.INTAKE_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
-                            case 2: NCodeError = COMPRE_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel, VariableMapsInModel, ODAdaptFlag, AdaptSF, ref FlowRatio); break;
-                            case 3: NCodeError = BURNER_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, KFUEL, FixedMapsInModel, ODAdaptFlag, AdaptSF); break;
-                            case 4: NCodeError = TURBIN_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel, VariableMapsInModel, ODAdaptFlag, AdaptSF); break;
-                            case 5: NCodeError = NOZCON_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel); break;
-                            case 6: NCodeError = DPPerformance.PERFOR_DP(ModelBricks, Order, ref EngineModel, BD, SV, FuelProperty); break;
-                            case 7: NCodeError = DPPerformance.PREMAS_DP(ModelBricks, Order, ref EngineModel, ref BD, ref SV, FuelProperty, FixedMapsInModel); break;
-                            case 8: NCodeError = DPPerformance.MIXEES_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
-                            case 9: NCodeError = DPPerformance.ARITHY_DP(BD, SV, ModelBricks, Order, ref EngineModel, FuelProperty); break;
-                            case 10: NCodeError = MIXFUL_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
-                            case 11: NCodeError = DPPerformance.DUCTER_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel); break;
-                            case 12: NCodeError = NOZDIV_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel); break;
-                            case 13: NCodeError = DPPerformance.HETCOL_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
-                            case 14: NCodeError = DPPerformance.HETHOT_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, ref KHECAL, ref IHND); break;
+                            case (int)classComponent.EBrickType.EINTAKE: NCodeError = DPPerformance.INTAKE_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
+                            case (int)classComponent.EBrickType.ECOMPRE: NCodeError = COMPRE_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel, VariableMapsInModel, ODAdaptFlag, AdaptSF, ref FlowRatio); break;
+                            case (int)classComponent.EBrickType.EBURNER: NCodeError = BURNER_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, KFUEL, FixedMapsInModel, ODAdaptFlag, AdaptSF); break;
+                            case (int)classComponent.EBrickType.ETURBIN: NCodeError = TURBIN_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel, VariableMapsInModel, ODAdaptFlag, AdaptSF); break;
+                            case (int)classComponent.EBrickType.ENOZCON: NCodeError = NOZCON_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel); break;
+                            case (int)classComponent.EBrickType.EPERFOR: NCodeError = DPPerformance.PERFOR_DP(ModelBricks, Order, ref EngineModel, BD, SV, FuelProperty); break;
+                            case (int)classComponent.EBrickType.EPREMAS: NCodeError = DPPerformance.PREMAS_DP(ModelBricks, Order, ref EngineModel, ref BD, ref SV, FuelProperty, FixedMapsInModel); break;
+                            case (int)classComponent.EBrickType.EMIXEES: NCodeError = DPPerformance.MIXEES_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
+                            case (int)classComponent.EBrickType.EARITHY: NCodeError = DPPerformance.ARITHY_DP(BD, SV, ModelBricks, Order, ref EngineModel, FuelProperty); break;
+                            case (int)classComponent.EBrickType.EMIXFUL: NCodeError = MIXFUL_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
+                            case (int)classComponent.EBrickType.EDUCTER: NCodeError = DPPerformance.DUCTER_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel); break;
+                            case (int)classComponent.EBrickType.ENOZDIV: NCodeError = NOZDIV_OD(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, FixedMapsInModel); break;
+                            case (int)classComponent.EBrickType.EHETCOL: NCodeError = DPPerformance.HETCOL_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty); break;
+                            case (int)classComponent.EBrickType.EHETHOT: NCodeError = DPPerformance.HETHOT_DP(ModelBricks, Order, ref EngineModel, ref SV, FuelProperty, ref KHECAL, ref IHND); break;
                         }
                         if (NCodeError != "") return "CallODModel/" + NCodeError;
                         // The hot and cold sides of a heat exchanger are solved together, as at the
                         // design point.
-                        if (BrickType == 14 && KHECAL > 0 && IHND < 2) { BrickType = 13; Order = EngineModel.HETHOT[ModelBricks[i].BrickOrder - 1].iHETCOL + 1; }
-                        else if (BrickType == 13 && KHECAL > 0 && IHND < 2) { BrickType = 14; Order = EngineModel.HETCOL[ModelBricks[i].BrickOrder - 1].iHETHOT + 1; }
+                        if (BrickType == (int)classComponent.EBrickType.EHETHOT && KHECAL > 0 && IHND < 2) { BrickType = (int)classComponent.EBrickType.EHETCOL; Order = EngineModel.HETHOT[ModelBricks[i].BrickOrder - 1].iHETCOL + 1; }
+                        else if (BrickType == (int)classComponent.EBrickType.EHETCOL && KHECAL > 0 && IHND < 2) { BrickType = (int)classComponent.EBrickType.EHETHOT; Order = EngineModel.HETCOL[ModelBricks[i].BrickOrder - 1].iHETHOT + 1; }
                         else break;
                     }
                 }
@@ -606,19 +606,19 @@ namespace TURBOMATCH
             int o = BrickOrder - 1;
             switch (BrickType)
             {
-                case 1: Numbers = EngineModel.INTAKE[o].BrickNumber; return EngineModel.INTAKE[o].BrickData;
-                case 2: Numbers = EngineModel.COMPRE[o].BrickNumber; return EngineModel.COMPRE[o].BrickData;
-                case 3: Numbers = EngineModel.BURNER[o].BrickNumber; return EngineModel.BURNER[o].BrickData;
-                case 4: Numbers = EngineModel.TURBIN[o].BrickNumber; return EngineModel.TURBIN[o].BrickData;
-                case 5: Numbers = EngineModel.NOZCON[o].BrickNumber; return EngineModel.NOZCON[o].BrickData;
-                case 6: Numbers = EngineModel.PERFOR[o].BrickNumber; return EngineModel.PERFOR[o].BrickData;
-                case 7: Numbers = EngineModel.PREMAS[o].BrickNumber; return EngineModel.PREMAS[o].BrickData;
-                case 9: Numbers = EngineModel.ARITHY[o].BrickNumber; return EngineModel.ARITHY[o].BrickData;
-                case 10: Numbers = EngineModel.MIXFUL[o].BrickNumber; return EngineModel.MIXFUL[o].BrickData;
-                case 11: Numbers = EngineModel.DUCTER[o].BrickNumber; return EngineModel.DUCTER[o].BrickData;
-                case 12: Numbers = EngineModel.NOZDIV[o].BrickNumber; return EngineModel.NOZDIV[o].BrickData;
-                case 13: Numbers = EngineModel.HETCOL[o].BrickNumber; return EngineModel.HETCOL[o].BrickData;
-                case 14: Numbers = EngineModel.HETHOT[o].BrickNumber; return EngineModel.HETHOT[o].BrickData;
+                case (int)classComponent.EBrickType.EINTAKE: Numbers = EngineModel.INTAKE[o].BrickNumber; return EngineModel.INTAKE[o].BrickData;
+                case (int)classComponent.EBrickType.ECOMPRE: Numbers = EngineModel.COMPRE[o].BrickNumber; return EngineModel.COMPRE[o].BrickData;
+                case (int)classComponent.EBrickType.EBURNER: Numbers = EngineModel.BURNER[o].BrickNumber; return EngineModel.BURNER[o].BrickData;
+                case (int)classComponent.EBrickType.ETURBIN: Numbers = EngineModel.TURBIN[o].BrickNumber; return EngineModel.TURBIN[o].BrickData;
+                case (int)classComponent.EBrickType.ENOZCON: Numbers = EngineModel.NOZCON[o].BrickNumber; return EngineModel.NOZCON[o].BrickData;
+                case (int)classComponent.EBrickType.EPERFOR: Numbers = EngineModel.PERFOR[o].BrickNumber; return EngineModel.PERFOR[o].BrickData;
+                case (int)classComponent.EBrickType.EPREMAS: Numbers = EngineModel.PREMAS[o].BrickNumber; return EngineModel.PREMAS[o].BrickData;
+                case (int)classComponent.EBrickType.EARITHY: Numbers = EngineModel.ARITHY[o].BrickNumber; return EngineModel.ARITHY[o].BrickData;
+                case (int)classComponent.EBrickType.EMIXFUL: Numbers = EngineModel.MIXFUL[o].BrickNumber; return EngineModel.MIXFUL[o].BrickData;
+                case (int)classComponent.EBrickType.EDUCTER: Numbers = EngineModel.DUCTER[o].BrickNumber; return EngineModel.DUCTER[o].BrickData;
+                case (int)classComponent.EBrickType.ENOZDIV: Numbers = EngineModel.NOZDIV[o].BrickNumber; return EngineModel.NOZDIV[o].BrickData;
+                case (int)classComponent.EBrickType.EHETCOL: Numbers = EngineModel.HETCOL[o].BrickNumber; return EngineModel.HETCOL[o].BrickData;
+                case (int)classComponent.EBrickType.EHETHOT: Numbers = EngineModel.HETHOT[o].BrickNumber; return EngineModel.HETHOT[o].BrickData;
             }
             Numbers = new int[0];
             return new double[0];
