@@ -38,7 +38,7 @@ namespace TURBOMATCH
 			string NCodeError = "";
 			double PWMAX = 0;
 			
-            double PP_Renamed = 0;
+            double PkPa = 0;
 
 			//If gas is dry there is no water vapour
 			if (RELHUM == 0)
@@ -50,11 +50,11 @@ namespace TURBOMATCH
 			{
 				// Scales P from atmospheres to kPa, so P = 1 gives 101.325, which is the unit the
 				// saturation-pressure fit below uses.
-				PP_Renamed = P * 101.325;
+				PkPa = P * 101.325;
 				//Saturation vapour pressure
-				PWMAX = (1.0007 + 0.0000346 * PP_Renamed) * 0.61121 * System.Math.Pow(2.71828, (17.502 * (T - 273.15)) / (T - 32.25));
+				PWMAX = (1.0007 + 0.0000346 * PkPa) * 0.61121 * System.Math.Pow(2.71828, (17.502 * (T - 273.15)) / (T - 32.25));
 				//Calculate SPECHUM
-				SPECHUM = 0.622 * (RELHUM / 100.0) * PWMAX / (PP_Renamed - (RELHUM / 100.0) * PWMAX);
+				SPECHUM = 0.622 * (RELHUM / 100.0) * PWMAX / (PkPa - (RELHUM / 100.0) * PWMAX);
 
                 // X is 0 for dry gas and 1 once water vapour is present. It is the only output
                 // that tells the two cases apart.
@@ -424,18 +424,18 @@ namespace TURBOMATCH
 		{
 			double WTP = 0;
 			
-			double TT_Renamed = 0;
-			double PP_Renamed = 0;
+			double TdegC = 0;
+			double Pbar = 0;
 			double TTT = 0;
 			int NX = 0;
 			
 			NCodeError = "";
 
 			//Convert T to degC and scale P
-			TT_Renamed = T - 273.15;
+			TdegC = T - 273.15;
 			// The factor 1.01325 rescales P to the pressure unit of the steam fits, so P = 1 gives
 			// 1.01325.
-			PP_Renamed = P * 1.01325;
+			Pbar = P * 1.01325;
 			NX = X;
 
 			switch (NX)
@@ -444,32 +444,32 @@ namespace TURBOMATCH
 				case 0:  //Water
 					// The fit yields kJ/kg, and dividing by 4.187 converts it to kcal/kg. This
 					// applies to all three branches.
-					WTP = (0.0000000000031566 * Math.Pow(TT_Renamed, 6) - 0.0000000029348 * Math.Pow(TT_Renamed, 5) + 0.0000010407 * Math.Pow(TT_Renamed, 4) - 0.00016703 * Math.Pow(TT_Renamed, 3) + 0.0120915 * Math.Pow(TT_Renamed, 2) + 3.87675 * TT_Renamed + 0.74591) / 4.187;
+					WTP = (0.0000000000031566 * Math.Pow(TdegC, 6) - 0.0000000029348 * Math.Pow(TdegC, 5) + 0.0000010407 * Math.Pow(TdegC, 4) - 0.00016703 * Math.Pow(TdegC, 3) + 0.0120915 * Math.Pow(TdegC, 2) + 3.87675 * TdegC + 0.74591) / 4.187;
 					break;
 				case 2:  //ice
 
-					// The rational term 6349/(TT - 387.5) has a pole at 387.5 °C, far above the
+					// The rational term 6349/(TdegC - 387.5) has a pole at 387.5 °C, far above the
 					// ice range.
-					WTP = (-(0.000007352 * Math.Pow(TT_Renamed, 3)) - 0.002333 * Math.Pow(TT_Renamed, 2) + 2.437 * TT_Renamed + 2492 + 6349 / (TT_Renamed - 387.5)) / 4.187;
+					WTP = (-(0.000007352 * Math.Pow(TdegC, 3)) - 0.002333 * Math.Pow(TdegC, 2) + 2.437 * TdegC + 2492 + 6349 / (TdegC - 387.5)) / 4.187;
 					break;
 				case 1:  //Steam
-					//Saturation temperature at pressure PP
+					//Saturation temperature at pressure Pbar
 
-					if (PP_Renamed <= 13.9)
+					if (Pbar <= 13.9)
 					{
-						TTT = -0.00001811 * Math.Pow(PP_Renamed, 6) + 0.001406 * Math.Pow(PP_Renamed, 5) - 0.043 * Math.Pow(PP_Renamed, 4) + 0.67482 * Math.Pow(PP_Renamed, 3) - 5.9135 * Math.Pow(PP_Renamed, 2) + 33.2486 * PP_Renamed + 72.1585;
+						TTT = -0.00001811 * Math.Pow(Pbar, 6) + 0.001406 * Math.Pow(Pbar, 5) - 0.043 * Math.Pow(Pbar, 4) + 0.67482 * Math.Pow(Pbar, 3) - 5.9135 * Math.Pow(Pbar, 2) + 33.2486 * Pbar + 72.1585;
 					}
 					else
 					{
-						TTT = -0.0000000000111720 * Math.Pow(PP_Renamed, 6) + 0.00000000897543 * Math.Pow(PP_Renamed, 5) - 0.0000029476 * Math.Pow(PP_Renamed, 4) + 0.00051476 * Math.Pow(PP_Renamed, 3) - 0.05329436 * Math.Pow(PP_Renamed, 2) + 3.933136 * PP_Renamed + 152.0676;
+						TTT = -0.0000000000111720 * Math.Pow(Pbar, 6) + 0.00000000897543 * Math.Pow(Pbar, 5) - 0.0000029476 * Math.Pow(Pbar, 4) + 0.00051476 * Math.Pow(Pbar, 3) - 0.05329436 * Math.Pow(Pbar, 2) + 3.933136 * Pbar + 152.0676;
 					}
 					// Steam below the saturation temperature for its pressure is treated as
 					// saturated steam, so the enthalpy never falls below the saturated value.
-					if (TTT > TT_Renamed)
+					if (TTT > TdegC)
 					{
-						TT_Renamed = TTT;
+						TdegC = TTT;
 					}
-					WTP = (0.000298 * Math.Pow(TT_Renamed, 2) + 1.83 * TT_Renamed + 2500 - 514200000.0 * PP_Renamed / Math.Pow(TT_Renamed + 276, 3) - 1E+31 * ((1033420 * Math.Pow(PP_Renamed, 3) - 6.42613 * Math.Pow(PP_Renamed, 5)) / Math.Pow(TT_Renamed + 276, 14.787))) / 4.187;
+					WTP = (0.000298 * Math.Pow(TdegC, 2) + 1.83 * TdegC + 2500 - 514200000.0 * Pbar / Math.Pow(TdegC + 276, 3) - 1E+31 * ((1033420 * Math.Pow(Pbar, 3) - 6.42613 * Math.Pow(Pbar, 5)) / Math.Pow(TdegC + 276, 14.787))) / 4.187;
 					break;
 				// For any X other than 0, 1 or 2, the returned enthalpy stays 0.
 				default:
