@@ -239,19 +239,19 @@ namespace PYTHIA
     {
       int ICounter = 0;
       double FAR=0;
-      double gamma=1004.5;
+      double cp=1004.5;
       double R=287.058;
-      double Ti,D;
+      double Htotal,D;
       String CodeFile = "";
       T=Ts;      
-      D=AM*Math.Sqrt((gamma)/(gamma-R)*R*Ts);
+      D=AM*Math.Sqrt((cp)/(cp-R)*R*Ts);
 
       /*Initial Guess*/
       T=Ts*1.02D;
       P=Ps*Math.Pow((T/Ts),4.33);
 
       // TRM with N=2 returns enthalpy.
-      Ti=TRM(FAR,Ts,2,0,1,Ps,FuelProperty,ref CodeFile)+0.5*D*D;
+      Htotal=TRM(FAR,Ts,2,0,1,Ps,FuelProperty,ref CodeFile)+0.5*D*D;
       if(CodeFile!="")
       {
         CodeFile = "INTAKE_OD/"+CodeFile;
@@ -270,7 +270,7 @@ namespace PYTHIA
       {
         ICounter++;
 	      // AIRTAB inverts enthalpy, which gives T for the current P.
-	      CodeFile = AIRTAB(2,FAR,ref T,Ti,0,1,P,FuelProperty);
+	      CodeFile = AIRTAB(2,FAR,ref T,Htotal,0,1,P,FuelProperty);
         if (CodeFile!="")
         {
           CodeFile = "INTAKE_OD/"+CodeFile;
