@@ -155,19 +155,19 @@ namespace PYTHIA
 
         /// <summary>
         /// Returns gas-property ratios of the mixture (F, WAR, X) relative to dry air at the same T
-        /// and P. cp_air and cp hold γ = Cp/(Cp−R), not Cp itself. INSCNC = sqrt(γair·Rair/(γ·R)),
+        /// and P. INSCNC = sqrt(γair·Rair/(γ·R)),
         /// and OUTSCNC is its reciprocal. When F, WAR and X are all 0, all three outputs are 1.
         /// </summary>
         public static string WFSCAL(double F, double WAR, double X, double T, double P, classFuelProperty FuelProperty, ref double INSCNC, ref double OUTSWAC, ref double OUTSCNC) {
             string result = "";
-            double cp_air = SearchTurbineDegradation.TRM(0, T, 1, 0, 0, P, FuelProperty, ref result) / (SearchTurbineDegradation.TRM(0, T, 1, 0, 0, P, FuelProperty, ref result) - SearchTurbineDegradation.GASCONST(0, 0, 0, P, ref result));
-            double cp = SearchTurbineDegradation.TRM(F, T, 1, WAR, X, P, FuelProperty, ref result) / (SearchTurbineDegradation.TRM(F, T, 1, WAR, X, P, FuelProperty, ref result) - SearchTurbineDegradation.GASCONST(F, WAR, X, P, ref result));
+            double gamma_air = SearchTurbineDegradation.TRM(0, T, 1, 0, 0, P, FuelProperty, ref result) / (SearchTurbineDegradation.TRM(0, T, 1, 0, 0, P, FuelProperty, ref result) - SearchTurbineDegradation.GASCONST(0, 0, 0, P, ref result));
+            double gamma = SearchTurbineDegradation.TRM(F, T, 1, WAR, X, P, FuelProperty, ref result) / (SearchTurbineDegradation.TRM(F, T, 1, WAR, X, P, FuelProperty, ref result) - SearchTurbineDegradation.GASCONST(F, WAR, X, P, ref result));
 
             double Rair = SearchTurbineDegradation.GASCONST(0, 0, 0, P, ref result);
             double R = SearchTurbineDegradation.GASCONST(F, WAR, X, P, ref result);
-            INSCNC = System.Math.Sqrt(cp_air * Rair) / System.Math.Sqrt(cp * R);
-            OUTSWAC = System.Math.Sqrt(cp_air * R) / System.Math.Sqrt(cp * Rair);
-            OUTSCNC = System.Math.Sqrt(cp * R) / System.Math.Sqrt(cp_air * Rair);
+            INSCNC = System.Math.Sqrt(gamma_air * Rair) / System.Math.Sqrt(gamma * R);
+            OUTSWAC = System.Math.Sqrt(gamma_air * R) / System.Math.Sqrt(gamma * Rair);
+            OUTSCNC = System.Math.Sqrt(gamma * R) / System.Math.Sqrt(gamma_air * Rair);
             return result;
         }
 
