@@ -478,10 +478,10 @@ namespace PYTHIA
 
         private static double [] GetModelResults(string FortranFilePathNameStr, int NumOffDesgn, int NumMeasureData, classMeasurement[] Measurement, bool HandleUncertaintyFalg, double [] modelInput_amb_handle, double [] modelInput, int ODMapSelected)
         {
-            int ODSensorSelected = 0;
+            int ODAdaptFlag = 0;
             int ODComponentSelected = 0;
-            int ODFuelSelected = 0;
-            bool IntakeDegradationMap = false;
+            int NumDegraded = 0;
+            bool FileExist = false;
 
             ODData[] ODSet_deg = new ODData[30];
             InputData[] EngDataset_diag = new InputData[50];
@@ -512,9 +512,9 @@ namespace PYTHIA
 
             PYTHIA.DataArrayTransfer.PassODSettoEngData_diag(ODSet_deg, NumOffDesgn, ref EngDataset_diag);
 
-            DFCase = GetGASetting3(FortranFilePathNameStr, ref ODComponentSelected, ref IntakeDegradationMap);
+            DFCase = GetGASetting3(FortranFilePathNameStr, ref ODComponentSelected, ref FileExist);
 
-            PassModelInputtoEngData_diag(FortranFilePathNameStr, modelInput, NumOffDesgn, ref EngDataset_diag, ODComponentSelected, DFCase, ref ODFuelSelected);
+            PassModelInputtoEngData_diag(FortranFilePathNameStr, modelInput, NumOffDesgn, ref EngDataset_diag, ODComponentSelected, DFCase, ref NumDegraded);
 
             int MapFlag = 0;
             
@@ -523,11 +523,11 @@ namespace PYTHIA
                 SFResult = PYTHIA.SettingManagement.GetODSFResult(FortranFilePathNameStr, ref MapFlag);
                 if (MapFlag == 1)
                 {
-                    ODSensorSelected = 1;
+                    ODAdaptFlag = 1;
                 }
                 else
                 {
-                    ODSensorSelected = 0;
+                    ODAdaptFlag = 0;
                 }
             }
 
@@ -540,13 +540,13 @@ namespace PYTHIA
                 }
             }
 
-            int ShaftType = 2;
+            int SWITCH = 2;
             int ModelRunMode = 2;
-            int OffDMode = 0;
-            int TesPoint = NumOffDesgn + ODFuelSelected;
+            int ConvFlag = 0;
+            int NumEngineData = NumOffDesgn + NumDegraded;
 
             PYTHIA.EngineModel.GetBaselineModel(ModelRunMode, FortranFilePathNameStr);
-            PYTHIA.EngineModel.RunEngineModel(FortranFilePathNameStr, ShaftType, ModelRunMode, TesPoint, EngDataset_diag, NumOffDesgn, ODSet_deg, NumMeasureData, ref Measurement, ODSensorSelected, SFResult, ref FixedMapsInModel, ref FuelProperty, ref OffDMode);
+            PYTHIA.EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, ModelRunMode, NumEngineData, EngDataset_diag, NumOffDesgn, ODSet_deg, NumMeasureData, ref Measurement, ODAdaptFlag, SFResult, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
         
             double[] returnArray = new double[NumMeasureData - 1];
             returnArray = DataArrayTransfer.GetModelMeasurements(Measurement, NumMeasureData);
