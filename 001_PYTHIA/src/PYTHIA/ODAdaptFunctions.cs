@@ -682,18 +682,18 @@ namespace PYTHIA
 
             //transfer measurement settings data to Measurement
             DataArrayTransfer.PassMeasureSettoMeasurement(0, TempODMeasreSet, NumMeasureData,ref Measurement);
-            int DesignFlag = 2;
+            int SWITCH = 2;
             int run_off = 2;
-            int StageLocIndex_diag = 0;
+            int ConvFlag = 0;
             int nOffDesgn = NumOffDesgn;
 
             EngineModel.GetBaselineModel(run_off, FortranFilePathNameStr);
 
-            EngineModel.RunEngineModel(FortranFilePathNameStr, DesignFlag, run_off,
+            EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, run_off,
                 nOffDesgn, EngData_diag, NumOffDesgn, TempODAdaptSet, NumMeasureData, ref Measurement, OffFlag,
-                AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref StageLocIndex_diag);
+                AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
             double[] modelMeasurements = new double[NumMeasureData];
-            if(StageLocIndex_diag == 0)
+            if(ConvFlag == 0)
                 modelMeasurements = DataArrayTransfer.GetModelMeasurements(Measurement, NumMeasureData);
 
             return modelMeasurements;
