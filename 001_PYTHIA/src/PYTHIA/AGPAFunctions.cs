@@ -2551,13 +2551,13 @@ namespace PYTHIA
             int SWITCH = 2;
             int EngSwit = 2;
             int ODAdaptFlag = 0;
-            int TotalFaultyComponent = 0;
+            int ConvFlag = 0;
             ClassODAdaptSF[] AdaptSF = new ClassODAdaptSF[14];
             for (int i = 0; i < 14; i++)
                 AdaptSF[i] = new ClassODAdaptSF();
             EngineModel.GetBaselineModel(EngSwit, FortranFilePathNameStr);
             EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, EngSwit, NumOffDesgn, EngData_diag, NumOffDesgn, ODSet, (NumOfMeasurement - NumOffDesgn), ref Measurement,
-                ODAdaptFlag, AdaptSF, ref FixedMapsInModel, ref FuelProperty, ref TotalFaultyComponent);
+                ODAdaptFlag, AdaptSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
 
             for (int i = 0; i < (NumOfMeasurement - NumOffDesgn); i++)
             {
@@ -2899,11 +2899,11 @@ namespace PYTHIA
                 EngSwit = 1;
 
                 int ODAdaptFlag = 0;
-                int FaultyComponent = 0;
+                int ConvFlag = 0;
 
                 EngineModel.GetBaselineModel(EngSwit, FortranFilePathNameStr);
                 EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, EngSwit, NumCondition + NumDPAdapt, EngData_diag, NumDPAdapt, AdaptSet, NumMeasureData, ref Measurement,
-                ODAdaptFlag, AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref FaultyComponent);
+                ODAdaptFlag, AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
                 NCOL = NCOL + 1;
                 MatrixOperation.GetFCMatrixFAULT(NumMeasureData, Measurement, NCOL, ref FC);
             }
