@@ -31,8 +31,8 @@ namespace PYTHIA
             int j;
             int Selection = 2;
             int ModelCode = 2;
-            int BDSVrange = NumOffDesgn;
-            int IsSaveDedradedTrends = 0;
+            int NumEngineData = NumOffDesgn;
+            int ConvFlag = 0;
             int BDSVNum;
 
             // The baseline model is reloaded before every run so that each run starts from the
@@ -41,10 +41,10 @@ namespace PYTHIA
 
             // This first run at the unchanged operating set gives the reference prediction that
             // every later sample is compared against.
-            EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, BDSVrange,
+            EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, NumEngineData,
                 EngData_diag, NumOffDesgn, ODSet, NumOffDesgn + NumMeasureData, ref Measurement,
                 ODAdaptFlag, AdaptedODSF,
-                ref FixedMapsInModel, ref FuelProperty, ref IsSaveDedradedTrends);           
+                ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);           
 
             // Deep copies are kept because Measurement is overwritten by each per-sample run
             // below.
@@ -110,14 +110,14 @@ namespace PYTHIA
                     }
                 }
 
-                IsSaveDedradedTrends = 0;  // not saving
+                ConvFlag = 0;
 
                 EngineModel.GetBaselineModel(ModelCode, FortranFilePathNameStr);
 
-                EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, BDSVrange,
+                EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, NumEngineData,
                     EngData_diag, NumOffDesgn, ODSet, NumOffDesgn + NumMeasureData, ref Measurement,
                     ODAdaptFlag, AdaptedODSF,
-                    ref FixedMapsInModel, ref FuelProperty, ref IsSaveDedradedTrends);
+                    ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
 
                 // The 288.15 and 1.0 offsets are added back, so the rows hold absolute values on
                 // the same scale as DegradedMeasured.
@@ -195,8 +195,8 @@ namespace PYTHIA
             int i, j;
             int Selection = 0;
             int ModelCode = 2;
-            int BDSVrange = NumOffDesgn;
-            int IsSaveDedradedTrends = 0;
+            int NumEngineData = NumOffDesgn;
+            int ConvFlag = 0;
             int BDSVNum;
 
             for (j = 0; j < NumOfSamples; j++)
@@ -216,15 +216,15 @@ namespace PYTHIA
                 // the model.
                 Selection = 2;
                 ModelCode = 2;
-                BDSVrange = NumOffDesgn;
-                IsSaveDedradedTrends = 0;  // not saving
+                NumEngineData = NumOffDesgn;
+                ConvFlag = 0;
 
                 EngineModel.GetBaselineModel(ModelCode, FortranFilePathNameStr);
 
-                EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, BDSVrange,
+                EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, NumEngineData,
                     EngData_diag, NumOffDesgn, ODSet, NumOffDesgn + NumMeasureData, ref Measurement,
                     ODAdaptFlag, AdaptedODSF,
-                    ref FixedMapsInModel, ref FuelProperty, ref IsSaveDedradedTrends);
+                    ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
 
                 // Rebuilt on every sample from a run in which only the handled entry follows the
                 // data, so only the remaining conditions are corrected.
@@ -278,14 +278,14 @@ namespace PYTHIA
                     }
                 }
 
-                IsSaveDedradedTrends = 0;  // not saving
+                ConvFlag = 0;
 
                 EngineModel.GetBaselineModel(ModelCode, FortranFilePathNameStr);
 
-                EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, BDSVrange,
+                EngineModel.RunEngineModel(FortranFilePathNameStr, Selection, ModelCode, NumEngineData,
                     EngData_diag, NumOffDesgn, ODSet, NumOffDesgn + NumMeasureData, ref Measurement,
                     ODAdaptFlag, AdaptedODSF,
-                    ref FixedMapsInModel, ref FuelProperty, ref IsSaveDedradedTrends);
+                    ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
 
                 for (i = 0; i < NumOffDesgn; i++)
                 {
