@@ -131,13 +131,13 @@ namespace PYTHIA
 
             int _OptionCode = 2;        // Change mode 및 Baseline 모델 실행.
             int DesignOrOffDesign = 1;
-            int glbTransientMode = 0;
+            int ConvFlag = 0;
             // In this form the baseline model is loaded before each RunEngineModel call; keep that
             // pairing when adding runs.
             EngineModel.GetBaselineModel(DesignOrOffDesign, FortranFilePathNameStr);
             EngineModel.RunEngineModel(FortranFilePathNameStr, _OptionCode, DesignOrOffDesign, NumCondition + NumDPAdapt,
                             EngData_adapt, NumCondition, AdaptSet, NumMeasureData + NumOtherData, ref Measurement, 0,
-                            AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref glbTransientMode);
+                            AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
             // The starting error needs Measurement from the run just above. TARGET comes from
             // MeasureSet alone.
             ERROR = DPAdaptfunctions.GetError(NumMeasureData, Measurement, MeasureSet);
@@ -251,13 +251,13 @@ namespace PYTHIA
             }
             int _OptionCode = 2;        // Change mode 및 Baseline 모델 실행.
             int DesignOrOffDesign = 1;
-            int glbTransientMode = 0;
+            int ConvFlag = 0;
             int AZ = 0;
 
             // The unperturbed run must come before building ICM, which is formed from DEVIATED and
             // this INITIAL.
             INITIAL = DPAdaptfunctions.CalculateCLEAN(FortranFilePathNameStr, _OptionCode, DesignOrOffDesign,
-                NumCondition + NumDPAdapt, EngData_adapt, NumMeasureData, Measurement, AZ, AdaptedODSF, glbTransientMode);
+                NumCondition + NumDPAdapt, EngData_adapt, NumMeasureData, Measurement, AZ, AdaptedODSF, ConvFlag);
 
             DEVIATED = DPAdaptfunctions.PreProcessing_LNAdapt(FortranFilePathNameStr, NumCondition, ConditionSet,
                 NumDPAdapt, AdaptSet, DeltaX, NumMeasureData, Measurement, ref NROW, ref NCOL, AdaptedODSF);
@@ -293,13 +293,13 @@ namespace PYTHIA
             }
             _OptionCode = 2;        // Change mode 및 Baseline 모델 실행.
             DesignOrOffDesign = 1;
-            glbTransientMode = 0;
+            ConvFlag = 0;
             EngineModel.GetBaselineModel(DesignOrOffDesign, FortranFilePathNameStr);
             // The run asks for NumMeasureData + NumOtherData outputs so the other parameters are
             // filled too. Errors below use only the first NumMeasureData.
             EngineModel.RunEngineModel(FortranFilePathNameStr, _OptionCode, DesignOrOffDesign, NumCondition + NumDPAdapt,
                             EngData_adapt, NumCondition, ConditionSet, NumMeasureData + NumOtherData, ref Measurement, 0,
-                            AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref glbTransientMode);
+                            AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
             // Errors are taken against INITIAL, the unadapted vector from this run, and against
             // TARGET.
             MatrixOperation.GetGPAIndexandErrors(NumMeasureData, Measurement, INITIAL, TARGET, ref PredictionError_LN,
@@ -363,7 +363,7 @@ namespace PYTHIA
             
             int _OptionCode = 2;        // Change mode 및 Baseline 모델 실행.
             int DesignOrOffDesign = 1;
-            int glbTransientMode = 0;
+            int ConvFlag = 0;
             int AZ = 0;
 
             DataArrayTransfer.PassODSettoEngDataRef(ConditionSet, NumCondition, ref EngData_loc);
@@ -376,7 +376,7 @@ namespace PYTHIA
 
             INITIAL = DPAdaptfunctions.CalculateCLEAN(FortranFilePathNameStr, _OptionCode, DesignOrOffDesign,
                 NumCondition + NumDPAdapt, EngData_adapt, NumMeasureData, Measurement, AZ,
-                AdaptedODSF, glbTransientMode);   // Initial measurement vector.
+                AdaptedODSF, ConvFlag);   // Initial measurement vector.
             int nIterations = 0;
             AdaptEngineMode = 1;
             // Mode 1 writes the starting state with nIterations 0. ICM and FCM are whatever the
@@ -395,10 +395,10 @@ namespace PYTHIA
                 }
                 _OptionCode = 2;        // Change mode 및 Baseline 모델 실행.
                 DesignOrOffDesign = 1;
-                glbTransientMode = 0;
+                ConvFlag = 0;
                 INITIAL1 = DPAdaptfunctions.CalculateCLEAN(FortranFilePathNameStr, _OptionCode, DesignOrOffDesign,
                 NumCondition + NumDPAdapt, EngData_adapt, NumMeasureData, Measurement, AZ,
-                AdaptedODSF, glbTransientMode);
+                AdaptedODSF, ConvFlag);
 
                 // NROW and NCOL are set by this call and size ICM and the loops that follow, so it
                 // must run before them.
@@ -425,11 +425,11 @@ namespace PYTHIA
                 }
                 _OptionCode = 2;        // Change mode 및 Baseline 모델 실행.
                 DesignOrOffDesign = 1;
-                glbTransientMode = 0;
+                ConvFlag = 0;
                 EngineModel.GetBaselineModel(DesignOrOffDesign, FortranFilePathNameStr);
                 EngineModel.RunEngineModel(FortranFilePathNameStr, _OptionCode, DesignOrOffDesign, NumCondition + NumDPAdapt,
                             EngData_adapt, NumCondition, ConditionSet, NumMeasureData + NumOtherData, ref Measurement, 0,
-                            AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref glbTransientMode);
+                            AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
                 // INITIAL here is still the vector from before the loop, not INITIAL1 from this
                 // pass.
                 MatrixOperation.GetGPAIndexandErrors(NumMeasureData, Measurement, INITIAL, TARGET, ref PredictionError_NL,
