@@ -814,15 +814,15 @@ namespace PYTHIA
             UpdateODParameters();
             DataArrayTransfer.PassDegradationSettoEngData_diag(ref EngData_diag, DegradationSet, NumOffDesgn, ref NumDegraded);
 
-            int nPoint = 2;
+            int SWITCH = 2;
             int runMode = 2;
-            int OutFcatCalc = 0;
+            int ConvFlag = 0;
 
             // The baseline is loaded with the same runMode before the model is run at the chosen
             // conditions.
             EngineModel.GetBaselineModel(runMode, FortranFilePathNameStr);
-            EngineModel.RunEngineModel(FortranFilePathNameStr, nPoint, runMode, NumOffDesgn, EngData_diag, NumOffDesgn, ODSet, NumOffDesgn + NumMeasureData,
-                ref Measurement, ODAdaptFlag, AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref OutFcatCalc);
+            EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, runMode, NumOffDesgn, EngData_diag, NumOffDesgn, ODSet, NumOffDesgn + NumMeasureData,
+                ref Measurement, ODAdaptFlag, AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
 
             // These are the clean model outputs. Every noisy sample below is built around them.
             for (int i = 0; i < NumOffDesgn; i++)

@@ -345,7 +345,7 @@ namespace PYTHIA
 
                                                                 int RunCycleType = 2;
 
-                                                                int CalibrationType = 2;
+                                                                int ES = 2;
 
                                                                 int ReturnStatus = 0;
 
@@ -354,12 +354,12 @@ namespace PYTHIA
                                                                 // The baseline model is requested again before every
                                                                 // engine run, so every grid point pays for this
                                                                 // call.
-                                                                EngineModel.GetBaselineModel(CalibrationType, FortranFilePathNameStr);
+                                                                EngineModel.GetBaselineModel(ES, FortranFilePathNameStr);
 
                                                                 EngineModel.RunEngineModel(
                                                                     FortranFilePathNameStr,
                                                                     RunCycleType,
-                                                                    CalibrationType,
+                                                                    ES,
                                                                     NumOffDesgn + NumDegradedLocal, 
                                                                     EngData_diag,
                                                                     NumOffDesgn, 
