@@ -298,13 +298,13 @@ namespace PYTHIA
                     AdaptedODSF[k] = new ClassODAdaptSF();
                 }
             }
-            int getBaselineModelSource = 2;
-            int runEngineModelSource = 2;
+            int SWITCH = 2;
+            int ES = 2;
             int iFlag = 0;
             // The baseline model is loaded before the model is run, because RunEngineModel uses it
             // to fill Measurement.
-            EngineModel.GetBaselineModel(runEngineModelSource, FortranFilePathNameStr);
-            EngineModel.RunEngineModel(FortranFilePathNameStr, getBaselineModelSource, runEngineModelSource, NumOffDesgn, EngData_diag, NumOffDesgn, ODSet, NumMeasureData, ref Measurement, ODAdaptFlag, AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref iFlag);
+            EngineModel.GetBaselineModel(ES, FortranFilePathNameStr);
+            EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, ES, NumOffDesgn, EngData_diag, NumOffDesgn, ODSet, NumMeasureData, ref Measurement, ODAdaptFlag, AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref iFlag);
             // Baseline values are taken from Measurement after the model run, so DPBaselineData[i]
             // lines up with MeasuredData[i] and Parameter[i].
             NCodeError = DataArrayTransfer.PassMeasurementToSimpleArray1(NumMeasureData, Measurement, ref DPBaselineData);
