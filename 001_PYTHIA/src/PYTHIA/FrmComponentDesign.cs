@@ -112,7 +112,7 @@ namespace PYTHIA
         /// <summary>
         /// This placeholder is stored in place of any station-vector slot that has no entry.
         /// </summary>
-        private svector DummyData = new svector();
+        private svector EmptyStationData = new svector();
         /// <summary>
         /// There are 50 model slots, filled from the constructor and, for an existing model,
         /// reloaded from the file.
@@ -3111,7 +3111,7 @@ namespace PYTHIA
                 ModelBricks[tbIndex].StationBleed2 = Convert.ToInt32(txtBleed2.Text);
             }
 
-            // A slot without the flag is stored as DummyData, so an empty entry is never written
+            // A slot without the flag is stored as EmptyStationData, so an empty entry is never written
             // as a half-cleared svector.
             if (SData[1].StFlag == 1)
             {
@@ -3119,7 +3119,7 @@ namespace PYTHIA
             }
             else
             {
-                ModelBricks[tbIndex].StationData1 = DummyData;
+                ModelBricks[tbIndex].StationData1 = EmptyStationData;
             }
             if (SData[2].StFlag == 1)
             {
@@ -3127,7 +3127,7 @@ namespace PYTHIA
             }
             else
             {
-                ModelBricks[tbIndex].StationData2 = DummyData;
+                ModelBricks[tbIndex].StationData2 = EmptyStationData;
             }
             if (SData[3].StFlag == 1)
             {
@@ -3135,7 +3135,7 @@ namespace PYTHIA
             }
             else
             {
-                ModelBricks[tbIndex].StationData3 = DummyData;
+                ModelBricks[tbIndex].StationData3 = EmptyStationData;
             }
 
             if (BrickName == "COMPRE")
