@@ -1777,9 +1777,9 @@ namespace PYTHIA
 
             SVStruc StationValue_Clean = new SVStruc();
             SVStruc StationValue_DP = new SVStruc();
-            double MapDrop_DP = 0;
-            double MapDrop_Clean = 0;
-            double Turb_FlowSink_Clean = 0;
+            double CleanEfficiency = 0;
+            double CleanFlowCapacity = 0;
+            double TurbineCleanFlowCapacity = 0;
             int CompressorOrder = 0;
 
             for (int i = 0; i < TotalFaultyComponents; i++)
@@ -1819,13 +1819,13 @@ namespace PYTHIA
 
                     SearchCompressorDegradation.SearchCompreDegradation(FortranFilePathNameStr,DPZC, CorrectedN_Clean, NMAP, ANS, KVAR, StationValue_Clean, StationValue_DP,
                         DPZC2, CorrectedN_DP, PR_DP, FlowCapacity_DP, Efficiency_DP, PR_Degraded, FlowCapacity_Degraded,
-                        ref MapDrop_Clean, ref MapDrop_DP, CompressorOrder, ODAdaptFlag,
+                        ref CleanFlowCapacity, ref CleanEfficiency, CompressorOrder, ODAdaptFlag,
                         AdaptedODSF, FixedMapsInModel, FuelProperty);
 
 
-                    FaultyComponent[i].Degradation1 = FaultyComponent[i].FlowCapacity_Degraded / MapDrop_Clean;
+                    FaultyComponent[i].Degradation1 = FaultyComponent[i].FlowCapacity_Degraded / CleanFlowCapacity;
                     FaultyComponent[i].Degradation1 = 100.0 * (FaultyComponent[i].Degradation1 - 1.0);
-                    FaultyComponent[i].Degradation2 = FaultyComponent[i].Efficiency_Degraded / MapDrop_DP;
+                    FaultyComponent[i].Degradation2 = FaultyComponent[i].Efficiency_Degraded / CleanEfficiency;
                     FaultyComponent[i].Degradation2 = 100.0 * (FaultyComponent[i].Degradation2 - 1.0);
                 }
                 if (FaultyComponent[i].BrickName == "BURNER")
@@ -1885,13 +1885,13 @@ namespace PYTHIA
 
                     SearchTurbineDegradation.SearchTurbinDegradation(FortranFilePathNameStr, NMAP, ANS, KVAR, StationValue_Clean, DPDH, DPCN, Efficiency_DP,
                         CorrectedN_DP, COMWK_DP, StationValue_DP, CorrectedN_Degraded, COMWK_Degraded, FlowCapacity_Degraded,
-                        ref Turb_FlowSink_Clean, ref MapDrop_DP, TurbineOrder, ODAdaptFlag,
+                        ref TurbineCleanFlowCapacity, ref CleanEfficiency, TurbineOrder, ODAdaptFlag,
                         AdaptedODSF, KFUEL1, KFUEL2,
                         FUELRATIO1, FUELRATIO2, FixedMapsInModel, FuelProperty);
 
-                    FaultyComponent[i].Degradation1 = FaultyComponent[i].FlowCapacity_Degraded / Turb_FlowSink_Clean;
+                    FaultyComponent[i].Degradation1 = FaultyComponent[i].FlowCapacity_Degraded / TurbineCleanFlowCapacity;
                     FaultyComponent[i].Degradation1 = 100.0 * (FaultyComponent[i].Degradation1 - 1.0);
-                    FaultyComponent[i].Degradation2 = FaultyComponent[i].Efficiency_Degraded / MapDrop_DP;
+                    FaultyComponent[i].Degradation2 = FaultyComponent[i].Efficiency_Degraded / CleanEfficiency;
                     FaultyComponent[i].Degradation2 = 100.0 * (FaultyComponent[i].Degradation2 - 1.0);
                 }
                 if (FaultyComponent[i].BrickName == "NOZCON")
