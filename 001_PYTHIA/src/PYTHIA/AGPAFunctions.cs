@@ -2084,44 +2084,44 @@ namespace PYTHIA
                 if (FaultyComponent[i].BrickName == "INTAKE")
                 {
                     HealthParameterName[k] = "INTAKE" + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName1;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation1;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation1;
 
                     k++;
                 }
                 if (FaultyComponent[i].BrickName == "COMPRE")
                 {
                     HealthParameterName[k] = "COMPRE " + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName1;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation1;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation1;
                     k++;
                     HealthParameterName[k] = "COMPRE " + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName2;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation2;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation2;
                     k++;
                 }
                 if (FaultyComponent[i].BrickName == "BURNER")
                 {
                     HealthParameterName[k] = "BURNER " + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName2;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation2;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation2;
                     k++;
                 }
                 if (FaultyComponent[i].BrickName == "TURBIN")
                 {
                     HealthParameterName[k] = "TURBIN " + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName1;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation1;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation1;
                     k++;
                     HealthParameterName[k] = "TURBIN " + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName2;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation2;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation2;
                     k++;
                 }
                 if (FaultyComponent[i].BrickName == "NOZCON")
                 {
                     HealthParameterName[k] = "NOZCON " + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName1;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation1;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation1;
                     k++;
                 }
                 if (FaultyComponent[i].BrickName == "NOZDIV")
                 {
                     HealthParameterName[k] = "NOZDIV " + FaultyComponent[i].Order + " " + FaultyComponent[i].HealthParaName1;
-                    HealthParameterValue[k] = (double)FaultyComponent[i].Degradation1;
+                    HealthParameterValue[k] = FaultyComponent[i].Degradation1;
                     k++;
                 }
             }

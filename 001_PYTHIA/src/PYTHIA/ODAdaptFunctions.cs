@@ -482,39 +482,39 @@ namespace PYTHIA
                     AdaptedODSF[i].AdaptedComp = 1;
                     if (AdaptedODSF[i].BrickName == "COMPRE")
                     {
-                        AdaptedODSF[i].ODSFEff_b = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFEff_b = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFEff_c = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFEff_c = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFWA_b = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFWA_b = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFWA_c = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFWA_c = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFPRDH_b = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFPRDH_b = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFPRDH_c = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFPRDH_c = modelInput[fortIndex];
                         fortIndex++;
                     }
                     else if (AdaptedODSF[i].BrickName == "TURBIN")
                     {
-                        AdaptedODSF[i].ODSFEff_b = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFEff_b = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFEff_c = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFEff_c = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFWA_b = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFWA_b = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFWA_c = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFWA_c = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFPRDH_b = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFPRDH_b = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFPRDH_c = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFPRDH_c = modelInput[fortIndex];
                         fortIndex++;
                     }
                     else if (AdaptedODSF[i].BrickName == "BURNER")
                     {
-                        AdaptedODSF[i].ODSFEff_b = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFEff_b = modelInput[fortIndex];
                         fortIndex++;
-                        AdaptedODSF[i].ODSFEff_c = (double)modelInput[fortIndex];
+                        AdaptedODSF[i].ODSFEff_c = modelInput[fortIndex];
                         fortIndex++;
                     }
                 }
@@ -531,7 +531,7 @@ namespace PYTHIA
             {
                 for (int j = 0; j <= boundsLength - 1; j++)
                 {
-                    parametersArray[i, j] = boundsArray[j, 0] + ((rand.NextDouble() * (double)(boundsArray[j, 1] - boundsArray[j, 0])));
+                    parametersArray[i, j] = boundsArray[j, 0] + ((rand.NextDouble() * (boundsArray[j, 1] - boundsArray[j, 0])));
                 }
             }
             return parametersArray;
@@ -645,8 +645,8 @@ namespace PYTHIA
                 }
                 double meanSqSum = sqSum / (double)nMeasure;
                 //sum of the sum of squared errors for the population members:
-                cvError[i] = Math.Sqrt((double)meanSqSum);
-                sseError[i] = 1 / (1 + Math.Sqrt((double)meanSqSum));
+                cvError[i] = Math.Sqrt(meanSqSum);
+                sseError[i] = 1 / (1 + Math.Sqrt(meanSqSum));
             }
             return sseError;
         }

@@ -587,7 +587,7 @@ namespace PYTHIA
                         if (ODSet[i].BrickName == ModelBricks[j].BrickName)
                         {
                             //search for break data
-                            for (int BrickType = (int)ModelBricks[j].CmpID, k = 0; k < ValuesEachBrickType[BrickType]; k++)
+                            for (int BrickType = ModelBricks[j].CmpID, k = 0; k < ValuesEachBrickType[BrickType]; k++)
                             {
 
                                 bool ItsOK1 = false;
@@ -1131,7 +1131,7 @@ namespace PYTHIA
 
                 for (int i = 0; i < NumMeasureData; i++)
                 {
-                    OutputStr = string.Format("      {0:0.0000}", (double)(MeasurementDPBias[i]));
+                    OutputStr = string.Format("      {0:0.0000}", MeasurementDPBias[i]);
                     outputfile.WriteLine(OutputStr);
                 }
                 outputfile.Close();
@@ -1211,9 +1211,9 @@ namespace PYTHIA
                 OutputStr = "";
                 for (int i = 0; i < TotalBiasSets - 1; i++)
                 {
-                    OutputStr = OutputStr + (string.Format("      {0:0.0000}", (double)(HandleValues[i]))) + ", ";
+                    OutputStr = OutputStr + (string.Format("      {0:0.0000}", HandleValues[i])) + ", ";
                 }
-                OutputStr = OutputStr + (string.Format("      {0:0.0000}", (double)(HandleValues[TotalBiasSets - 1])));
+                OutputStr = OutputStr + (string.Format("      {0:0.0000}", HandleValues[TotalBiasSets - 1]));
                 outputfile.WriteLine(OutputStr);
 
                 for (int i = 0; i < TotalBiasSets; i++)
@@ -1221,9 +1221,9 @@ namespace PYTHIA
                     OutputStr = "";
                     for (int j = 0; j < NumMeasureData - 1; j++)
                     {
-                        OutputStr = OutputStr + (string.Format("      {0:0.0000}", (double)(MeasurementODBiasCurve[i, j]))) + ", ";
+                        OutputStr = OutputStr + (string.Format("      {0:0.0000}", MeasurementODBiasCurve[i, j])) + ", ";
                     }
-                    OutputStr = OutputStr + (string.Format("      {0:0.0000}", (double)(MeasurementODBiasCurve[i, NumMeasureData - 1])));
+                    OutputStr = OutputStr + (string.Format("      {0:0.0000}", MeasurementODBiasCurve[i, NumMeasureData - 1]));
                     outputfile.WriteLine(OutputStr);
                 }
                 outputfile.Close();
@@ -1312,7 +1312,7 @@ namespace PYTHIA
 
                 for (int i = 0; i < NumMeasureData; i++)
                 {
-                    OutputStr = string.Format("      {0:0.0000}", (double)(DPMeasuredData[i]));
+                    OutputStr = string.Format("      {0:0.0000}", DPMeasuredData[i]);
                     outputfile.WriteLine(OutputStr);
                 }
                 outputfile.Close();
