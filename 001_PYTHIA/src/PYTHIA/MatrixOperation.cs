@@ -255,8 +255,7 @@ namespace PYTHIA
                             }
                         }
                     }
-                    double temp1 = Determinant(minorBox);
-                    result[i, j] = temp1;
+                    result[i, j] = Determinant(minorBox);
                 }
             }
             return result;

@@ -685,12 +685,11 @@ namespace PYTHIA
             int SWITCH = 2;
             int run_off = 2;
             int ConvFlag = 0;
-            int nOffDesgn = NumOffDesgn;
 
             EngineModel.GetBaselineModel(run_off, FortranFilePathNameStr);
 
             EngineModel.RunEngineModel(FortranFilePathNameStr, SWITCH, run_off,
-                nOffDesgn, EngData_diag, NumOffDesgn, TempODAdaptSet, NumMeasureData, ref Measurement, OffFlag,
+                NumOffDesgn, EngData_diag, NumOffDesgn, TempODAdaptSet, NumMeasureData, ref Measurement, OffFlag,
                 AdaptedODSF, ref FixedMapsInModel, ref FuelProperty, ref ConvFlag);
             double[] modelMeasurements = new double[NumMeasureData];
             if(ConvFlag == 0)

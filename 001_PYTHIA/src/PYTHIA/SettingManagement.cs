@@ -2196,8 +2196,7 @@ namespace PYTHIA
 
             for (int i = 1; i < 9; i++)
             {
-                int SelectID = i;
-                switch (SelectID)
+                switch (i)
                 {
                     case 1:
                         targetfile = leftfile;
