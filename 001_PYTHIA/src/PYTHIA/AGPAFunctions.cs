@@ -2166,7 +2166,7 @@ namespace PYTHIA
                     {
                         ODSet[i].Value = Convert.ToDouble(AllData[i + 2]);
                         if (ODSet[i].Meaning == "I.S.A. T Deviation")
-                            ODSet[i].Value = ODSet[i].Value - 288.15;
+                            ODSet[i].Value = ODSet[i].Value - Initialization.TSL;
                         if (ODSet[i].Meaning == "I.S.A. P Deviation")
                             ODSet[i].Value = ODSet[i].Value - 1.0;
                     }
@@ -2505,7 +2505,7 @@ namespace PYTHIA
                 if (ODSet[i].Meaning == "I.S.A. T Deviation")
                 {
                     Parameter[i] = "Amb T";
-                    MaxYDiff = DataRange * 288.15;
+                    MaxYDiff = DataRange * Initialization.TSL;
                     DeltaUnit[i] = 2.8815;
                     WinYMean[i] = ODSet[i].Value;
                 }
@@ -2756,7 +2756,7 @@ namespace PYTHIA
                 {
                     for (int i = 0; i < NumOfSamples; i++)
                     {
-                        ScreenCoordinates[i, j] = YAxisRef[j] - Convert.ToInt32(2000.0 * OriginalData[i, j] / (288.15 * DataRange));
+                        ScreenCoordinates[i, j] = YAxisRef[j] - Convert.ToInt32(2000.0 * OriginalData[i, j] / (Initialization.TSL * DataRange));
                     }
                 }
                 else if (xx == "I.S.A. P Deviation")

@@ -75,7 +75,7 @@ namespace PYTHIA
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - 1.0; }
 
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi== "I.S.A. T Deviation") 
-                        { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - 288.15; }
+                        { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - Initialization.TSL; }
 
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Altitude") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
@@ -126,7 +126,7 @@ namespace PYTHIA
                     string Meaningi;
                     Meaningi = ODSet[i].Meaning.Trim();                                        
                     if (Meaningi == "I.S.A. T Deviation") 
-                    { ProcessedData[i, j] = ODSet[i].Value + 288.15; }
+                    { ProcessedData[i, j] = ODSet[i].Value + Initialization.TSL; }
                     else if (Meaningi == "I.S.A. P Deviation") 
                     { ProcessedData[i, j] =  ODSet[i].Value + 1.0; }              
                     else 
@@ -247,7 +247,7 @@ namespace PYTHIA
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - 1.0; }
 
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "I.S.A. T Deviation") 
-                        { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - 288.15; }
+                        { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j] - Initialization.TSL; }
 
                         if (ODSet[i].BrickName == "INTAKE" && Meaningi == "Altitude") 
                         { EngData_diag[BDSVNum].BD = DegradedMeasured[i, j]; }
@@ -293,7 +293,7 @@ namespace PYTHIA
                     Meaningi = ODSet[i].Meaning.Trim();
 
                     if (Meaningi == "I.S.A. T Deviation") 
-                    { ProcessedData[i, j] = ODSet[i].Value + 288.15; }
+                    { ProcessedData[i, j] = ODSet[i].Value + Initialization.TSL; }
                     else if(Meaningi == "I.S.A. P Deviation") 
                     { ProcessedData[i, j] = ODSet[i].Value + 1.0;} 
                     else { ProcessedData[i, j] = ODSet[i].Value; }

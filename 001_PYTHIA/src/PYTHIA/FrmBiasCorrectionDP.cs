@@ -333,7 +333,7 @@ namespace PYTHIA
                     // ISA sea-level standard temperature in kelvin. A deviation of +10 is listed
                     // as "298.150". ODSet itself keeps the deviation, and only the displayed text
                     // changes.
-                    listBoxValue.Items.Add((ODSet[i].Value + 288.15).ToString("F3"));
+                    listBoxValue.Items.Add((ODSet[i].Value + Initialization.TSL).ToString("F3"));
                 }
                 else if (ODSet[i].Meaning == "I.S.A. P Deviation")
                 {

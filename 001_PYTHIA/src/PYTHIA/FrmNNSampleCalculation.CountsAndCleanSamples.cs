@@ -603,16 +603,16 @@ namespace PYTHIA
                         switch (j1 + 1)
                         {
                             case 1:
-                                EngData_diag[(j1 + 1)].BD = hScrollBar1.Value * SFCondition[j1] - 288.15;
+                                EngData_diag[(j1 + 1)].BD = hScrollBar1.Value * SFCondition[j1] - Initialization.TSL;
                                 break;
                             case 2:
-                                EngData_diag[(j1 + 1)].BD = hScrollBar2.Value * SFCondition[j1] - 288.15;
+                                EngData_diag[(j1 + 1)].BD = hScrollBar2.Value * SFCondition[j1] - Initialization.TSL;
                                 break;
                             case 3:
-                                EngData_diag[(j1 + 1)].BD = hScrollBar3.Value * SFCondition[j1] - 288.15;
+                                EngData_diag[(j1 + 1)].BD = hScrollBar3.Value * SFCondition[j1] - Initialization.TSL;
                                 break;
                             case 4:
-                                EngData_diag[(j1 + 1)].BD = hScrollBar4.Value * SFCondition[j1] - 288.15;
+                                EngData_diag[(j1 + 1)].BD = hScrollBar4.Value * SFCondition[j1] - Initialization.TSL;
                                 break;
                         }
 

@@ -143,7 +143,7 @@ namespace PYTHIA
                     // The ISA deviation is turned into an absolute temperature in hundredths of a
                     // kelvin. For example, a deviation of 10 gives (10 + 288.15) * 100 = 29815, a
                     // range of 26815..32815 and a displayed value of 298.15.
-                    i1 = System.Convert.ToInt32((ODSet[i].Value + 288.15e0) * 100.0e0); i2 = i1 + 3000;
+                    i1 = System.Convert.ToInt32((ODSet[i].Value + Initialization.TSL) * 100.0e0); i2 = i1 + 3000;
                     i3 = i1 - 3000;
                     SFCondition[i] = 0.01e0;
                     LabelText = "Amb DT (K):";
@@ -376,8 +376,8 @@ namespace PYTHIA
                     // Temperature is shown as an absolute value, so its 1 % step uses the absolute
                     // temperature. For example, a deviation of -5 gives a mean of 283.15 and a
                     // step of 2.8315.
-                    DeltaUnit[i] = (ODSet[i].Value + 288.15e0) * 0.01e0;
-                    WinYMean[i] = ODSet[i].Value + 288.15e0;
+                    DeltaUnit[i] = (ODSet[i].Value + Initialization.TSL) * 0.01e0;
+                    WinYMean[i] = ODSet[i].Value + Initialization.TSL;
 
                 }
                 else if (ODSet[i].Meaning == "I.S.A. P Deviation")

@@ -1664,7 +1664,7 @@ namespace PYTHIA
             {
                 if (ODSet[i].Meaning == "I.S.A. T Deviation")
                 {
-                    stringlineInternet = stringlineInternet + System.Convert.ToString(Measured[i, Current] + 288.15) + ", ";
+                    stringlineInternet = stringlineInternet + System.Convert.ToString(Measured[i, Current] + Initialization.TSL) + ", ";
                 }
                 else if (ODSet[i].Meaning == "I.S.A. P Deviation")
                 {
@@ -1715,7 +1715,7 @@ namespace PYTHIA
                                 TempMeasure[i, j] = System.Convert.ToDouble(TempInputDATA[i + 2]);
                                 if (ODSet[i].Meaning == "I.S.A. T Deviation")
                                 {
-                                    TempMeasure[i, j] = TempMeasure[i, j] + 288.15;
+                                    TempMeasure[i, j] = TempMeasure[i, j] + Initialization.TSL;
                                 }
                                 if (ODSet[i].Meaning == "I.S.A. P Deviation")
                                 {
