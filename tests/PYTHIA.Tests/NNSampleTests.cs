@@ -153,8 +153,8 @@ namespace PYTHIA.Tests
                 Assert.Equal(Enumerable.Repeat("0", 20), Rows(main, 2, 1).Select(r => string.Join(" ", r)));
 
                 // Samples are % deviations within the noise level times the multiplier: the TET
-                // condition 0.1 %, P3 5 %, T3 3.3 K of its 541 K (0.61 %).
-                Assert.All(x, r => Assert.True(Math.Abs(r[0]) <= 0.1 && Math.Abs(r[2]) <= 5 && Math.Abs(r[3]) <= 0.61, string.Join(" ", r)));
+                // condition 0.1 %, P3 5 %, T3 3.3 K of its 541 K (0.61 %, 0.611 with T3 just under 541 K).
+                Assert.All(x, r => Assert.True(Math.Abs(r[0]) <= 0.1 && Math.Abs(r[2]) <= 5 && Math.Abs(r[3]) <= 0.611, string.Join(" ", r)));
                 Assert.True(x.Max(r => Math.Abs(r[2])) > 1 && x.Max(r => Math.Abs(r[3])) > 0.1);
 
                 // Without uncertainty a new start gives the engine values themselves: no deviation.
