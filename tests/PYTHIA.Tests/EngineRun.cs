@@ -18,13 +18,13 @@ namespace PYTHIA.Tests
         public static string RepoFile(string relative)
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "001_PYTHIA"))) dir = Path.GetDirectoryName(dir);
+            while (!File.Exists(Path.Combine(dir, "PYTHIA", "PYTHIA.csproj"))) dir = Path.GetDirectoryName(dir);
             return Path.Combine(dir, relative);
         }
 
         public static string SampleTurbojet()
         {
-            return File.ReadAllText(RepoFile("001_PYTHIA/models/Turbojet/Turbojet.dat"));
+            return File.ReadAllText(RepoFile("PYTHIA/models/Turbojet/Turbojet.dat"));
         }
 
         public static string NewFolder()

@@ -15,8 +15,8 @@ namespace PYTHIA.Tests
             string P = Path.Combine(Path.GetTempPath(), "pythia-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(P);
             string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "001_PYTHIA"))) dir = Path.GetDirectoryName(dir);
-            string model = File.ReadAllText(Path.Combine(dir, "001_PYTHIA/models/Turbojet/Turbojet.dat"));
+            while (!File.Exists(Path.Combine(dir, "PYTHIA", "PYTHIA.csproj"))) dir = Path.GetDirectoryName(dir);
+            string model = File.ReadAllText(Path.Combine(dir, "PYTHIA/models/Turbojet/Turbojet.dat"));
             // An off-design run leaves the results, the design-point scale factors and the working line.
             EngineRun.Run(EngineRun.OffDesign(model, 1400, 1300), P, 0, "Turbojet");
             File.WriteAllText(P + "Turbojet.dat", model);
