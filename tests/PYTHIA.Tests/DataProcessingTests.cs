@@ -119,6 +119,12 @@ namespace PYTHIA.Tests
             Assert.Equal(new[] { 10.0, 30, 40, 10, 40, 0 }, new[] { deter[1, 0], deter[1, 1], deter[1, 2], deter[7, 0], deter[7, 1], deter[7, 2] });
             Assert.Equal(new[] { 1.0, 3, 4 }, Call("SensorFunctions", "GetSCFMeasurementDPBias", 2, 2, new[] { 1.0, 2, 3, 4 }, 4));
             Assert.Equal(new[] { 1.0, 4 }, Call("SensorFunctions", "GetSCFMeasurementDPBias", 8, 2, new[] { 1.0, 2, 3, 4 }, 4));
+
+            // The chosen names and units kept in order (after one operating row), with their count.
+            string[] names = { "dT", "W2", "P3", "T3", "P5", "T5" }, units = { "K", "kg/s", "atm", "K", "atm", "K" };
+            object[] kept = { chosen, 5, 1, names, units, new string[5], new string[5], 0 };
+            Call("DataArrayTransfer", "GetSelectedMeasuredParaNameUnit", kept);
+            Assert.Equal(new object[] { "W2", "P3", "P5", "T5", null, 4 }, ((string[])kept[5]).Cast<object>().Concat(kept.Skip(7)));
         }
 
         [Fact]

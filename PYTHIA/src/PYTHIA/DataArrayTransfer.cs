@@ -771,8 +771,7 @@ namespace PYTHIA
 
        /// <summary>
        /// Compacts names and units of the selected measurements into the "1" arrays, reading source
-       /// index i + NumOffDesgn. NumOfMeasurement1 receives k, the last written index rather than
-       /// the count: two selections give 1, and none gives -1.
+       /// index i + NumOffDesgn. NumOfMeasurement1 receives the count of selected measurements.
        /// </summary>
        public static void GetSelectedMeasuredParaNameUnit(bool[] Selected, int NumOfMeasurement, int NumOffDesgn, string[] MeasuredParaName,
                                                                                string[] MeasuredParaUnit, ref string[] MeasuredParaName1, ref string[] MeasuredParaUnit1, ref int NumOfMeasurement1)
@@ -788,7 +787,7 @@ namespace PYTHIA
                       MeasuredParaUnit1[k] = MeasuredParaUnit[i + NumOffDesgn];
                   }
              }
-                 NumOfMeasurement1 = k;
+                 NumOfMeasurement1 = k + 1;
        }
 
 
