@@ -125,6 +125,10 @@ namespace PYTHIA.Tests
             object[] kept = { chosen, 5, 1, names, units, new string[5], new string[5], 0 };
             Call("DataArrayTransfer", "GetSelectedMeasuredParaNameUnit", kept);
             Assert.Equal(new object[] { "W2", "P3", "P5", "T5", null, 4 }, ((string[])kept[5]).Cast<object>().Concat(kept.Skip(7)));
+            // In place: the chosen first and the rest blanked, returning the count kept.
+            object[] inPlace = { 5, chosen, names.Skip(1).ToArray(), units.Skip(1).ToArray(), new[] { "a", "b", "c", "d", "e" } };
+            Assert.Equal(4, Call("DataArrayTransfer", "ExcludeDeselectedMeasurementParameters", inPlace));
+            Assert.Equal(new[] { "W2", "P3", "P5", "T5", "", "kg/s", "atm", "atm", "K", "", "a", "b", "d", "e", "" }, inPlace.Skip(2).SelectMany(a => (string[])a));
         }
 
         [Fact]

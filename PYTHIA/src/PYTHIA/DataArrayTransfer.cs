@@ -1087,10 +1087,8 @@ namespace PYTHIA
 
 
        /// <summary>
-       /// Compacts the three string arrays by Selected and blanks the tail. The blanking starts at
-       /// k, the last kept index, so the final kept entry is also cleared. The returned value is k
-       /// + 1 after that loop: with NumOfMeasurement = 5 and 3 selected it returns 6, not the kept
-       /// count.
+       /// Compacts the three string arrays by Selected and blanks the tail after the last kept
+       /// entry. The returned value is the kept count.
        /// </summary>
        public static int ExcludeDeselectedMeasurementParameters(int NumOfMeasurement, bool[] Selected, ref string[] MeasuredParaName, ref string[] MeasuredParaUnit, ref string[] CustomerMeasureSet)
         {
@@ -1109,9 +1107,8 @@ namespace PYTHIA
                         CustomerMeasureSet[k] = CustomerMeasureSet[i];
                     }
                 }
-                for (int i = k; i < NumOfMeasurement; i++)
+                for (int i = k + 1; i < NumOfMeasurement; i++)
                 {
-                    k = k + 1;
                     MeasuredParaName[i] = "";
                     MeasuredParaUnit[i] = "";
                     CustomerMeasureSet[i] = "";
