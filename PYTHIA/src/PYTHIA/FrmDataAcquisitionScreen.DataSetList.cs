@@ -247,9 +247,12 @@ namespace PYTHIA
             // Pop Dialog Box
             if (input.ShowDialog() == DialogResult.OK)
             {
-                // If the dialog is cancelled, DataSetName keeps its previous value, and that value
-                // is used for the new set below.
                 DataSetName = input.input;
+            }
+            else
+            {
+                // A cancelled dialog adds no data set.
+                return;
             }   // end if
 
             mnuSave.Enabled = true;   // allow save of data input changes
