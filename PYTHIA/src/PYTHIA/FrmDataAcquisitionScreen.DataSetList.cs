@@ -450,10 +450,10 @@ namespace PYTHIA
 
             // Pop Dialog Box
 
+            // A cancelled dialog leaves the selected set with its own name.
+            DataSetName = InputData2[0, listBoxDataPoints.SelectedIndex].DataSetName;
             if (input.ShowDialog() == DialogResult.OK)
             {
-                // A cancelled dialog leaves DataSetName at its earlier value, and the selected set
-                // is renamed to that value.
                 DataSetName = input.input;
             }
 
