@@ -199,6 +199,13 @@ namespace PYTHIA.Tests
             NextCaseDegradesOnlyTheBurner(form);
             CaseDoneAndRun(form);
             Assert.Equal(new[] { 1.0, 0.98, 0.98, 1.0 }, Column("DGresults1", "EffC1"));
+            // Given BD row 4 and saved again, case 2 shows it on Next back from case 1, without
+            // case 1's row 5.
+            Type(form, "textBoxBN4", "6", "textBoxBD4", "0", "textBoxBDEnd4", "0", "textBoxBDStep4", "0");
+            FormDriver.Call(form, "buttonCaseDone_Click");
+            FormDriver.Call(form, "buttonPrevious_Click");
+            FormDriver.Call(form, "buttonNext_Click");
+            Assert.Equal("6 0 ", Text(form, "textBoxBN4", "textBoxBDEnd4", "textBoxBN5"));
         }
 
         [Fact]
