@@ -272,6 +272,8 @@ namespace PYTHIA
 
             // The new column takes its values from whatever the screen currently shows. Rows above
             // 16 have no controls and stay as they were in that column.
+            try
+            {
             for (int i = 1; i <= NumOffDesgn + NumMeasureData; i++)
             {
                 switch (i)
@@ -425,6 +427,14 @@ namespace PYTHIA
                         InputData1[i - 1].Unit2 = textBoxUnit216.Text;
                         break;
                 }
+            }
+            }
+            catch (FormatException)
+            {
+                // A box that holds no number adds no data set: the count and the list go back.
+                MaxDataSet = MaxDataSet - 1;
+                listBoxDataPoints.Items.RemoveAt(MaxDataSet);
+                MessageBox.Show("Enter a number in each raw value and factor box!");
             }
 
         }
