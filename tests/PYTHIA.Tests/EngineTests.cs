@@ -49,6 +49,12 @@ namespace PYTHIA.Tests
             EngineRun r = EngineRun.Run(EngineRun.SampleTurbojet().Replace("1 2 20.0\r\n", ""));
             Assert.Equal(999, r.ConvFlag);
             Assert.Contains("INTAKE/No mass flow", r.Report());
+
+            // Total conditions given (350 K, 2 atm) at Mach 1.5: the intake's static conditions
+            // do not settle within its passes.
+            EngineRun mach = EngineRun.Run(EngineRun.SampleTurbojet().Replace("\r\n1 0.0\r\n2 0.0\r\n3 0.0\r\n4 1.0\r\n5 0.0\r\n", "\r\n1 -2000.0\r\n2 350.0\r\n3 1.5\r\n4 1.0\r\n5 2.0\r\n"));
+            Assert.Equal(999, mach.ConvFlag);
+            Assert.Contains("INTAKE/No convergence!", mach.Report());
         }
 
         [Fact]

@@ -268,7 +268,6 @@ namespace PYTHIA
       double RowError,TempValue;
       for(int i=1;i<100;i++)
       {
-        ICounter++;
 	      // AIRTAB inverts enthalpy, which gives T for the current P.
 	      CodeFile = AIRTAB(2,FAR,ref T,Htotal,0,1,P,FuelProperty);
         if (CodeFile!="")
@@ -288,11 +287,12 @@ namespace PYTHIA
         {
           break;//exit loop
         }
+        ICounter++;
 	      // A relative pressure step of 0.001 per unit of entropy error. The loop stops when the
 	      // error is below 0.001, or after 99 passes.
 	      P=P*(1+0.001*RowError);
       }
-      if(ICounter>100)
+      if(ICounter>=99)
       {
         CodeFile = "AIRTAB";
 	      return CodeFile;

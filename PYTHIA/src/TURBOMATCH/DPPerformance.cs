@@ -281,9 +281,9 @@ namespace TURBOMATCH
                     VectorIntakeInlet.SV[4] = VectorIntakeInlet.SV[4] * (1 + 0.001 * A);
                 }
                 
-                // qq counts iterations, including the one that breaks out. This message has no
-                // "INTAKE" prefix, unlike the two other branches.
-                if (qq >= 100) { NCodeError = "AIRTAB/No convergence!"; return NCodeError; }
+                // ICOUNT reaches 100 only when no pass converged. This message has no "INTAKE"
+                // prefix, unlike the two other branches.
+                if (ICOUNT >= 100) { NCodeError = "AIRTAB/No convergence!"; return NCodeError; }
             }
             else
             {
@@ -326,7 +326,7 @@ namespace TURBOMATCH
                         if (Math.Abs(A) < 0.0001) break;
                         VectorIntakeInlet.SV[4] = VectorIntakeInlet.SV[4] * (1 + 0.001 * A);
                     }
-                    if (qq >= 100) { NCodeError = "INTAKE/No convergence!"; return NCodeError; }
+                    if (ICOUNT >= 100) { NCodeError = "INTAKE/No convergence!"; return NCodeError; }
 
                 }
                 else if (TDEV >= 0 && PDEV >= 0)
@@ -369,7 +369,7 @@ namespace TURBOMATCH
                         // input.
                         VectorIntakeInlet.SV[3] = VectorIntakeInlet.SV[3] * (1 + 0.001 * A);
                     }
-                    if (qq >= 100) { NCodeError = "INTAKE/No convergence!"; return NCodeError; }
+                    if (ICOUNT >= 100) { NCodeError = "INTAKE/No convergence!"; return NCodeError; }
                 }
                 else
                 {
