@@ -280,6 +280,13 @@ namespace PYTHIA.Tests
             Assert.Equal("", PerformanceSimulation.GetEngineInletPT(1, 288.15, 0.8, fuel, ref t, ref p));
             Assert.Equal(325.03, t, 1);
             Assert.Equal(1.524, p, 2);
+
+            // A model's duct and pre-mass maps reach the library's type as they are.
+            var model = new classFixedMapsInModel(0, 0, 0, 0, 0, 0, 1, 1);
+            model.DUCTER_MAPS[0].BXM = 0.5; model.PREMAS_MAPS[0].CX[1, 2] = 0.7;
+            classFixedMapsInModel_TM lib = DLLinterface.PassFixedMapsInModelPythiaToTMDLL(model);
+            Assert.Equal(new[] { 1, 1 }, new[] { lib.nDUCTER_MAPS, lib.nPREMAS_MAPS });
+            Assert.Equal(new[] { 0.5, 0.7 }, new[] { lib.DUCTER_MAPS[0].BXM, lib.PREMAS_MAPS[0].CX[1, 2] });
         }
     }
 }

@@ -1177,15 +1177,13 @@ namespace PYTHIA
         }
 
         /// <summary>
-        /// This copies compressor, turbine, burner, both nozzle kinds and HETHOT maps to the TM
-        /// type.
+        /// This copies compressor, turbine, burner, both nozzle kinds, HETHOT, DUCTER and PREMAS
+        /// maps to the TM type.
         /// </summary>
         public static TURBOMATCH.classFixedMapsInModel_TM PassFixedMapsInModelPythiaToTMDLL(classFixedMapsInModel FixedMapsInModel)
         {
-            // The map arrays for the six kinds copied below are replaced with arrays sized from
-            // the source counts. The nDUCTER_MAPS and nPREMAS_MAPS counts, and the DUCTER and
-            // PREMAS arrays, are not assigned in this method, so they keep whatever the
-            // constructor sets.
+            // The map arrays for the eight kinds copied below are replaced with arrays sized from
+            // the source counts.
             TURBOMATCH.classFixedMapsInModel_TM FixedMapsInModel_TM = new TURBOMATCH.classFixedMapsInModel_TM(6, 6, 3, 6, 6, 6, 10, 10);
 
             FixedMapsInModel_TM.nCOMPRE_MAPS = FixedMapsInModel.nCOMPRE_MAPS;
@@ -1194,15 +1192,19 @@ namespace PYTHIA
             FixedMapsInModel_TM.nHETHOT_MAPS = FixedMapsInModel.nHETHOT_MAPS;
             FixedMapsInModel_TM.nNOZCON_MAPS = FixedMapsInModel.nNOZCON_MAPS;
             FixedMapsInModel_TM.nNOZDIV_MAPS = FixedMapsInModel.nNOZDIV_MAPS;
+            FixedMapsInModel_TM.nDUCTER_MAPS = FixedMapsInModel.nDUCTER_MAPS;
+            FixedMapsInModel_TM.nPREMAS_MAPS = FixedMapsInModel.nPREMAS_MAPS;
 
             // The shapes are the same as in the TURBOMATCH variant: 4 maps per compressor and 2
-            // per burner, turbine and nozzle, with HETHOT one-dimensional.
+            // per burner, turbine and nozzle, with HETHOT, DUCTER and PREMAS one-dimensional.
             FixedMapsInModel_TM.COMPRE_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nCOMPRE_MAPS, 4];
             FixedMapsInModel_TM.BURNER_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nBURNER_MAPS, 2];
             FixedMapsInModel_TM.TURBIN_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nTURBIN_MAPS, 2];
             FixedMapsInModel_TM.HETHOT_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nHETHOT_MAPS];
             FixedMapsInModel_TM.NOZCON_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nNOZCON_MAPS, 2];
             FixedMapsInModel_TM.NOZDIV_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nNOZDIV_MAPS, 2];
+            FixedMapsInModel_TM.DUCTER_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nDUCTER_MAPS];
+            FixedMapsInModel_TM.PREMAS_MAPS = new TURBOMATCH.classFixedGeometryMap[FixedMapsInModel.nPREMAS_MAPS];
 
 
             // The slots are created before the fields are copied, so no entry is null when
@@ -1413,8 +1415,7 @@ namespace PYTHIA
 
 
 
-            // HETHOT maps are one-dimensional. In this method they are the last kind copied before
-            // the result is returned.
+            // HETHOT maps are one-dimensional.
             for (int i = 0; i < FixedMapsInModel.nHETHOT_MAPS; i++)
             {
                 FixedMapsInModel_TM.HETHOT_MAPS[i] = new TURBOMATCH.classFixedGeometryMap(20, 20);
@@ -1442,6 +1443,73 @@ namespace PYTHIA
                         FixedMapsInModel_TM.HETHOT_MAPS[i].BX[j, k] = FixedMapsInModel.HETHOT_MAPS[i].BX[j, k];
                         FixedMapsInModel_TM.HETHOT_MAPS[i].CX[j, k] = FixedMapsInModel.HETHOT_MAPS[i].CX[j, k];
                         FixedMapsInModel_TM.HETHOT_MAPS[i].DX[j, k] = FixedMapsInModel.HETHOT_MAPS[i].DX[j, k];
+                    }
+                }
+            }
+
+            // DUCTER maps are one per entry and use the same single-index pattern as HETHOT.
+            for (int i = 0; i < FixedMapsInModel.nDUCTER_MAPS; i++)
+            {
+                FixedMapsInModel_TM.DUCTER_MAPS[i] = new TURBOMATCH.classFixedGeometryMap(20, 20);
+            }
+
+            for (int i = 0; i < FixedMapsInModel.nDUCTER_MAPS; i++)
+            {
+                FixedMapsInModel_TM.DUCTER_MAPS[i].nCN = FixedMapsInModel.DUCTER_MAPS[i].nCN;
+                FixedMapsInModel_TM.DUCTER_MAPS[i].nPOINTS = FixedMapsInModel.DUCTER_MAPS[i].nPOINTS;
+                FixedMapsInModel_TM.DUCTER_MAPS[i].BXM = FixedMapsInModel.DUCTER_MAPS[i].BXM;
+                FixedMapsInModel_TM.DUCTER_MAPS[i].DBX = FixedMapsInModel.DUCTER_MAPS[i].DBX;
+
+                int CN = FixedMapsInModel.DUCTER_MAPS[i].nCN;
+                int POINTS = FixedMapsInModel.DUCTER_MAPS[i].nPOINTS;
+
+                FixedMapsInModel_TM.DUCTER_MAPS[i].AX = new double[CN];
+                FixedMapsInModel_TM.DUCTER_MAPS[i].BX = new double[CN, POINTS];
+                FixedMapsInModel_TM.DUCTER_MAPS[i].CX = new double[CN, POINTS];
+                FixedMapsInModel_TM.DUCTER_MAPS[i].DX = new double[CN, POINTS];
+                for (int j = 0; j < CN; j++)
+                {
+                    FixedMapsInModel_TM.DUCTER_MAPS[i].AX[j] = FixedMapsInModel.DUCTER_MAPS[i].AX[j];
+                    for (int k = 0; k < POINTS; k++)
+                    {
+                        FixedMapsInModel_TM.DUCTER_MAPS[i].BX[j, k] = FixedMapsInModel.DUCTER_MAPS[i].BX[j, k];
+                        FixedMapsInModel_TM.DUCTER_MAPS[i].CX[j, k] = FixedMapsInModel.DUCTER_MAPS[i].CX[j, k];
+                        FixedMapsInModel_TM.DUCTER_MAPS[i].DX[j, k] = FixedMapsInModel.DUCTER_MAPS[i].DX[j, k];
+                    }
+                }
+            }
+
+
+
+
+            // PREMAS maps are one per entry and use the same single-index pattern as HETHOT.
+            for (int i = 0; i < FixedMapsInModel.nPREMAS_MAPS; i++)
+            {
+                FixedMapsInModel_TM.PREMAS_MAPS[i] = new TURBOMATCH.classFixedGeometryMap(20, 20);
+            }
+
+            for (int i = 0; i < FixedMapsInModel.nPREMAS_MAPS; i++)
+            {
+                FixedMapsInModel_TM.PREMAS_MAPS[i].nCN = FixedMapsInModel.PREMAS_MAPS[i].nCN;
+                FixedMapsInModel_TM.PREMAS_MAPS[i].nPOINTS = FixedMapsInModel.PREMAS_MAPS[i].nPOINTS;
+                FixedMapsInModel_TM.PREMAS_MAPS[i].BXM = FixedMapsInModel.PREMAS_MAPS[i].BXM;
+                FixedMapsInModel_TM.PREMAS_MAPS[i].DBX = FixedMapsInModel.PREMAS_MAPS[i].DBX;
+
+                int CN = FixedMapsInModel.PREMAS_MAPS[i].nCN;
+                int POINTS = FixedMapsInModel.PREMAS_MAPS[i].nPOINTS;
+
+                FixedMapsInModel_TM.PREMAS_MAPS[i].AX = new double[CN];
+                FixedMapsInModel_TM.PREMAS_MAPS[i].BX = new double[CN, POINTS];
+                FixedMapsInModel_TM.PREMAS_MAPS[i].CX = new double[CN, POINTS];
+                FixedMapsInModel_TM.PREMAS_MAPS[i].DX = new double[CN, POINTS];
+                for (int j = 0; j < CN; j++)
+                {
+                    FixedMapsInModel_TM.PREMAS_MAPS[i].AX[j] = FixedMapsInModel.PREMAS_MAPS[i].AX[j];
+                    for (int k = 0; k < POINTS; k++)
+                    {
+                        FixedMapsInModel_TM.PREMAS_MAPS[i].BX[j, k] = FixedMapsInModel.PREMAS_MAPS[i].BX[j, k];
+                        FixedMapsInModel_TM.PREMAS_MAPS[i].CX[j, k] = FixedMapsInModel.PREMAS_MAPS[i].CX[j, k];
+                        FixedMapsInModel_TM.PREMAS_MAPS[i].DX[j, k] = FixedMapsInModel.PREMAS_MAPS[i].DX[j, k];
                     }
                 }
             }
