@@ -182,6 +182,15 @@ namespace PYTHIA.Tests
             SearchTurbineDegradation.SearchTurbinDegradation(P, 5, 0, 0, inlet[1], 0.6, 0.4, 0.88, 1, work[0], inlet[0], pcn[1], work[1], 0, ref flow, ref eff, 1, 0, NoSF(), 0, 0, 1, 0, maps, fuel);
             Assert.Equal(1, inlet[1].w / flow, 2);
             Assert.InRange(eff - eta[5], -0.001, 0.001);
+
+            // Searched by its flow (mode -1), the turbine map keeps a flow 0.5 under a speed
+            // line's top and gives the same CX there as the design point's search.
+            classFixedMap tmap = maps.TURBIN_MAPS[0, 0];
+            double top = tmap.BX[4, tmap.nPOINTS - 1], b = top - 0.5, b1 = b, c = 0, c1 = 0, d = 0, pp = 0;
+            int icon = 0, icon1 = 0;
+            SearchTurbineDegradation.SearchFixedGeometryMap_TR(-1, tmap.AX[4], ref b, ref c, ref d, ref pp, tmap, ref icon);
+            SearchTurbineDegradation.SearchFixedGeometryMap1(-1, tmap.AX[4], ref b1, ref c1, ref d, tmap, ref icon1);
+            Assert.Equal(new[] { top - 0.5, c1 }, new[] { b, c });
         }
     }
 }

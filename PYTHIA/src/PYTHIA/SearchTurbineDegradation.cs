@@ -668,7 +668,7 @@ namespace PYTHIA
                 {
                     B = DELWN1;
                 }
-                else if (B > DELWN2 - 1.0)
+                else if (B > DELWN2)
                 {
                     B = DELWN2;
                 }
