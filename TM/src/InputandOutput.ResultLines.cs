@@ -413,10 +413,10 @@ namespace TM
                         break;
 
                     case 2:
-                        // Both compressor columns hold PCN, and the two-space prefix makes each
-                        // field one character wider than the matching field in the other outputs.
+                        // The two-space prefix makes each compressor field one character wider
+                        // than the matching field in the other outputs.
                         line = line + String.Format("  {0,8:F4}", EngineModel.COMPRE[ModelBricks[i].BrickOrder - 1].PCN)
-                                    + String.Format("  {0,8:F4}", EngineModel.COMPRE[ModelBricks[i].BrickOrder - 1].PCN);
+                                    + String.Format("  {0,8:F4}", EngineModel.COMPRE[ModelBricks[i].BrickOrder - 1].CN);
                         break;
 
                     case 3:
