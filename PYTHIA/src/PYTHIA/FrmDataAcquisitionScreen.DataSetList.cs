@@ -256,7 +256,7 @@ namespace PYTHIA
             }   // end if
 
             mnuSave.Enabled = true;   // allow save of data input changes
-            DataSetShowRepeat = true;
+            DataSetShowRepeat = false;
 
             // Raising the count first makes MaxDataSet - 1 the index of the new column that the
             // loop below writes into.
@@ -443,9 +443,9 @@ namespace PYTHIA
         // ======================================================
         private void buttonEdit_Click(Object sender, EventArgs e)
         {
-            // The flag is set before the selection is checked, so it is set even when the method
-            // returns early.
-            DataSetShowRepeat = true;
+            // Neither a rename nor the rebuilt list raises a selection change, so the user's next
+            // pick is not skipped.
+            DataSetShowRepeat = false;
 
             // SelectedIndex is -1 when nothing is selected, so this guard keeps the name write
             // below inside the array.
