@@ -107,6 +107,14 @@ namespace PYTHIA.Tests
             Assert.Equal(new[] { 1400.0, 1450, 1500 }, Column("results1", "TET1(K)"));
             double[] thrust = Column("results1", "NThrust(N)");
             Assert.True(thrust[0] < thrust[1] && thrust[1] < thrust[2]);
+
+            // A second case in rows 2, with its ends within half a step of its starts, reaches them.
+            FormDriver.Call(form, "buttonNext_Click");
+            Type(form, "textBoxBN2", "10", "textBoxBD2", "8", "textBoxBDEnd2", "9", "textBoxBDStep2", "3",
+                "textBoxSN2", "4", "textBoxSV2", "6", "textBoxSD2", "1400", "textBoxSDEnd2", "1420", "textBoxSDStep2", "50");
+            CaseDoneAndRun(form);
+            Assert.Equal(new[] { 8.0, 10, 12, 9 }, Column("results1", "PR1"));
+            Assert.Equal(new[] { 1400.0, 1450, 1500, 1420 }, Column("results1", "TET1(K)"));
         }
 
         [Fact]

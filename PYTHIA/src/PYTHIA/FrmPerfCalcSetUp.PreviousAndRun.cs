@@ -367,13 +367,15 @@ namespace PYTHIA
                             // BD for each step.
                             Bincrement[i] = ODCase[x, i].BD + BtimeCount[i] * ODCase[x, i].BDStep;
 
-                            // A zero count leaves the sign entry from an earlier slot or case
-                            // unchanged. The sign arrays are not reset inside the case loop.
-                            if (BtimeCount[i] > 0)
+                            // The sign follows the count, or the span where the count rounds to 0,
+                            // so an end within half a step is still stepped to. An end equal to the
+                            // start leaves the sign entry from an earlier case unchanged. The sign
+                            // arrays are not reset inside the case loop.
+                            if (BtimeCount[i] > 0 || BtimeCount[i] == 0 && ODCase[x, i].BDEndValue > ODCase[x, i].BD)
                             {
                                 BSign[i] = 1;
                             }
-                            if (BtimeCount[i] < 0)
+                            if (BtimeCount[i] < 0 || BtimeCount[i] == 0 && ODCase[x, i].BDEndValue < ODCase[x, i].BD)
                             {
                                 BSign[i] = -1;
                                 BtimeCount[i] = -BtimeCount[i];
@@ -408,11 +410,11 @@ namespace PYTHIA
                             }
                             Sincrement[j] = ODCase[x, j].SD + StimeCount[j] * ODCase[x, j].SDStep;
 
-                            if (StimeCount[j] > 0)
+                            if (StimeCount[j] > 0 || StimeCount[j] == 0 && ODCase[x, j].SDEndValue > ODCase[x, j].SD)
                             {
                                 SSign[j] = 1;
                             }
-                            if (StimeCount[j] < 0)
+                            if (StimeCount[j] < 0 || StimeCount[j] == 0 && ODCase[x, j].SDEndValue < ODCase[x, j].SD)
                             {
                                 SSign[j] = -1;
                                 StimeCount[j] = -StimeCount[j];
