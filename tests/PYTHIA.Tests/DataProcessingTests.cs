@@ -129,6 +129,10 @@ namespace PYTHIA.Tests
             object[] inPlace = { 5, chosen, names.Skip(1).ToArray(), units.Skip(1).ToArray(), new[] { "a", "b", "c", "d", "e" } };
             Assert.Equal(4, Call("DataArrayTransfer", "ExcludeDeselectedMeasurementParameters", inPlace));
             Assert.Equal(new[] { "W2", "P3", "P5", "T5", "", "kg/s", "atm", "atm", "K", "", "a", "b", "d", "e", "" }, inPlace.Skip(2).SelectMany(a => (string[])a));
+            // The model's records without Fuel Flow: net thrust and PCN move up and carry only their own flags.
+            classMeasurement[] m = Measures(P, 0);
+            Assert.Equal(7, Call("DataArrayTransfer", "ExcludeDeselectedMeasurement", 8, Enumerable.Range(0, 8).Select(i => i != 5).ToArray(), m));
+            Assert.Equal(new[] { 0, 1, 0, 1 }, new[] { m[5].FuelFlag, m[5].NThrustFlag, m[6].NThrustFlag, m[6].SpeedFlag[0] });
         }
 
         [Fact]

@@ -1010,8 +1010,8 @@ namespace PYTHIA
        /// <summary>
        /// Compacts the selected records in place toward the front, then resets the tail with fresh
        /// records. Returns the number kept. Because k &lt;= i, a source record is never overwritten
-       /// before it is read. Only flagged fields are copied into slot k, so stale values from the
-       /// record previously in k remain. RelHum and InjW are not carried over.
+       /// before it is read. Slot k receives a copy of the whole selected record, so nothing of the
+       /// record previously in k remains.
        /// </summary>
        public static int ExcludeDeselectedMeasurement(int NumOfMeasurement, bool[] Selected, classMeasurement[] Measurement)
         {
@@ -1024,6 +1024,7 @@ namespace PYTHIA
               if (Selected[i])
               {
                 k = k + 1;
+                Measurement[k] = PassMeasurementToNewMeasurement(Measurement[i]);
                 if ((Measurement[i].SN) > 0)
                 {
                       Measurement[k].SN = Measurement[i].SN;
