@@ -153,6 +153,15 @@ namespace PYTHIA.Tests
             Assert.Equal(new[] { "0.000", "-3.000", "-2.000" }, File.ReadAllLines(P + "AGPAResult6.txt").Single().Split(new[] { ", " }, StringSplitOptions.None).Take(3));
             Assert.Equal(adapted[1].Value.ToString("F3"), File.ReadAllLines(P + "AGPAResult4.txt").Single().Split(',')[1].Trim());
             Assert.StartsWith("1300.000, " + target[0] + ", ", File.ReadAllText(P + "AGPAResult2.txt"));
+
+            // With thirty ducts ahead of the compressor (37 bricks) the components are the same.
+            CompData[] bricks = EngineModel.GetModelBricks(P);
+            CompData[] ducts = bricks.Take(1).Concat(Enumerable.Range(0, 30).Select(k => new CompData { BrickName = "DUCTER" })).Concat(bricks.Skip(1).Take(bricks[0].TotalBricks - 1)).ToArray();
+            ducts[0].TotalBricks = ducts.Length;
+            EngineModel.PutModelBrick(P, EngineModel.GetModelName(P), ducts);
+            fc = AGPAFunctions.GetFaultyComponent(P, ref total, ref snIn, ref snOut, 0);
+            Assert.Equal(new[] { "INTAKE", "COMPRE", "BURNER", "TURBIN", "NOZCON" }, fc.Take(total).Select(f => f.BrickName));
+            Assert.Equal(1.0, fc[1].ShaftSpeed_DP);
         }
 
         /// <summary>

@@ -572,12 +572,12 @@ namespace PYTHIA
                         FaultyComponent[TotalFaultyComponents].ShaftSpeed_DP = ModelBricks[i].BrickData2;
                         FaultyComponent[TotalFaultyComponents].ShaftSpeed_Clean = ModelBricks[i].BrickData2;
                     }
-                    for (int j = 0; j < i - 1; j++)
+                    for (int j = 0; j < TotalFaultyComponents; j++)
                     {
-                        if (FaultyComponent[i].BN_ShaftSpeed == FaultyComponent[j].BN_ShaftSpeed)
+                        if (FaultyComponent[TotalFaultyComponents].BN_ShaftSpeed == FaultyComponent[j].BN_ShaftSpeed)
                         {
-                            FaultyComponent[i].ShaftSpeed_DP = FaultyComponent[j].ShaftSpeed_DP;
-                            FaultyComponent[i].ShaftSpeed_Clean = FaultyComponent[j].ShaftSpeed_Clean;
+                            FaultyComponent[TotalFaultyComponents].ShaftSpeed_DP = FaultyComponent[j].ShaftSpeed_DP;
+                            FaultyComponent[TotalFaultyComponents].ShaftSpeed_Clean = FaultyComponent[j].ShaftSpeed_Clean;
                             ANS_PointSearchingFlag--;
                         }
                     }
