@@ -267,6 +267,15 @@ namespace PYTHIA.Tests
                 Assert.Equal(new[] { "C1 Eff", "C1 FC", "B1 Eff", "T1 Eff", "T1 FC" }.Select((n, k) => n + " " + x[k].ToString("F3")), Bars("Weighted GPA Results"));
                 FormDriver.Call(g, "menuViewGPAResults_Click");
                 Assert.Equal(new[] { "BURNER1 Efficiency" }, Items(g, "listBoxComponentParameterName"));
+
+                // Non-linear, one component a case: each case starts from the clean engine, so the
+                // model of its first iteration gives the clean values.
+                FormDriver.Call(g, "menuOptionsOne_Click");
+                FormDriver.Call(g, "menuRunNonLinearGPA_Click");
+                FormDriver.Call(g, "menuViewNLGPAFile_Click");
+                string file = ResultFile();
+                double[] start = file.Split(new[] { "Iteration 1, model" }, StringSplitOptions.None).Skip(1).Select(b => double.Parse(b.Split('\n')[1].Split(':')[1])).ToArray();
+                Assert.Equal(Enumerable.Repeat(FileValue(file, "(W2):"), 3), start);
                 Assert.True(d.Error == null && d.Messages.Count == 0, d.Error + string.Join(" ", d.Messages));
             }
         }

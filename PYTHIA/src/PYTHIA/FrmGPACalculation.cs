@@ -1141,6 +1141,7 @@ namespace PYTHIA
                 MatrixOperation.GetGPAIndexandErrors(NumOfMeasurement1, Measurement, CLEAN2, DETER, ref PredictionError0, ref MeasurementPredicted0, ref GPAIndex0, ref RMSCase);
 
                 NumIterationsOut = 0;
+                DeltaX = new double[20];
 
                 // The iteration cap works like this. After the 59th pass NumIterationsOut is 59,
                 // so the break test (59 > 59) fails, that iteration is still saved with SAVEFlag
