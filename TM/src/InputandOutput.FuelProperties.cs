@@ -265,8 +265,8 @@ public static partial class InputandOutput {
 			BR25 = EngineModel.BURNER[I].BrickData[10];
 
 			// A second fuel is loaded only when it differs from the main fuel and has a positive
-			// code. Otherwise TempFuelProperty keeps whatever the last burner loaded, or its empty
-			// initial tables if no burner loaded one.
+			// code. Otherwise TempFuelProperty stays the main fuel.
+			TempFuelProperty = FuelProperty1;
 			if (KFUEL != FuelModeNumber && FuelModeNumber > 0) {
 				NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, FuelModeNumber, ref FARsize, ref WARsize, ref Psize, ref Tsize, ref Table_h, ref Table_s, ref Table_rho, ref Table_Cp, ref FARs, ref WARs, ref Ps, ref Ts);
 				if (NCodeError != "") { NCodeError = "GetFuelProperty1/" + NCodeError; return NCodeError; }
@@ -359,6 +359,7 @@ public static partial class InputandOutput {
 					NCodeError = "GetFuelProperty2/" + NCodeError;
 					return NCodeError;
 				}
+				TempFuelProperty = FuelProperty1;
 				if (KFUEL != FuelModeNumber && FuelModeNumber > 0) {
 					NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, FuelModeNumber, ref FARsize, ref WARsize, ref Psize, ref Tsize, ref Table_h, ref Table_s, ref Table_rho, ref Table_Cp, ref FARs, ref WARs, ref Ps, ref Ts);
 					if (NCodeError != "") { NCodeError = "GetFuelProperty2/" + NCodeError; return NCodeError; }
@@ -366,13 +367,12 @@ public static partial class InputandOutput {
 					if (NCodeError != "") { NCodeError = "GetFuelProperty2/" + NCodeError; return NCodeError; }
 					if (EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] < 0.0D) EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] = LHV[FuelModeNumber - 1];
 				}
-				// Modes -1, 0 and 1 leave FuelProperty as it is.
+				// Modes -1, 0 and 1 go back to the main fuel in FuelProperty1.
 				switch (BR24) {
 				case -1:
-					break;
 				case 0:
-					break;
 				case 1:
+					FuelProperty = PassFuelProperty(FuelProperty1, ref NCodeError);
 					break;
 				case 2:
 					FuelProperty = PassFuelProperty(TempFuelProperty, ref NCodeError);

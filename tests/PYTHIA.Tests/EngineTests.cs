@@ -70,6 +70,16 @@ namespace PYTHIA.Tests
             Assert.Equal(0, main.ConvFlag);
             Assert.Equal(main.Values("Net Thrust")[0], main.Values("Net Thrust")[1], 0);
 
+            // Mode 2 with the main fuel as the second fuel burns the main fuel; a later point back
+            // at mode 1 after hydrogen (fuel 2) burns the main fuel again.
+            double plain = EngineRun.Run(EngineRun.SampleTurbojet()).Values("Net Thrust")[0];
+            EngineRun same = EngineRun.Run(EngineRun.SampleTurbojet().Replace("\r\n35 1.0\r\n36 0.0\r\n37 0.0\r\n38 -1.0\r\n", "\r\n35 2.0\r\n36 1.0\r\n37 0.0\r\n38 43200000.0\r\n"));
+            Assert.Equal(0, same.ConvFlag);
+            Assert.Equal(plain, same.Values("Net Thrust")[0], 0);
+            EngineRun back = EngineRun.Run(EngineRun.SampleTurbojet().Replace("\r\n35 1.0\r\n36 0.0\r\n", "\r\n35 2.0\r\n36 2.0\r\n").Replace("-1\r\n-3\r\n", "-1\r\n35 1.0\r\n-1\r\n-1\r\n-3\r\n"));
+            Assert.Equal(0, back.ConvFlag);
+            Assert.Equal(plain, back.Values("Net Thrust")[1], 0);
+
             // The nozzle as a convergent-divergent one with pressure ratio 0.97 and map 1.
             EngineRun cd = EngineRun.Run(EngineRun.SampleTurbojet().Replace("NOZCON  S5,6,1  D59,60,61,62,63,64", "NOZDIV  S5,6,7  D59,60,61,62,63,64,69")
                 .Replace("\r\n62 1.0\r\n63 0.98\r\n64 11.0\r\n", "\r\n62 0.97\r\n63 1.0\r\n64 0.98\r\n69 0.0\r\n"));

@@ -811,8 +811,8 @@ namespace TURBOMATCH
                 FuelModeNumber = Convert.ToInt16(EngineModel.BURNER[i].BrickData[9]);
                 BR25 = EngineModel.BURNER[i].BrickData[10];
                 // The second fuel is loaded only when it is set (greater than 0) and differs from
-                // the main fuel. Otherwise TempFuelProperty keeps the empty default object created
-                // above.
+                // the main fuel. Otherwise TempFuelProperty stays the main fuel.
+                TempFuelProperty = FuelProperty1;
                 if ((KFUEL != FuelModeNumber) && (FuelModeNumber > 0))
                 {
                     NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, FuelModeNumber, ref FARsize, ref WARsize, ref Psize, ref Tsize, ref Table_h, ref Table_s, ref Table_rho, ref Table_Cp, ref FARs, ref WARs, ref Ps, ref Ts);
@@ -946,6 +946,7 @@ namespace TURBOMATCH
                     }
                     // This follows the same rule as GetFuelProperty1: the second fuel is loaded
                     // only when it is set and differs from the main fuel.
+                    TempFuelProperty = FuelProperty1;
                     if ((KFUEL != FuelModeNumber) && (FuelModeNumber > 0))
                     {
                         NCodeError = ReadFuelData(TMRootPathNameStr, ModelPathNameStr, FuelModeNumber, ref FARsize, ref WARsize, ref Psize, ref Tsize, ref Table_h, ref Table_s, ref Table_rho, ref Table_Cp, ref FARs, ref WARs, ref Ps, ref Ts);
@@ -963,13 +964,14 @@ namespace TURBOMATCH
                             EngineModel.BURNER[BD[NewBN[K]].BrickOrder - 1].BrickData[11] = LHV[FuelModeNumber - 1];
                         }
                     }
-                    // Modes -1 to 1 keep the current FuelProperty. Mode 2 switches to the second
-                    // fuel, and mode 3 blends it with the unmixed main fuel in FuelProperty1.
+                    // Modes -1 to 1 go back to the main fuel in FuelProperty1. Mode 2 switches to
+                    // the second fuel, and mode 3 blends it with the unmixed main fuel.
                     switch (BR24)
                     {
                         case -1:
                         case 0:
                         case 1:
+                            FuelProperty = PassFuelProperty(FuelProperty1, ref NCodeError);
                             break;
 
                         case 2:
