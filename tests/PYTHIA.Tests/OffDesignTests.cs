@@ -31,6 +31,9 @@ namespace PYTHIA.Tests
             Assert.Equal(pcn[4], speed, 3);
             Assert.Equal(r.Station(2, 4)[4], pin, 3);
             Assert.Equal(r.Station(2, 6)[4], tin, 0);
+            File.WriteAllText(r.Folder + r.Name + "_COMPREinlet.dat", "0.9x\r\n1\r\n1\r\n288\r\n");
+            Assert.Equal("GetCOMPREInlet", PerformanceSimulation.GetReferredCOMPREInlet(r.Folder, r.Name, ref speed, ref option, ref pin, ref tin));
+            File.WriteAllText(r.Folder + r.Name + "_COMPREinlet.dat", ""); // the failed read lets the file go, as the next run rewrites it
 
             // The converged variables are saved, and the next run starts from them.
             string[] vars = File.ReadAllLines(r.Folder + r.Name + "_VARS.dat");

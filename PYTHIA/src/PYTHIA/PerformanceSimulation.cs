@@ -311,12 +311,13 @@ namespace PYTHIA
       String CodeFile = "";
       String Inputstr;
       String Filestr = FortranFilePathNameStr + FortranFileNameStr +"_COMPREinlet.dat";
+      FileStream fs = null;
            
       if (File.Exists(Filestr))
       {
         try
         {
-          FileStream fs = new FileStream(Filestr, FileMode.Open, FileAccess.Read);
+          fs = new FileStream(Filestr, FileMode.Open, FileAccess.Read);
           StreamReader sf2 = new StreamReader(fs);
 
           Inputstr = sf2.ReadLine();
@@ -331,6 +332,11 @@ namespace PYTHIA
         }
         catch (IOException)
         {
+          CodeFile = "GetCOMPREInlet";
+        }
+        catch (FormatException)
+        {
+          fs.Close();
           CodeFile = "GetCOMPREInlet";
         }
       }
