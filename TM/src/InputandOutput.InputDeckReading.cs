@@ -74,7 +74,8 @@ namespace TM
                 if (CLcounter1 != -1)
                     //if it is single data line finish with a "!"
                     lineString = lineString.Substring(0, CLcounter1);
-                Tokenbuffer = lineString.Split(' ');
+                Tokenbuffer = lineString.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (Tokenbuffer.Length == 0) continue; // a line that holds only a comment
 
                 // reading the sentinel element "-3" run group mark 
                 if (Tokenbuffer[0] == "-3")
@@ -133,7 +134,8 @@ namespace TM
                 if (CLcounter1 != -1)
                     //if it is single data line finish with a "!"
                     lineString = lineString.Substring(0, CLcounter1);
-                Tokenbuffer = lineString.Split(' ');
+                Tokenbuffer = lineString.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (Tokenbuffer.Length == 0) continue; // a line that holds only a comment
 
                 // ending signal detector -1 ends the reading
                 if (Tokenbuffer[0] == "-1")
@@ -238,7 +240,7 @@ namespace TM
                     lineString = lineString.Substring(0, CLcounter1);
 
                 Tokenbuffer = lineString.Split(' ');
-                // Unlike the multi-run reader, empty tokens are removed here, so repeated spaces
+                // As in the multi-run reader, empty tokens are removed here, so repeated spaces
                 // between fields are allowed.
                 Tokenbuffer = DeleteEmptyArrayElements(Tokenbuffer, ref errMsgOut);
                 if (errMsgOut != "")
@@ -246,6 +248,7 @@ namespace TM
                     errMsgOut = "DATAIN/" + errMsgOut;
                     return (errMsgOut);
                 }
+                if (Tokenbuffer.Length == 0) continue; // a line that holds only a comment
 
 
                 // ending signal detector -1 ends the reading
@@ -302,6 +305,7 @@ namespace TM
                     errMsgOut = "DATAIN/" + errMsgOut;
                     return (errMsgOut);
                 }
+                if (Tokenbuffer.Length == 0) continue; // a line that holds only a comment
 
                 // ending signal detector -1 ends the reading
                 if (Tokenbuffer[0] == "-1")

@@ -47,6 +47,11 @@ namespace PYTHIA.Tests
             // A blank after the selector words keeps the run off-design.
             EngineRun blank = EngineRun.Run(model.Replace("OD KE SP", "OD KE SP "));
             Assert.Equal(pcn[4], blank.Values("PCN 1")[4], 3);
+
+            // Lines with only a comment, a leading blank or doubled blanks read as the plain ones.
+            EngineRun spaced = EngineRun.Run(model.Replace("27 0.05", "! burner\r\n27 0.05").Replace("-1\r\n4 6 1300.0", "! cooler\r\n 3  0.0\r\n-1\r\n 4  6 1300.0"), UseExistingVARS: 1);
+            Assert.Equal(0, spaced.ConvFlag);
+            Assert.Equal(pcn[3], spaced.Values("PCN 1")[3], 3);
         }
 
         [Fact]

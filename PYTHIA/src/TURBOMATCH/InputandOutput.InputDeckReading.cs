@@ -73,7 +73,8 @@ namespace TURBOMATCH
                 iFlag = StrData.IndexOf("!"); //if exist ! annotation in the line, ignore the sietms after "!"
                 if (iFlag != -1) { StrData = StrData.Substring(0, iFlag); }
                 //b ------------ STEP 2 to get the items at each code setting--------------------
-                sitems = StrData.Split(' ');
+                sitems = StrData.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (sitems.Length == 0) { continue; } //skip a line that holds only a comment
 
                 // "-3" ends the multi-point block right away, with BufferNumber = -3. Fuel and SV
                 // settings are not read on that path.
@@ -118,7 +119,8 @@ namespace TURBOMATCH
                 if (iFlag != -1) { StrData = StrData.Substring(0, iFlag); }
 
                 //b ------------ STEP 2 to get the items at each code setting--------------------
-                sitems = StrData.Split(' ');
+                sitems = StrData.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+                if (sitems.Length == 0) { continue; } //skip a line that holds only a comment
                 if (sitems[0] == "-1")
                 { break; }
                 for (int iTemp1 = 0; iTemp1 < 3; iTemp1++)
@@ -174,14 +176,14 @@ namespace TURBOMATCH
                 //b ------------ STEP 2 to get the items at each code setting--------------------
                 sitems = StrData.Split(' ');
                 // Empty items from repeated spaces are removed here, so columns can be aligned
-                // with several blanks. GetMultiPointInstruction does not do this, so there a
-                // single space must separate its items.
+                // with several blanks, as in GetMultiPointInstruction.
                 sitems = DeleteEmptyArrayElements(sitems, ref NErrorMessage);
                 if (NErrorMessage != "")
                 {
                     NErrorMessage = "DATAIN/" + NErrorMessage;
                     return NErrorMessage;
                 }
+                if (sitems.Length == 0) { continue; } //skip a line that holds only a comment
                 if (sitems[0] == "-1")
                 { break; }
                 else
@@ -221,6 +223,7 @@ namespace TURBOMATCH
                     NErrorMessage = "DATAIN/" + NErrorMessage;
                     return NErrorMessage;
                 }
+                if (sitems.Length == 0) { continue; } //skip a line that holds only a comment
                 if (sitems[0] == "-1")
                 { break; }
                 else
